@@ -22,11 +22,11 @@ namespace SOLROTIA
 		private System.Windows.Forms.ComboBox combywy;
 		private System.Windows.Forms.Button cmdkh;
 		private System.Windows.Forms.Button cmdfind;
-        private Label label5;
+        private System.Windows.Forms.Label label5;
         public TextBox txtsj;
-        private Label label4;
+        private System.Windows.Forms.Label label4;
         public TextBox txtdh;
-        private Label label1;
+        private System.Windows.Forms.Label label1;
         public TextBox txtlxr;
         private DBConnect dbc;
         private DBFactory dbf = new DBFactory();

@@ -37,7 +37,7 @@ namespace SOLROTIA
 		private System.Windows.Forms.Label label47;
 		private System.Windows.Forms.DateTimePicker dtjdrq1;
 		private System.Windows.Forms.DateTimePicker dtjdrq2;
-        private Label label73;
+        private System.Windows.Forms.Label label73;
         private IContainer components;
 
 		public FormKcqkfx()

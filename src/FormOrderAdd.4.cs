@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RalnoTix.Hz.Utility;
 using System.Data.SqlClient;
 
 namespace SOLROTIA

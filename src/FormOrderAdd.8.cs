@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Windows.Forms;
-using DPS.Common;
 using SOLROTIA.ActiveReport;
 
 

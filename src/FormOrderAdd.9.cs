@@ -8,15 +8,6 @@ namespace SOLROTIA
 {
 	public partial class FormOrderAdd : System.Windows.Forms.Form
 	{
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a single-quoted SQL literal; null
-        /// passes through unchanged, and callers then concatenate it as an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-
         #region cmdsaveas10_Click()
         private void cmdsaveas10_Click(object sender, System.EventArgs e)
 		{

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Globalization;
-using ExportTo;
 
 namespace SOLROTIA
 {
@@ -260,7 +259,7 @@ namespace SOLROTIA
 		{
 			try
 			{
-				OtherOption option=new ExportTo.OtherOption();
+				ExportTo.OtherOption option=new ExportTo.OtherOption();
 				float yuandata=float.Parse(option.OptionValue("业务员提成比例"));
                 float data = 0;
                 string sql;

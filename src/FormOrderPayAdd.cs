@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Globalization;
-using ExportTo;
 #endregion
 
 namespace SOLROTIA

@@ -1,4 +1,3 @@
-using DPS.Common;
 using System;
 using System.Data;
 using System.Globalization;

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SOLROTIA.Common.Data;
-using SOLROTIA.DBManager;
-using SOLROTIA.Common.Methods;
 using System.Data;
 
 namespace SOLROTIA

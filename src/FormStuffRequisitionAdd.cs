@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Globalization;
 using Microsoft.Win32;
-using PBulletin.UI;
 
 namespace SOLROTIA
 {

@@ -1394,7 +1394,7 @@ namespace SOLROTIA
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel1.Skin = dockPanelSkin1;
+            this.dockPanel1.Theme = new DockThemes.PlainTheme();
             this.dockPanel1.TabIndex = 2;
             // 
             // Mdi
@@ -1437,7 +1437,7 @@ namespace SOLROTIA
             // The image path is fixed under the program folder. Image.FromFile throws if the file
             // is missing or unreadable, and that ends Load before the trial check and the login
             // window. FromFile also keeps the file open while the image is in use.
-            this.BackgroundImage=System.Drawing.Image.FromFile(Application.StartupPath+"\\images\\main.jpg");
+            this.BackgroundImage=System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath,"images","main.jpg"));
 
                 // The title is SystemName, a space, "V" and SystemVersion, then a fixed support
                 // note. For example, name "A" and version "8.2" give "A V8.2 ...".
@@ -1600,7 +1600,7 @@ namespace SOLROTIA
             this.查询销售订单.Enabled = ClassGrant.查询销售订单;
             this.销售额查询.Enabled = ClassGrant.销售额查询;
             this.客户欠款查询.Enabled = ClassGrant.客户欠款查询;
-            this.业务员提成查询.Enabled = ClassGrant.当前积分;
+            this.业务员提成查询.Enabled = ClassGrant.业务员提成查询;
 
             // Order tracking and the unfinished order list are enabled on every call, with no
             // right checked.

@@ -1,0 +1,89 @@
+// Stand-in for SQL Server (System.Data.SqlClient): an ADO.NET provider over MySqlConnector that
+// runs the program's T-SQL on MariaDB, rewritten by TSql.Rewrite. Also a T-SQL script loader:
+//   mono TSqlOnMariaDb.exe "<connection string>" file.sql
+using System;
+using System.Data;
+using System.Data.Common;
+using System.IO;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+
+namespace TSqlOnMariaDb
+{
+    public sealed class TSqlFactory : DbProviderFactory
+    {
+        public static readonly TSqlFactory Instance = new TSqlFactory();
+        public override DbConnection CreateConnection() => new TSqlConnection();
+        public override DbCommand CreateCommand() => new TSqlCommand();
+        public override DbDataAdapter CreateDataAdapter() => new TSqlDataAdapter();
+        public override DbParameter CreateParameter() => new MySqlParameter();
+
+        public static int Main(string[] args)
+        {
+            if (args.Length != 2) { Console.Error.WriteLine("usage: TSqlOnMariaDb.exe \"<connection string>\" file.sql"); return 2; }
+            int failed = 0;
+            using (var conn = new TSqlConnection { ConnectionString = args[0] })
+            {
+                conn.Open();
+                foreach (var batch in Regex.Split(File.ReadAllText(args[1]), @"^[ \t]*GO[ \t]*\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                {
+                    if (batch.Trim().Length == 0) continue;
+                    try { using (var cmd = new TSqlCommand { Connection = conn, CommandText = batch }) cmd.ExecuteNonQuery(); }
+                    catch (Exception e) { failed++; Console.Error.WriteLine("FAILED: " + batch.Trim() + "\n  -> " + e.Message); }
+                }
+            }
+            Console.Error.WriteLine(failed == 0 ? "ok" : failed + " batch(es) failed");
+            return failed == 0 ? 0 : 1;
+        }
+    }
+
+    public sealed class TSqlConnection : DbConnection
+    {
+        internal readonly MySqlConnection Inner = new MySqlConnection();
+        // SqlClient-style keys (server, database, uid, pwd, User Id, Password) are MySqlConnector keys too.
+        // Non-strict mode may store a zero date; it reads back as DateTime.MinValue instead of throwing.
+        public override string ConnectionString
+        {
+            get => Inner.ConnectionString;
+            set => Inner.ConnectionString = string.IsNullOrEmpty(value) ? value : new MySqlConnectionStringBuilder(value) { ConvertZeroDateTime = true }.ConnectionString;
+        }
+        public override string Database => Inner.Database;
+        public override string DataSource => Inner.DataSource;
+        public override string ServerVersion => Inner.ServerVersion;
+        public override ConnectionState State => Inner.State;
+        public override void ChangeDatabase(string databaseName) => Inner.ChangeDatabase(databaseName);
+        public override void Close() => Inner.Close();
+        public override void Open()
+        {
+            Inner.Open();
+            using (var c = new MySqlCommand("SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES'", Inner)) c.ExecuteNonQuery();
+        }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel il) => Inner.BeginTransaction(il);
+        protected override DbCommand CreateDbCommand() => new TSqlCommand { Connection = this };
+        protected override void Dispose(bool disposing) { if (disposing) Inner.Dispose(); base.Dispose(disposing); }
+    }
+
+    public sealed class TSqlCommand : DbCommand
+    {
+        readonly MySqlCommand inner = new MySqlCommand();
+        TSqlConnection conn;
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get => inner.CommandTimeout; set => inner.CommandTimeout = value; }
+        public override CommandType CommandType { get => inner.CommandType; set => inner.CommandType = value; }
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get => inner.UpdatedRowSource; set => inner.UpdatedRowSource = value; }
+        protected override DbConnection DbConnection { get => conn; set { conn = (TSqlConnection)value; inner.Connection = conn?.Inner; } }
+        protected override DbParameterCollection DbParameterCollection => inner.Parameters;
+        protected override DbTransaction DbTransaction { get => inner.Transaction; set => inner.Transaction = (MySqlTransaction)value; }
+        public override void Cancel() => inner.Cancel();
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() => inner.CreateParameter();
+        MySqlCommand Ready() { inner.CommandText = TSql.Rewrite(CommandText); return inner; }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Ready().ExecuteReader(behavior);
+        public override int ExecuteNonQuery() => Ready().ExecuteNonQuery();
+        public override object ExecuteScalar() => Ready().ExecuteScalar();
+        protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }
+    }
+
+    public sealed class TSqlDataAdapter : DbDataAdapter { }
+}
