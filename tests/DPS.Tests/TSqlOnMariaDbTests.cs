@@ -12,7 +12,7 @@ namespace DPS.Tests
 {
 	public class TSqlOnMariaDbTests
 	{
-		const string Cs = "server=127.0.0.1;database=DPS_test;uid=dps;pwd=dps;";
+		static readonly string Cs = "server=127.0.0.1;database=" + (System.Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + ";uid=dps;pwd=dps;";
 
 		public static object[][] Cases = {
 			new object[] { "FormOrderPayFind.cs:179 top",
@@ -76,11 +76,11 @@ namespace DPS.Tests
 		}
 
 		[Theory]
-		[InlineData(Cs)] // Login.cs:197
-		[InlineData("Server=127.0.0.1;DataBase=DPS_test;User Id=dps;Password=dps;")] // FormBackup.cs:193
+		[InlineData("server=127.0.0.1;database={0};uid=dps;pwd=dps;")] // Login.cs:197
+		[InlineData("Server=127.0.0.1;DataBase={0};User Id=dps;Password=dps;")] // FormBackup.cs:193
 		public void OpensSqlClientConnectionStringsInMssqlMode(string cs)
 		{
-			DataRow r = Fill(Conn(cs), @"select @@sql_mode as m, 'D:\dps' as p").Rows[0];
+			DataRow r = Fill(Conn(string.Format(cs, System.Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test")), @"select @@sql_mode as m, 'D:\dps' as p").Rows[0];
 			Assert.Contains("MSSQL", (string)r["m"]);
 			Assert.Equal(@"D:\dps", r["p"]);
 		}

@@ -20,7 +20,7 @@ namespace DPS.Tests
 
 		static Ui()
 		{
-			Server.ConnectionString = "server=127.0.0.1;database=DPS_test;uid=dps;pwd=dps;";
+			Server.ConnectionString = "server=127.0.0.1;database=" + (Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + ";uid=dps;pwd=dps;";
 		}
 
 		/// <summary>Runs the action; every message box it shows is closed and its text returned.</summary>
