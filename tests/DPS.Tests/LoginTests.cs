@@ -42,6 +42,40 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void OtherOptionsAreSavedReloadedAndHonouredAtLogin()
+		{
+			System.Data.DataTable before = Ui.Query("select 项目,值 from DPSOption");
+			try
+			{
+				FormOtherOption f = new FormOtherOption();
+				Ui.Click(f, "FormOtherOption_Load");
+				Ui.Get<ComboBox>(f, "combUnitPrice").Text = "否";
+				Ui.Get<ComboBox>(f, "combjijian").Text = "工序计件";
+				Ui.Get<TextBox>(f, "txtywytcbl").Text = "7";
+				Assert.Equal(new[] { "修改完成！" }, Ui.Click(f, "cmdsave_Click"));
+				FormOtherOption again = new FormOtherOption();
+				Ui.Click(again, "FormOtherOption_Load");
+				Assert.Equal("否", Ui.Get<ComboBox>(again, "combUnitPrice").Text);
+				Assert.Equal("7", Ui.Get<TextBox>(again, "txtywytcbl").Text);
+				Assert.Equal(9, Ui.Query("select * from DPSOption").Rows.Count);
+				Mdi mdi = new Mdi();
+				Login login = new Login { Owner = mdi };
+				Ui.Get<TextBox>(login, "textBox_user").Text = "admin";
+				Ui.Click(login, "button_ok_Click");
+				Assert.False(Server.UnitPriceReadOnly);
+				Assert.Equal("工序计件", Server.WorksType);
+				Assert.False(mdi.生产计件产值分配.Available);
+				Assert.True(mdi.生产计件.Available);
+			}
+			finally
+			{
+				Ui.Exec("delete from DPSOption");
+				foreach (System.Data.DataRow r in before.Rows)
+					Ui.Exec("insert into DPSOption(项目,值) values(@p0,@p1)", r[0], r[1]);
+			}
+		}
+
+		[Fact]
 		public void WrongSerialLeavesTrial()
 		{
 			Ui.Exec("update SOLROTIAAbout set 序列号='123'");
