@@ -258,7 +258,7 @@ namespace SOLROTIA
                 this.combjlcf.Text = this.dataset.Tables["Reward"].Rows[0]["奖励惩罚"].ToString();
                 this.combzl.Text = this.dataset.Tables["Reward"].Rows[0]["种类"].ToString();
                 this.txtje.Text = this.dataset.Tables["Reward"].Rows[0]["金额"].ToString();
-                this.dtfsrq.Text = this.dataset.Tables["Reward"].Rows[0]["发生日期"].ToString();
+                this.dtfsrq.Value = DateTime.Parse(this.dataset.Tables["Reward"].Rows[0]["发生日期"].ToString());
                 this.txtjlr.Text = ClassUser.UserName(this.dataset.Tables["Reward"].Rows[0]["记录人"].ToString());
                 this.txtshr.Text = ClassUser.UserName(this.dataset.Tables["Reward"].Rows[0]["审核人"].ToString());
                 this.txtbz.Text = this.dataset.Tables["Reward"].Rows[0]["备注"].ToString();

@@ -239,13 +239,6 @@ namespace SOLROTIA
 	public class FormReportFormat : System.Windows.Forms.Form
 	{
 	}
-	public class FormReward : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormSaleCommission : System.Windows.Forms.Form
 	{
 		public FormSaleCommission(string 订单号, string formstr)
@@ -326,13 +319,6 @@ namespace SOLROTIA
 		}
 	}
 	public class FormWorkShopStuff : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormWorkTime : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
 		public void loaddatagrid()

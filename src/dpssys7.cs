@@ -317,7 +317,7 @@ namespace SOLROTIA
                 combkqlb.Text = dataset.Tables["WorkTime"].Rows[0]["考勤类别"].ToString();
                 txtts.Text = dataset.Tables["WorkTime"].Rows[0]["天数"].ToString();
                 ckbsfdx.Checked = System.Boolean.Parse(dataset.Tables["WorkTime"].Rows[0]["是否带薪"].ToString());
-                dtfsrq.Text = dataset.Tables["WorkTime"].Rows[0]["发生日期"].ToString();
+                dtfsrq.Value = System.DateTime.Parse(dataset.Tables["WorkTime"].Rows[0]["发生日期"].ToString());
                 txtjlr.Text = ClassUser.UserName(dataset.Tables["WorkTime"].Rows[0]["记录人"].ToString());
                 txtshr.Text = ClassUser.UserName(dataset.Tables["WorkTime"].Rows[0]["审核人"].ToString());
                 txtbz.Text = dataset.Tables["WorkTime"].Rows[0]["备注"].ToString();

@@ -23,6 +23,14 @@ namespace DPS.Tests
 			Server.ConnectionString = "server=127.0.0.1;database=" + (Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + ";uid=dps;pwd=dps;";
 		}
 
+		/// <summary>Acts as admin logged in: the current user and its rights.</summary>
+		public static void Admin()
+		{
+			Server.CurUserId = "0001";
+			Server.CurUserName = "admin";
+			ClassGrant.GrantUser("0001");
+		}
+
 		/// <summary>Runs the action; every message box it shows is closed and its text returned.</summary>
 		public static List<string> Run(Action action)
 		{
@@ -54,14 +62,20 @@ namespace DPS.Tests
 		{
 			return Run(() =>
 			{
-				try { form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty }); }
+				Type t = form.GetType();
+				while (t.GetMethod(handler, Any) == null)
+					t = t.BaseType;
+				try { t.GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty }); }
 				catch (TargetInvocationException e) { throw e.InnerException; }
 			});
 		}
 
 		public static T Get<T>(object form, string field)
 		{
-			return (T)form.GetType().GetField(field, Any).GetValue(form);
+			Type t = form.GetType();
+			while (t.GetField(field, Any) == null)
+				t = t.BaseType;
+			return (T)t.GetField(field, Any).GetValue(form);
 		}
 
 		public static DataTable Query(string sql, params object[] values)
