@@ -109,12 +109,6 @@ namespace SOLROTIA
 	public class FormCustomerPoint : System.Windows.Forms.Form
 	{
 	}
-	public class FormCustomerfx : System.Windows.Forms.Form
-	{
-	}
-	public class FormCustomerls : System.Windows.Forms.Form
-	{
-	}
 	public class FormDeliver : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -187,9 +181,6 @@ namespace SOLROTIA
 		public void loaddatagrid()
 		{
 		}
-	}
-	public class FormOrderSaleAnalysis : System.Windows.Forms.Form
-	{
 	}
 	public class FormPaperEfficiency : System.Windows.Forms.Form
 	{
@@ -264,12 +255,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormScczfx : System.Windows.Forms.Form
-	{
-	}
-	public class FormScjjfx : System.Windows.Forms.Form
-	{
-	}
 	public class FormStuffAdd : System.Windows.Forms.Form
 	{
 		public ComboBox comblb;
@@ -335,9 +320,6 @@ namespace SOLROTIA
 		{
 		}
 		public string curselsqlstr1 = "";
-	}
-	public class Formgdslzs : System.Windows.Forms.Form
-	{
 	}
 	public class Formlink : System.Windows.Forms.Form
 	{
