@@ -89,6 +89,7 @@ namespace SOLROTIA
 			treenode=treeView1.Nodes[1];
 			selstr="select 仓库名称 from DPSDepotName  ";
 
+			dataset1.Clear();
 			dbc.FillDataset(selstr,"customer",dataset1);
 
 			customer=new DataView(dataset1.Tables ["customer"]);
@@ -109,6 +110,7 @@ namespace SOLROTIA
 			treenode=treeView1.Nodes[2];
 			selstr="select 仓库名称 from DPSDepotName  ";
 
+			dataset1.Clear();
 			dbc.FillDataset(selstr,"customer",dataset1);
 
 			customer=new DataView(dataset1.Tables ["customer"]);

@@ -12,11 +12,12 @@ namespace DPS.Tests
 		static readonly int Y = DateTime.Today.Year - 2;
 
 		/// <summary>Selects a report node as a click would and returns the table its chart is drawn from.</summary>
-		static DataTable Figures(FormAnalysis form, string root, string node)
+		static DataTable Figures(Form form, string root, string node)
 		{
 			form.Show();
 			TreeView tree = Ui.Get<TreeView>(form, "treeView1");
-			Assert.Empty(Ui.Run(() => tree.SelectedNode = tree.Nodes[root].Nodes[node]));
+			TreeNode parent = tree.Nodes.Cast<TreeNode>().First(n => n.Text == root);
+			Assert.Empty(Ui.Run(() => tree.SelectedNode = parent.Nodes.Cast<TreeNode>().First(n => n.Text == node)));
 			Assert.True(Ui.Get<Button>(form, "cmdprint").Enabled);
 			return (DataTable)Ui.Get<DataGridView>(form, "dataGridView1").DataSource;
 		}
@@ -38,6 +39,46 @@ namespace DPS.Tests
 			Assert.Equal(150m, jan["订单金额"]);
 			Assert.Equal(1L, Convert.ToInt64(feb["订单数量"]));
 			Assert.True(t.Rows.IndexOf(jan) < t.Rows.IndexOf(feb));
+		}
+
+		static readonly int Now = DateTime.Today.Year;
+
+		[Fact]
+		public void SalesmanTrendListsEachYearsOwnSalesmen()
+		{
+			Ui.Exec("insert into DPSUser(用户编号,姓名,密码,部门,职务,在职状态,出生日期,合同开始,合同结束,入职日期,离职日期) values('AY1','去年业务','',1,'员工','在职','1900-1-1','1900-1-1','1900-1-1','1900-1-1','1900-1-1')");
+			Ui.Exec("insert into DPSOrder(客户,业务员,交货日期,接单日期,付款期限,报价总价) values('AN3','AY1',@p0,@p0,@p0,80),('AN3','0001',@p1,@p1,@p1,5)", new DateTime(Now - 1, 7, 1), new DateTime(Now, 1, 2));
+			FormYwyxsefx form = new FormYwyxsefx();
+			DataRow jul = Figures(form, "去年月度销售走势", "去年业务").Rows.Cast<DataRow>().Single();
+			Assert.Equal((Now - 1) + "/7", jul["日期"]);
+			Assert.Equal(80m, jul["订单金额"]);
+			Assert.DoesNotContain(Ui.Get<TreeView>(form, "treeView1").Nodes[1].Nodes.Cast<TreeNode>(), n => n.Text == "admin");
+		}
+
+		[Fact]
+		public void KeyCustomerAndKeyProductFigures()
+		{
+			Ui.Exec("insert into DPSCustomer(客户编号,客户名称,生日,记录日期) values('ZK1','重点丙','1900-1-1','2020-1-1')");
+			Ui.Exec("insert into DPSProductPrice(产品编号,产品名称) values('CP1','重点名片')");
+			Order("ZK1", new DateTime(Now, 1, 10), 60);
+			Order("ZK1", new DateTime(Now, 2, 10), 40);
+			Ui.Exec("insert into DPSOrderDetail(订单号,产品编号,产品名称,单价,数量) values((select max(订单号) from DPSOrder),'CP1','重点名片',2,50)");
+			DataTable t = Figures(new FormZdkhbz(), "当年月度销售走势", "重点丙");
+			Assert.Equal(new[] { 60m, 40m }, t.Rows.Cast<DataRow>().OrderBy(r => r["日期"]).Select(r => (decimal)r["订单金额"]));
+			Assert.Equal(100m, Figures(new FormCpxltj(), "重点产品销售额占比", "当年重点产品销售额占比").Select("产品名称='重点名片'").Single()["销售额"]);
+		}
+
+		[Fact]
+		public void StockStructureListsEachWarehouseOnceAndValuesStock()
+		{
+			Ui.Exec("insert into DPSStuffCategory(类别名称,上级编号) values('库存测试类',0)");
+			Ui.Exec("insert into DPSStuff(材料名称,类别) values('库存纸',(select max(类别编号) from DPSStuffCategory))");
+			Ui.Exec("insert into DPSDepotIn(材料编号,数量,单价,发生日期,仓库) values((select max(材料编号) from DPSStuff),10,3,@p0,'原料仓库')", DateTime.Today.AddDays(-1));
+			FormKcqkfx form = new FormKcqkfx();
+			DataRow r = Figures(form, "当前库存结构分析", "原料仓库").Select("类别='库存测试类'").Single();
+			Assert.Equal(30, Convert.ToInt32(r["本期余额"]));
+			int depots = Ui.Query("select count(*) from DPSDepotName").Rows[0][0] is object n ? Convert.ToInt32(n) : 0;
+			Assert.All(Ui.Get<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>(), root => Assert.Equal(depots, root.Nodes.Count));
 		}
 
 		[Fact]
