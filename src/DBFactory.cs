@@ -61,6 +61,9 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
+				//再次查询同名表时替换其中的行，而不是追加
+				if (ds.Tables.Contains(tableName))
+					ds.Tables[tableName].Clear();
 				adapter.Fill(ds, tableName);
 			}
 		}
