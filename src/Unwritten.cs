@@ -46,67 +46,7 @@ namespace SOLROTIA
 	{
 		public ComboBox combbm;
 	}
-	public class FormCurrentAccount : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormCurrentPoint : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormCustomer : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public FormCustomer()
-		{
-		}
-		public FormCustomer(string formstr)
-		{
-		}
-	}
-	public class FormCustomerAccount : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormCustomerCategory : System.Windows.Forms.Form
-	{
-	}
-	public class FormCustomerFrom : System.Windows.Forms.Form
-	{
-	}
-	public class FormCustomerIndustry : System.Windows.Forms.Form
-	{
-	}
-	public class FormCustomerLinkMan : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public string formstr = "";
-		public FormCustomerLinkMan()
-		{
-		}
-		public FormCustomerLinkMan(string 客户编号)
-		{
-		}
-	}
 	public class FormCustomerListBuy : System.Windows.Forms.Form
-	{
-	}
-	public class FormCustomerPoint : System.Windows.Forms.Form
 	{
 	}
 	public class FormCustomerfx : System.Windows.Forms.Form
