@@ -153,6 +153,8 @@ create table DPSStuffCategory (类别编号 int identity(1,1) primary key,类别
 GO
 create table DPSStuffWeight (重量 nvarchar(50) primary key)
 GO
+create table DPSStuffUnit (单位 nvarchar(20) primary key)
+GO
 create table SOLROTIAStuffSize (规格 nvarchar(50) primary key)
 GO
 create table DPSDepotName (仓库名称 nvarchar(50) primary key,部门 int)

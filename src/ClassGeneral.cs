@@ -12,5 +12,15 @@ namespace SOLROTIA
 		{
 			return s.Length > n ? s.Substring(0, n) : s;
 		}
+		/// <summary>
+		/// 查询条件：文本为空或“所有”时返回空串，否则返回 " and 字段 like '%文本%'"（like）或 " and 字段='文本'"
+		/// </summary>
+		public static string Condition(string field, string text, bool like)
+		{
+			text = text.Trim();
+			if (text == "" || text == "所有") return "";
+			text = text.Replace("'", "''");
+			return like ? " and " + field + " like '%" + text + "%'" : " and " + field + "='" + text + "'";
+		}
 	}
 }

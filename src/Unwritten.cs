@@ -222,20 +222,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormProductPriceAdd : System.Windows.Forms.Form
-	{
-		public ComboBox comblb;
-		public FormProductPriceAdd()
-		{
-		}
-		public FormProductPriceAdd(string 产品编号)
-		{
-		}
-	}
-	public class FormProductPriceFind : System.Windows.Forms.Form
-	{
-		public ComboBox comblb;
-	}
 	public class FormReportFormat : System.Windows.Forms.Form
 	{
 	}
@@ -277,26 +263,9 @@ namespace SOLROTIA
 	public class FormScjjfx : System.Windows.Forms.Form
 	{
 	}
-	public class FormStuffAdd : System.Windows.Forms.Form
-	{
-		public ComboBox comblb;
-		public FormStuffAdd()
-		{
-		}
-		public FormStuffAdd(string 材料编号)
-		{
-		}
-	}
-	public class FormStuffFind : System.Windows.Forms.Form
-	{
-		public ComboBox comblb;
-	}
 	public class FormStuffRequisitionFindCondition : System.Windows.Forms.Form
 	{
 		public ComboBox combcllb;
-	}
-	public class FormStuffUnit : System.Windows.Forms.Form
-	{
 	}
 	public class FormSupply : System.Windows.Forms.Form
 	{
