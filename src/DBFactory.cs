@@ -61,6 +61,9 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
+				//重新查询时替换表中原有的行，不追加
+				if (ds.Tables.Contains(tableName))
+					ds.Tables[tableName].Clear();
 				adapter.Fill(ds, tableName);
 			}
 		}

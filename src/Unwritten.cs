@@ -144,13 +144,6 @@ namespace SOLROTIA
 	{
 		public ComboBox combcllb;
 	}
-	public class FormDispatchEdit : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormExpenseFind : System.Windows.Forms.Form
 	{
 	}
@@ -191,13 +184,6 @@ namespace SOLROTIA
 	public class FormOrderSaleAnalysis : System.Windows.Forms.Form
 	{
 	}
-	public class FormPaperEfficiency : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormPayAddMany : System.Windows.Forms.Form
 	{
 		public string curgdid = "";
@@ -207,20 +193,6 @@ namespace SOLROTIA
 	public class FormPieceRate : System.Windows.Forms.Form
 	{
 		public ComboBox combbm;
-	}
-	public class FormPieceWork : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormProduceShopPlan : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
 	}
 	public class FormProductPriceAdd : System.Windows.Forms.Form
 	{
@@ -318,20 +290,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormWorkShop : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormWorkShopStuff : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormWorkTime : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -341,14 +299,6 @@ namespace SOLROTIA
 	}
 	public class FormWorkTimeCategory : System.Windows.Forms.Form
 	{
-	}
-	public class FormWorksValue : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public string curselsqlstr1 = "";
 	}
 	public class Formgdslzs : System.Windows.Forms.Form
 	{
