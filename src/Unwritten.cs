@@ -78,13 +78,6 @@ namespace SOLROTIA
 	{
 		public ComboBox combcllb;
 	}
-	public class FormDispatchEdit : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormExpenseFind : System.Windows.Forms.Form
 	{
 	}
@@ -122,13 +115,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormPaperEfficiency : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormPayAddMany : System.Windows.Forms.Form
 	{
 		public string curgdid = "";
@@ -138,20 +124,6 @@ namespace SOLROTIA
 	public class FormPieceRate : System.Windows.Forms.Form
 	{
 		public ComboBox combbm;
-	}
-	public class FormPieceWork : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormProduceShopPlan : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
 	}
 	public class FormReportFormat : System.Windows.Forms.Form
 	{
@@ -205,30 +177,8 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormWorkShop : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormWorkShopStuff : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormWorkTimeCategory : System.Windows.Forms.Form
 	{
-	}
-	public class FormWorksValue : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public string curselsqlstr1 = "";
 	}
 	public class Formlink : System.Windows.Forms.Form
 	{
