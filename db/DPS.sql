@@ -369,11 +369,13 @@ left join DPSUser u on d.操作员=u.用户编号
 left join DPSUser u2 on d.完成人=u2.用户编号
 GO
 create view VDPSMachineNum as
-select d.机器名称,d.完成时间,d.工单号,od.订单号,od.产品名称,od.规格,od.颜色,od.单双面,od.数量,dep.部门名称 as 生产车间
-from DPSDispatch d
-join DPSOrderDetail od on d.工单号=od.工单号
-left join DPSDepartment dep on d.生产车间=dep.部门编号
-where d.是否完成=1
+select 编号,机器名称,发生日期 as 完成时间,mastera,masterb,masterc,masterd,
+cast(mastera as decimal(18,2))-lag(cast(mastera as decimal(18,2))) over (partition by 机器名称 order by 发生日期,编号) as A读数,
+cast(masterb as decimal(18,2))-lag(cast(masterb as decimal(18,2))) over (partition by 机器名称 order by 发生日期,编号) as B读数,
+cast(masterc as decimal(18,2))-lag(cast(masterc as decimal(18,2))) over (partition by 机器名称 order by 发生日期,编号) as C读数,
+cast(masterd as decimal(18,2))-lag(cast(masterd as decimal(18,2))) over (partition by 机器名称 order by 发生日期,编号) as D读数,
+记录人,备注
+from DPSMachineNum
 GO
 insert into DPSDepartment (部门名称,上级部门编号,生产,分店,分店地址,分店电话) values (N'总部',0,0,1,N'',N'');
 insert into DPSUser (用户编号,姓名,密码,性别,部门,职务,岗位,手机,身份证号,出生日期,婚否,毕业院校,专业,学历,籍贯,民族,爱好,家庭电话,家庭地址,

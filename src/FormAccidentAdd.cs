@@ -78,7 +78,7 @@ namespace SOLROTIA
 			{
 				txtsgmc.Text=dataset.Tables["Accident"].Rows[0]["事故名称"].ToString();
 				txtddh.Text=dataset.Tables["Accident"].Rows[0]["订单号"].ToString();
-				dtfsrq.Text=dataset.Tables["Accident"].Rows[0]["发生日期"].ToString();
+				dtfsrq.Value=Convert.ToDateTime(dataset.Tables["Accident"].Rows[0]["发生日期"]);
 				txtsggs.Text=dataset.Tables["Accident"].Rows[0]["事故概述"].ToString();
 				txtjjcs.Text=dataset.Tables["Accident"].Rows[0]["解决措施"].ToString();
 				txtyfcs.Text=dataset.Tables["Accident"].Rows[0]["预防措施"].ToString();

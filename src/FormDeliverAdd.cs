@@ -108,7 +108,7 @@ namespace SOLROTIA
 			if(found)
 			{
 				txtddh.Text=this.dataset.Tables["Deliver"].Rows[0]["订单号"].ToString();
-				this.dtfhsj.Text=this.dataset.Tables["Deliver"].Rows[0]["发货时间"].ToString();
+				this.dtfhsj.Value=Convert.ToDateTime(this.dataset.Tables["Deliver"].Rows[0]["发货时间"]);
 				this.combddlx.Text=this.dataset.Tables["Deliver"].Rows[0]["订单类型"].ToString();
 				this.txtsl.Text=this.dataset.Tables["Deliver"].Rows[0]["数量"].ToString();
 				this.txtdj.Text=this.dataset.Tables["Deliver"].Rows[0]["单价"].ToString();
@@ -123,8 +123,8 @@ namespace SOLROTIA
 				this.ckbzlc.Checked=bool.Parse(this.dataset.Tables["Deliver"].Rows[0]["质量差"].ToString());
 				// The single arrival column feeds both the date picker and the time picker. On
 				// save they are joined back into one value.
-				this.dtdhrq.Text=this.dataset.Tables["Deliver"].Rows[0]["到货时间"].ToString();
-				this.dtdhsj.Text=this.dataset.Tables["Deliver"].Rows[0]["到货时间"].ToString();
+				this.dtdhrq.Value=Convert.ToDateTime(this.dataset.Tables["Deliver"].Rows[0]["到货时间"]);
+				this.dtdhsj.Value=Convert.ToDateTime(this.dataset.Tables["Deliver"].Rows[0]["到货时间"]);
 				this.txtshr.Text=this.dataset.Tables["Deliver"].Rows[0]["收货人"].ToString();
 				this.txtbz.Text=this.dataset.Tables["Deliver"].Rows[0]["备注"].ToString();
 			}

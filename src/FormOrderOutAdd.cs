@@ -83,9 +83,9 @@ namespace SOLROTIA
 				txtcpcc.Text=dataset.Tables["OrderOut"].Rows[0]["成品尺寸"].ToString();
 				txtgznr.Text=dataset.Tables["OrderOut"].Rows[0]["工作内容"].ToString();
 
-				dtfdrq.Text=dataset.Tables["OrderOut"].Rows[0]["发单日期"].ToString();
+				dtfdrq.Value=Convert.ToDateTime(dataset.Tables["OrderOut"].Rows[0]["发单日期"]);
 				txtddh.Text=dataset.Tables["OrderOut"].Rows[0]["订单号"].ToString();
-				dtjhrq.Text=dataset.Tables["OrderOut"].Rows[0]["交货日期"].ToString();
+				dtjhrq.Value=Convert.ToDateTime(dataset.Tables["OrderOut"].Rows[0]["交货日期"]);
 				combjhfs.Text=dataset.Tables["OrderOut"].Rows[0]["交货方式"].ToString();
 				combpjlx.Text=dataset.Tables["OrderOut"].Rows[0]["票据类型"].ToString();
 				txtzj.Text=dataset.Tables["OrderOut"].Rows[0]["总价"].ToString();

@@ -5,13 +5,6 @@ namespace SOLROTIA
 	public class FormAbout : System.Windows.Forms.Form
 	{
 	}
-	public class FormAccident : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormAudit : System.Windows.Forms.Form
 	{
 	}
@@ -115,13 +108,6 @@ namespace SOLROTIA
 	public class FormCustomerls : System.Windows.Forms.Form
 	{
 	}
-	public class FormDeliver : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormDepotIn : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -170,23 +156,8 @@ namespace SOLROTIA
 	{
 		public ComboBox combbm;
 	}
-	public class FormMachineCompute : System.Windows.Forms.Form
-	{
-		public string curgdid = "";
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormMima : System.Windows.Forms.Form
 	{
-	}
-	public class FormOrderOut : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
 	}
 	public class FormOrderSaleAnalysis : System.Windows.Forms.Form
 	{
