@@ -61,6 +61,9 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
+				//重新查询时先清空同名表，不追加重复行
+				if (ds.Tables.Contains(tableName))
+					ds.Tables[tableName].Clear();
 				adapter.Fill(ds, tableName);
 			}
 		}
