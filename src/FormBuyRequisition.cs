@@ -376,12 +376,12 @@ namespace SOLROTIA
             {
                 if ((bool)dataGridView1.Rows[e.RowIndex].Cells["审核"].Value)
                 {
-                    toolStripButtonAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit1.png");
+                    toolStripButtonAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                     toolStripButtonAudit.Tag = "0";
                 }
                 else
                 {
-                    toolStripButtonAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit.png");
+                    toolStripButtonAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                     toolStripButtonAudit.Tag = "1";
                 }
             }

@@ -32,6 +32,7 @@ namespace SOLROTIA
         private DBFactory dbf = new DBFactory();
         private DataSet dataset = new DataSet();
         public string curselsqlstr = "";
+        public object[] curselvalues = new object[0];
         private System.ComponentModel.IContainer components = null;
 
         public FormStuffRequisition()
@@ -100,7 +101,7 @@ namespace SOLROTIA
         {
             // Re-runs whatever query curselsqlstr currently holds, so an active filter survives a
             // refresh.
-            dbc.FillDataset(curselsqlstr, "zdsb", dataset);
+            dbc.FillDataset(curselsqlstr, "zdsb", dataset, curselvalues);
             dataGridView1.DataSource = dataset.Tables["zdsb"];
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
             {
@@ -219,7 +220,7 @@ namespace SOLROTIA
             {
                 if ((bool)dataGridView1.Rows[e.RowIndex].Cells["审核"].Value == true)
                 {
-                    toolStripButtonAudit.Image = System.Drawing.Image.FromFile(Application.StartupPath.ToString() + @"\images\audit1.png");
+                    toolStripButtonAudit.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                     // Tag holds the value the audit button will write into 审核, so after clicking
                     // an approved row the button revokes approval ("0"). The tag is only ever set
                     // here, by clicking a row.
@@ -231,7 +232,7 @@ namespace SOLROTIA
                 }
                 else
                 {
-                    toolStripButtonAudit.Image = System.Drawing.Image.FromFile(Application.StartupPath.ToString() + @"\images\audit.png");
+                    toolStripButtonAudit.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                     // An unapproved row makes the audit button approve ("1"). Unapproved requests
                     // can never be issued, whatever the user's rights.
                     toolStripButtonAudit.Tag = "1";

@@ -18,20 +18,6 @@ namespace SOLROTIA
 	public class FormBm : System.Windows.Forms.Form
 	{
 	}
-	public class FormBuy : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormBuyDepotIn : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormCashOutInFind : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -122,27 +108,9 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormDepotIn : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormDepotName : System.Windows.Forms.Form
 	{
 		public ComboBox combbm;
-	}
-	public class FormDepotOut : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormDepotOutFindCondition : System.Windows.Forms.Form
-	{
-		public ComboBox combcllb;
 	}
 	public class FormDispatchEdit : System.Windows.Forms.Form
 	{
@@ -291,25 +259,8 @@ namespace SOLROTIA
 	{
 		public ComboBox comblb;
 	}
-	public class FormStuffRequisitionFindCondition : System.Windows.Forms.Form
-	{
-		public ComboBox combcllb;
-	}
 	public class FormStuffUnit : System.Windows.Forms.Form
 	{
-	}
-	public class FormSupply : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public FormSupply()
-		{
-		}
-		public FormSupply(string formstr)
-		{
-		}
 	}
 	public class FormUser : System.Windows.Forms.Form
 	{
