@@ -11,20 +11,6 @@ namespace SOLROTIA
 	public class FormBm : System.Windows.Forms.Form
 	{
 	}
-	public class FormBuy : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormBuyDepotIn : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormCashOutInFind : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -42,27 +28,9 @@ namespace SOLROTIA
 	public class FormCustomerListBuy : System.Windows.Forms.Form
 	{
 	}
-	public class FormDepotIn : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormDepotName : System.Windows.Forms.Form
 	{
 		public ComboBox combbm;
-	}
-	public class FormDepotOut : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormDepotOutFindCondition : System.Windows.Forms.Form
-	{
-		public ComboBox combcllb;
 	}
 	public class FormExpenseFind : System.Windows.Forms.Form
 	{
@@ -121,23 +89,6 @@ namespace SOLROTIA
 	{
 		public string curselsqlstr = "";
 		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormStuffRequisitionFindCondition : System.Windows.Forms.Form
-	{
-		public ComboBox combcllb;
-	}
-	public class FormSupply : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-		public FormSupply()
-		{
-		}
-		public FormSupply(string formstr)
 		{
 		}
 	}
