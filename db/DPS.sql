@@ -37,7 +37,8 @@ create table DPSGrant (
 GO
 create table DPSOption (项目 nvarchar(50) primary key,值 nvarchar(255))
 GO
-create table SOLROTIAAbout (公司名称 nvarchar(100),序列号 nvarchar(100),版本类型 nvarchar(50))
+create table SOLROTIAAbout (公司名称 nvarchar(100),序列号 nvarchar(100),版本类型 nvarchar(50),公司地址 nvarchar(200),公司电话 nvarchar(50),
+公司传真 nvarchar(50),公司网址 nvarchar(100),公司Email nvarchar(100))
 GO
 create table DPSAudit (编号 int identity(1,1) primary key,日期 datetime,操作者 nvarchar(50),窗体 nvarchar(50),动作 nvarchar(50),语句 ntext)
 GO
@@ -390,7 +391,7 @@ insert into DPSOption values (N'开单时启用客户折扣',N'是');
 insert into DPSOption values (N'开单时启用加急单价',N'是');
 insert into DPSOption values (N'操作员计件方式',N'产值分配');
 insert into DPSOption values (N'启用自定义订单格式',N'停用');
-insert into SOLROTIAAbout values (N'印刷公司',N'',N'网络专业版');
+insert into SOLROTIAAbout (公司名称,序列号,版本类型) values (N'印刷公司',N'',N'网络专业版');
 insert into DPSDepotName values (N'原料仓库',1);
 insert into DPSRegion (地区名称,上级编号) values (N'全部地区',0);
 insert into DPSStuffCategory (类别名称,上级编号) values (N'全部材料',0);

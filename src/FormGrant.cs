@@ -107,6 +107,7 @@ namespace SOLROTIA
         private CheckBox 新开发票;
         private CheckBox 用纸效率分析;
         private CheckBox 冲印喷绘用纸删除;
+        private CheckBox 机器上纸删除;
         private CheckBox 流失客户分析;
         private CheckBox 外协付款;
         private CheckBox 外协审核;
@@ -347,7 +348,7 @@ namespace SOLROTIA
                 车间用料删除.Checked = (bool) dataset.Tables["qxb"].Rows[0]["车间用料删除"];
                 订单数量走势.Checked = (bool) dataset.Tables["qxb"].Rows[0]["订单数量走势"];
                 数据备份.Checked = (bool)dataset.Tables["qxb"].Rows[0]["数据备份"];
-                新开发票.Checked = (bool) dataset.Tables["qxb"].Rows[0]["机器上纸删除"];
+                机器上纸删除.Checked = (bool) dataset.Tables["qxb"].Rows[0]["机器上纸删除"];
                 计算机器读数.Checked = (bool)dataset.Tables["qxb"].Rows[0]["计算机器读数"];
                 冲印喷绘用纸删除.Checked = (bool)dataset.Tables["qxb"].Rows[0]["冲印喷绘用纸删除"];
                 用纸效率分析.Checked = (bool) dataset.Tables["qxb"].Rows[0]["用纸效率分析"];
@@ -516,7 +517,7 @@ namespace SOLROTIA
                 insert += 车间用料删除.Checked.CompareTo(false) + ",";
                 insert += 订单数量走势.Checked.CompareTo(false) + ",";
                 insert += 数据备份.Checked.CompareTo(false) + ",";
-                insert += 新开发票.Checked.CompareTo(false) + ",";
+                insert += 机器上纸删除.Checked.CompareTo(false) + ",";
                 insert += 流失客户分析.Checked.CompareTo(false) + ",";
                 insert += 冲印喷绘用纸删除.Checked.CompareTo(false) + ",";
                 insert += 用纸效率分析.Checked.CompareTo(false) + ",";
@@ -732,7 +733,6 @@ namespace SOLROTIA
                 销售额查询.Checked = true;
                 业务员提成查询.Checked = true;
                 客户欠款查询.Checked = true;
-                // 新开发票 sits on this tab but is also set by the production select-all.
                 新开发票.Checked = true;
             }
             else
@@ -779,7 +779,7 @@ namespace SOLROTIA
                 车间用料管理.Checked = true;
                 车间用料修改.Checked = true;
                 车间用料删除.Checked = true;
-                新开发票.Checked = true;
+                机器上纸删除.Checked = true;
                 计算机器读数.Checked = true;
                 冲印喷绘用纸删除.Checked = true;
                 用纸效率分析.Checked = true;
@@ -812,7 +812,7 @@ namespace SOLROTIA
                 // Only the unchecked branch touches 数据备份 and 流失客户分析. Checking the box leaves them
                 // as they were.
                 数据备份.Checked = false;
-                新开发票.Checked = false;
+                机器上纸删除.Checked = false;
                 计算机器读数.Checked = false;
                 流失客户分析.Checked = false;
                 冲印喷绘用纸删除.Checked = false;
@@ -1026,6 +1026,7 @@ namespace SOLROTIA
             this.外协管理 = new System.Windows.Forms.CheckBox();
             this.用纸效率分析 = new System.Windows.Forms.CheckBox();
             this.冲印喷绘用纸删除 = new System.Windows.Forms.CheckBox();
+            this.机器上纸删除 = new System.Windows.Forms.CheckBox();
             this.生产完成 = new System.Windows.Forms.CheckBox();
             this.checkBox4 = new System.Windows.Forms.CheckBox();
             this.车间用料删除 = new System.Windows.Forms.CheckBox();
@@ -1324,6 +1325,7 @@ namespace SOLROTIA
             this.tabPage2.Controls.Add(this.外协管理);
             this.tabPage2.Controls.Add(this.用纸效率分析);
             this.tabPage2.Controls.Add(this.冲印喷绘用纸删除);
+            this.tabPage2.Controls.Add(this.机器上纸删除);
             this.tabPage2.Controls.Add(this.生产完成);
             this.tabPage2.Controls.Add(this.checkBox4);
             this.tabPage2.Controls.Add(this.车间用料删除);
@@ -1464,6 +1466,13 @@ namespace SOLROTIA
             this.冲印喷绘用纸删除.TabIndex = 53;
             this.冲印喷绘用纸删除.Text = "冲印喷绘用纸删除";
             this.冲印喷绘用纸删除.Visible = false;
+            // 
+            // 机器上纸删除
+            // 
+            this.机器上纸删除.Location = new System.Drawing.Point(593, 115);
+            this.机器上纸删除.Name = "机器上纸删除";
+            this.机器上纸删除.Size = new System.Drawing.Size(128, 24);
+            this.机器上纸删除.Text = "机器上纸删除";
             // 
             // 生产完成
             // 

@@ -20,6 +20,11 @@ namespace SOLROTIA
 					return;
 				DataRow row = ds.Tables["about"].Rows[0];
 				Server.CompanyName = row["公司名称"].ToString();
+				Server.CompanyAddress = row["公司地址"].ToString();
+				Server.CompanyPhone = row["公司电话"].ToString();
+				Server.CompanyFax = row["公司传真"].ToString();
+				Server.CompanyWebSite = row["公司网址"].ToString();
+				Server.CompanyEmail = row["公司Email"].ToString();
 				if (row["序列号"].ToString() == MD5Method.Encrypto(row["版本类型"].ToString() + row["公司名称"].ToString()))
 				{
 					Server.IsBuy = 1;

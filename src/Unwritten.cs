@@ -2,21 +2,12 @@ using System.Windows.Forms;
 
 namespace SOLROTIA
 {
-	public class FormAbout : System.Windows.Forms.Form
-	{
-	}
 	public class FormAccident : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
 		public void loaddatagrid()
 		{
 		}
-	}
-	public class FormAudit : System.Windows.Forms.Form
-	{
-	}
-	public class FormBm : System.Windows.Forms.Form
-	{
 	}
 	public class FormBuy : System.Windows.Forms.Form
 	{
@@ -103,9 +94,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormCustomerListBuy : System.Windows.Forms.Form
-	{
-	}
 	public class FormCustomerPoint : System.Windows.Forms.Form
 	{
 	}
@@ -128,10 +116,6 @@ namespace SOLROTIA
 		public void loaddatagrid()
 		{
 		}
-	}
-	public class FormDepotName : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
 	}
 	public class FormDepotOut : System.Windows.Forms.Form
 	{
@@ -163,13 +147,6 @@ namespace SOLROTIA
 		public float qiankuan;
 		public ListView listView1 = new ListView();
 	}
-	public class FormJbxxsz : System.Windows.Forms.Form
-	{
-	}
-	public class FormMachine : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
-	}
 	public class FormMachineCompute : System.Windows.Forms.Form
 	{
 		public string curgdid = "";
@@ -177,9 +154,6 @@ namespace SOLROTIA
 		public void loaddatagrid()
 		{
 		}
-	}
-	public class FormMima : System.Windows.Forms.Form
-	{
 	}
 	public class FormOrderOut : System.Windows.Forms.Form
 	{
@@ -203,10 +177,6 @@ namespace SOLROTIA
 		public string curgdid = "";
 		public float qiankuan;
 		public ListView listView1 = new ListView();
-	}
-	public class FormPieceRate : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
 	}
 	public class FormPieceWork : System.Windows.Forms.Form
 	{
@@ -311,13 +281,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormUser : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
 	public class FormWorkShop : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -339,9 +302,6 @@ namespace SOLROTIA
 		{
 		}
 	}
-	public class FormWorkTimeCategory : System.Windows.Forms.Form
-	{
-	}
 	public class FormWorksValue : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -351,12 +311,6 @@ namespace SOLROTIA
 		public string curselsqlstr1 = "";
 	}
 	public class Formgdslzs : System.Windows.Forms.Form
-	{
-	}
-	public class Formlink : System.Windows.Forms.Form
-	{
-	}
-	public class Formszzl : System.Windows.Forms.Form
 	{
 	}
 }

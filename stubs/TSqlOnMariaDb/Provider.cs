@@ -1,9 +1,10 @@
 // Stand-in for SQL Server (System.Data.SqlClient): an ADO.NET provider over MySqlConnector that
-// runs the program's T-SQL on MariaDB, rewritten by TSql.Rewrite. Also a T-SQL script loader:
+// runs the program's T-SQL on MariaDB, rewritten by TSql.Rewrite; BACKUP/RESTORE DATABASE use the mariadb clients. Also a T-SQL script loader:
 //   mono TSqlOnMariaDb.exe "<connection string>" file.sql
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -80,7 +81,40 @@ namespace TSqlOnMariaDb
         protected override DbParameter CreateDbParameter() => inner.CreateParameter();
         MySqlCommand Ready() { inner.CommandText = TSql.Rewrite(CommandText); return inner; }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Ready().ExecuteReader(behavior);
-        public override int ExecuteNonQuery() => Ready().ExecuteNonQuery();
+        public override int ExecuteNonQuery()
+        {
+            var m = Regex.Match(CommandText, @"^\s*(backup|restore)\s+database\s+\[?([^\]\s]+)\]?\s+(?:to|from)\s+disk\s*=\s*(@\w+|'[^']*')", RegexOptions.IgnoreCase);
+            return m.Success ? Dump(m) : Ready().ExecuteNonQuery();
+        }
+
+        // BACKUP DATABASE x TO DISK=file: mariadb-dump of x into the file; RESTORE DATABASE x FROM DISK=file
+        // (WITH REPLACE): x dropped, made again and loaded from the file by the mariadb client.
+        int Dump(Match m)
+        {
+            string file = m.Groups[3].Value.StartsWith("@") ? inner.Parameters[m.Groups[3].Value].Value.ToString() : m.Groups[3].Value.Trim('\'');
+            string db = m.Groups[2].Value;
+            bool backup = m.Groups[1].Value.ToLower() == "backup";
+            var b = new MySqlConnectionStringBuilder(conn.ConnectionString);
+            var psi = new ProcessStartInfo(backup ? "mariadb-dump" : "mariadb", $"-h {b.Server} -P {b.Port} -u {b.UserID} --password={b.Password} {(backup ? db : "")}")
+            { UseShellExecute = false, RedirectStandardInput = !backup, RedirectStandardOutput = backup, RedirectStandardError = true };
+            using (var p = Process.Start(psi))
+            {
+                if (backup)
+                    using (var f = File.Create(file)) p.StandardOutput.BaseStream.CopyTo(f);
+                else
+                {
+                    var w = p.StandardInput;
+                    w.Write($"drop database if exists `{db}`; create database `{db}`; use `{db}`;\n");
+                    w.Flush();
+                    using (var f = File.OpenRead(file)) f.CopyTo(w.BaseStream);
+                    w.Close();
+                }
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new IOException(err);
+            }
+            return 0;
+        }
         public override object ExecuteScalar() => Ready().ExecuteScalar();
         protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }
     }
