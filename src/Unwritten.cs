@@ -2,15 +2,6 @@ using System.Windows.Forms;
 
 namespace SOLROTIA
 {
-	public class FormAbout : System.Windows.Forms.Form
-	{
-	}
-	public class FormAudit : System.Windows.Forms.Form
-	{
-	}
-	public class FormBm : System.Windows.Forms.Form
-	{
-	}
 	public class FormCashOutInFind : System.Windows.Forms.Form
 	{
 		public string curselsqlstr = "";
@@ -22,13 +13,6 @@ namespace SOLROTIA
 	{
 	}
 	public class FormCommisionFindCondition : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
-	}
-	public class FormCustomerListBuy : System.Windows.Forms.Form
-	{
-	}
-	public class FormDepotName : System.Windows.Forms.Form
 	{
 		public ComboBox combbm;
 	}
@@ -44,25 +28,11 @@ namespace SOLROTIA
 		public float qiankuan;
 		public ListView listView1 = new ListView();
 	}
-	public class FormJbxxsz : System.Windows.Forms.Form
-	{
-	}
-	public class FormMachine : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
-	}
-	public class FormMima : System.Windows.Forms.Form
-	{
-	}
 	public class FormPayAddMany : System.Windows.Forms.Form
 	{
 		public string curgdid = "";
 		public float qiankuan;
 		public ListView listView1 = new ListView();
-	}
-	public class FormPieceRate : System.Windows.Forms.Form
-	{
-		public ComboBox combbm;
 	}
 	public class FormReportFormat : System.Windows.Forms.Form
 	{
@@ -91,21 +61,5 @@ namespace SOLROTIA
 		public void loaddatagrid()
 		{
 		}
-	}
-	public class FormUser : System.Windows.Forms.Form
-	{
-		public string curselsqlstr = "";
-		public void loaddatagrid()
-		{
-		}
-	}
-	public class FormWorkTimeCategory : System.Windows.Forms.Form
-	{
-	}
-	public class Formlink : System.Windows.Forms.Form
-	{
-	}
-	public class Formszzl : System.Windows.Forms.Form
-	{
 	}
 }
