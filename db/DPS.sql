@@ -98,7 +98,8 @@ GO
 create table DPSSale (
 订单号 int identity(1,1) primary key,客户 nvarchar(20),客户折扣 decimal(4,1),业务员 nvarchar(20),部门 int,订单名称 nvarchar(100),
 交货日期 datetime not null,交货方式 nvarchar(20),接单日期 datetime not null,付款期限 datetime not null,订单总价 decimal(18,2),
-报价总价 decimal(18,2),是否审核 bit not null default 0,审核人 nvarchar(20),票据类型 nvarchar(20),备注 nvarchar(500))
+报价总价 decimal(18,2),是否审核 bit not null default 0,审核人 nvarchar(20),票据类型 nvarchar(20),备注 nvarchar(500),应计提成 decimal(18,2),
+扣款 decimal(18,2),实际提成 decimal(18,2),提成修改人 nvarchar(20))
 GO
 create table DPSSaleDetail (
 销售明细号 int identity(1,1) primary key,订单号 int,材料编号 int,材料名称 nvarchar(100),规格 nvarchar(50),重量 nvarchar(50),
@@ -113,7 +114,10 @@ create table DPSOrderDeliver (
 总价 decimal(18,2),发货人 nvarchar(50),送货地点 nvarchar(200),服务评分 nvarchar(20),迟交 bit not null default 0,
 缺数 bit not null default 0,质量差 bit not null default 0,到货时间 datetime,收货人 nvarchar(50),备注 nvarchar(500))
 GO
-create table DPSInvoiceOrder (发票号 nvarchar(50),订单号 int,订单类型 nvarchar(10),primary key (发票号,订单类型,订单号))
+create table DPSInvoice (发票号 nvarchar(50) primary key,客户编号 nvarchar(20),票据类型 nvarchar(20),金额 decimal(18,2),开票日期 datetime,开票人 nvarchar(20),
+备注 nvarchar(500))
+GO
+create table DPSInvoiceOrder (发票号 nvarchar(50),订单号 int,订单类型 nvarchar(10),分配金额 decimal(18,2),primary key (发票号,订单类型,订单号))
 GO
 create table DPSFinishDepotOut (编号 int identity(1,1) primary key,订单号 int)
 GO
