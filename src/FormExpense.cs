@@ -49,12 +49,12 @@ namespace SOLROTIA
                     // state.
                     if ((bool)this.dataGridView1.Rows[e.RowIndex].Cells["审核"].Value)
                     {
-                        this.toolStripButtonAudit.Image = Image.FromFile(Application.StartupPath.ToString() + @"\images\audit1.png");
+                        this.toolStripButtonAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                         this.toolStripButtonAudit.Tag = "0";
                     }
                     else
                     {
-                        this.toolStripButtonAudit.Image = Image.FromFile(Application.StartupPath.ToString() + @"\images\audit.png");
+                        this.toolStripButtonAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                         this.toolStripButtonAudit.Tag = "1";
                     }
                 }

@@ -1410,6 +1410,11 @@ namespace SOLROTIA
 		#region 业务员审核，只有领导用
 		private void cmdsh_Click(object sender, System.EventArgs e)
 		{
+			string sql="update DPSSale set 是否审核=1,审核人=@p0 where 订单号=@p1";
+			dbc.UpdateBySql(sql,Server.CurUserId,curgdid);
+			Aqsj.aqsj("审核销售订单","审核",sql);
+			MessageBox.Show("修改完成！");
+			FormSaleAddOther(curgdid);
 		}
 		#endregion
 

@@ -28,7 +28,7 @@ namespace SOLROTIA
 			InitializeComponent();
 			dbc = dbf.CreatConnect();
 			curgdid = orderid;
-			dbc.FillDataset("select 订单名称,客户名称,业务员,部门 from DPSSale left join DPSCustomer on 客户=客户编号 where 订单号=@p0", "sale", dataset, orderid);
+			dbc.FillDataset("select 订单名称,客户名称,DPSSale.业务员,DPSSale.部门 from DPSSale left join DPSCustomer on 客户=客户编号 where 订单号=@p0", "sale", dataset, orderid);
 			if (dataset.Tables["sale"].Rows.Count > 0)
 				labelddh.Text = "订单号：" + orderid + "    订单名称：" + ClassSale.SaleName(orderid) + "    客户：" + dataset.Tables["sale"].Rows[0]["客户名称"];
 			dbc.FillDataset("select 材料编号,材料名称,规格,重量,单位,单价,数量 from DPSSaleDetail where 订单号=@p0 and 材料编号 is not null", "detail", dataset, orderid);

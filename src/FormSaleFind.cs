@@ -198,7 +198,7 @@ namespace SOLROTIA
                     // it was for the previous row.
                     if ((Boolean)dataGridView1.Rows[e.RowIndex].Cells["是否审核"].Value == true)
                     {
-                        toolStripSplitAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit1.png");
+                        toolStripSplitAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                         // Tag holds the value the audit button will write. "0" means revoke for an
                         // approved row, and "1" means approve for an unapproved one. The button
                         // text and image follow it.
@@ -221,7 +221,7 @@ namespace SOLROTIA
                     }
                     else
                     {
-                        toolStripSplitAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit.png");
+                        toolStripSplitAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                         toolStripSplitAudit.Tag = "1";
                         toolStripSplitAudit.Text = "审核";
                         toolStripButtonDepotOut.Enabled = false;
