@@ -27,6 +27,7 @@ namespace SOLROTIA
 			dbc = dbf.CreatConnect();
 			txtkpr.Text = Server.CurUserName;
 			cmdbc.Enabled = ClassGrant.新开发票;
+			Application.Idle += new EventHandler(this.FormInvoiceAdd_Idle);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -124,16 +125,19 @@ namespace SOLROTIA
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "新开发票";
-			this.Activated += new System.EventHandler(this.FormInvoiceAdd_Activated);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
 		#endregion
 
-		private void FormInvoiceAdd_Activated(object sender, EventArgs e)
+		/// <summary>
+		/// 打开者在 Show 之后才填入订单，所以等它做完（消息循环空闲时）再显示客户和金额
+		/// </summary>
+		private void FormInvoiceAdd_Idle(object sender, EventArgs e)
 		{
+			Application.Idle -= new EventHandler(this.FormInvoiceAdd_Idle);
 			labelkh.Text = "客户：" + ClassCustomer.CustomerName(curgdid);
-			if (txtje.Text == "" && qiankuan != 0) txtje.Text = qiankuan.ToString("F2");
+			txtje.Text = qiankuan.ToString("F2");
 		}
 
 		private void cmdbc_Click(object sender, EventArgs e)

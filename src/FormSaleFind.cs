@@ -549,8 +549,8 @@ namespace SOLROTIA
                     fsa.txtdj.Text = "0";
                     fsa.txtzj.Text = dataGridView1.SelectedRows[0].Cells["报价总价"].Value.ToString();
                     // The date control and the time control both take 交货日期.
-                    fsa.dtdhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
-                    fsa.dtdhsj.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    fsa.dtdhrq.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
+                    fsa.dtdhsj.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
                     fsa.txtshr.Text = dataGridView1.SelectedRows[0].Cells["联系人"].Value.ToString();
                     fsa.txtshdd.Text = ClassCustomer.CustomerSaleAddress(dataGridView1.SelectedRows[0].Cells["订单号"].Value.ToString());
                     
@@ -566,8 +566,8 @@ namespace SOLROTIA
                     fsa.txtsl.Text = "0";
                     fsa.txtdj.Text = "0";
                     fsa.txtzj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价总价"].Value.ToString();
-                    fsa.dtdhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
-                    fsa.dtdhsj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    fsa.dtdhrq.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
+                    fsa.dtdhsj.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
                     fsa.txtshr.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["联系人"].Value.ToString();
                     fsa.txtshdd.Text = ClassCustomer.CustomerSaleAddress(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString());
                 }

@@ -342,7 +342,7 @@ namespace SOLROTIA
         private void FormUnPayFindCondition_Load(object sender, System.EventArgs e)
         {
             // The default range runs from 1900-1-1 to now, so every earlier order is included.
-            dtjdrq1.Text = "1900-1-1";
+            dtjdrq1.Value = new System.DateTime(1900, 1, 1);
             dtjdrq2.Value = System.DateTime.Now;
             // A 员工 user can only search their own orders, so the salesperson box is locked.
             if (Server.CurZw == "员工")
