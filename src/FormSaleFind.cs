@@ -198,7 +198,7 @@ namespace SOLROTIA
                     // it was for the previous row.
                     if ((Boolean)dataGridView1.Rows[e.RowIndex].Cells["是否审核"].Value == true)
                     {
-                        toolStripSplitAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit1.png");
+                        toolStripSplitAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                         // Tag holds the value the audit button will write. "0" means revoke for an
                         // approved row, and "1" means approve for an unapproved one. The button
                         // text and image follow it.
@@ -221,7 +221,7 @@ namespace SOLROTIA
                     }
                     else
                     {
-                        toolStripSplitAudit.Image = Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit.png");
+                        toolStripSplitAudit.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                         toolStripSplitAudit.Tag = "1";
                         toolStripSplitAudit.Text = "审核";
                         toolStripButtonDepotOut.Enabled = false;
@@ -549,8 +549,8 @@ namespace SOLROTIA
                     fsa.txtdj.Text = "0";
                     fsa.txtzj.Text = dataGridView1.SelectedRows[0].Cells["报价总价"].Value.ToString();
                     // The date control and the time control both take 交货日期.
-                    fsa.dtdhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
-                    fsa.dtdhsj.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    fsa.dtdhrq.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
+                    fsa.dtdhsj.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
                     fsa.txtshr.Text = dataGridView1.SelectedRows[0].Cells["联系人"].Value.ToString();
                     fsa.txtshdd.Text = ClassCustomer.CustomerSaleAddress(dataGridView1.SelectedRows[0].Cells["订单号"].Value.ToString());
                     
@@ -566,8 +566,8 @@ namespace SOLROTIA
                     fsa.txtsl.Text = "0";
                     fsa.txtdj.Text = "0";
                     fsa.txtzj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价总价"].Value.ToString();
-                    fsa.dtdhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
-                    fsa.dtdhsj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    fsa.dtdhrq.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
+                    fsa.dtdhsj.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
                     fsa.txtshr.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["联系人"].Value.ToString();
                     fsa.txtshdd.Text = ClassCustomer.CustomerSaleAddress(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString());
                 }
