@@ -89,7 +89,6 @@ namespace SOLROTIA
 			treenode=treeView1.Nodes[1];
 			selstr="select 仓库名称 from DPSDepotName  ";
 
-			dataset1.Clear();
 			dbc.FillDataset(selstr,"customer",dataset1);
 
 			customer=new DataView(dataset1.Tables ["customer"]);
@@ -110,7 +109,6 @@ namespace SOLROTIA
 			treenode=treeView1.Nodes[2];
 			selstr="select 仓库名称 from DPSDepotName  ";
 
-			dataset1.Clear();
 			dbc.FillDataset(selstr,"customer",dataset1);
 
 			customer=new DataView(dataset1.Tables ["customer"]);

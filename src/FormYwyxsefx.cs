@@ -78,7 +78,6 @@ namespace SOLROTIA
             // years.
             myTreeNode = treeView1.Nodes[1];
             sqlstr = "select top 30 业务员 from VDPSOrder where Year(接单日期)=" + DateTime.Now.AddYears(-1).Year + " group by 业务员 order by sum(报价总价) desc ";
-            dataset1.Clear();
             dbc.FillDataset(sqlstr, "customer", dataset1);
             dv = new DataView(dataset1.Tables["customer"]);
             for (int i = 0; i < dv.Count; i++)
@@ -94,7 +93,6 @@ namespace SOLROTIA
 
             myTreeNode = treeView1.Nodes[2];
             sqlstr = "select top 30 业务员 from VDPSOrder where Year(接单日期)=" + DateTime.Now.AddYears(-2).Year + " group by 业务员 order by sum(报价总价) desc ";
-            dataset1.Clear();
             dbc.FillDataset(sqlstr, "customer", dataset1);
             dv = new DataView(dataset1.Tables["customer"]);
             for (int i = 0; i < dv.Count; i++)

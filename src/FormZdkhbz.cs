@@ -336,7 +336,6 @@ namespace SOLROTIA
 
             Node = treeView1.Nodes[1];
             strSql = "select top 30 客户名称 from VDPSOrder where Year(接单日期)=" + (DateTime.Now.AddYears(-1)).Year + " group by 客户名称 order by sum(报价总价) desc ";
-            dataset1.Clear();
             dbc.FillDataset(strSql, "customer", dataset1);
             DataView dv_l = new DataView(dataset1.Tables["customer"]);
             for (int i = 0; i < dv_l.Count; i++)
@@ -350,7 +349,6 @@ namespace SOLROTIA
 
             Node = treeView1.Nodes[2];
             strSql = "select top 30 客户名称 from VDPSOrder where Year(接单日期)=" + (DateTime.Now.AddYears(-2)).Year + " group by 客户名称 order by sum(报价总价) desc ";
-            dataset1.Clear();
             dbc.FillDataset(strSql, "customer", dataset1);
             DataView dv_s = new DataView(dataset1.Tables["customer"]);
             for (int i = 0; i < dv_s.Count; i++)
