@@ -358,7 +358,7 @@ namespace SOLROTIA
                     f.txtwxmc.Text = this.dataGridView1.SelectedRows[0].Cells["订单名称"].Value.ToString();
 
                     f.dtjhrq.Value = DateTime.Now;
-                    f.dtjhrq.Text = this.dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    f.dtjhrq.Value = DateTime.Parse(this.dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString());
 
                     //获取订单明细
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + SqlNumber(f.txtddh.Text), "OrderOutDetail", dataset);
@@ -376,11 +376,10 @@ namespace SOLROTIA
                     f.txtddh.Text = this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString();
                     f.txtwxmc.Text = this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex].Cells["订单名称"].Value.ToString();
                     f.txtsl.Text = this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex].Cells["成品数量"].Value.ToString();
-                    // Value is set to now first. Text then parses 交货日期 in the current culture. An
-                    // empty string resets the picker, and text that does not parse throws into the
-                    // message box below.
+                    // Value is set to now first, then to 交货日期 parsed in the current culture; text
+                    // that does not parse throws into the message box below.
                     f.dtjhrq.Value = DateTime.Now;
-                    f.dtjhrq.Text = this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    f.dtjhrq.Value = DateTime.Parse(this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString());
 
                     //获取订单明细
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + SqlNumber(f.txtddh.Text), "OrderOutDetail", dataset);

@@ -69,7 +69,7 @@ namespace SOLROTIA
                 combjq.Text = dataset.Tables["PieceWork"].Rows[0]["机器"].ToString();
                 combczy.Text = ClassUser.UserName(dataset.Tables["PieceWork"].Rows[0]["操作员"].ToString());
                 combczy.Tag = dataset.Tables["PieceWork"].Rows[0]["操作员"].ToString();
-                dtgzrq.Text = dataset.Tables["PieceWork"].Rows[0]["工作日期"].ToString();
+                dtgzrq.Value = DateTime.Parse(dataset.Tables["PieceWork"].Rows[0]["工作日期"].ToString());
                 combjlr.Text = ClassUser.UserName(dataset.Tables["PieceWork"].Rows[0]["记录人"].ToString());
 
                 txtbz.Text = dataset.Tables["PieceWork"].Rows[0]["备注"].ToString();
