@@ -863,7 +863,6 @@ namespace SOLROTIA
             this.生产安排计划表.Name = "生产安排计划表";
             this.生产安排计划表.Size = new System.Drawing.Size(154, 22);
             this.生产安排计划表.Text = "生产安排计划表";
-            this.生产安排计划表.Visible = false;
             this.生产安排计划表.Click += new System.EventHandler(this.生产安排计划表ToolStripMenuItem_Click);
             // 
             // 生产车间
@@ -924,7 +923,6 @@ namespace SOLROTIA
             this.车间用料管理.Name = "车间用料管理";
             this.车间用料管理.Size = new System.Drawing.Size(178, 22);
             this.车间用料管理.Text = "车间用料管理";
-            this.车间用料管理.Visible = false;
             this.车间用料管理.Click += new System.EventHandler(this.车间用料管理_Click);
             // 
             // 外协管理
@@ -1607,8 +1605,7 @@ namespace SOLROTIA
             this.toolStripMenuItem订单状态跟踪.Enabled = true;
             this.toolStripMenuItem未完成订单.Enabled = true;
             // The parent is on for any scheduling right. 生产调度1 takes the dispatch and cancel
-            // rights, and 生产调度编辑 only the edit right. 生产安排计划表 stays hidden from the designer even
-            // when enabled.
+            // rights, and 生产调度编辑 only the edit right.
             this.生产调度.Enabled = ClassGrant.生产调度 || ClassGrant.生产调度编辑 || ClassGrant.生产安排计划表 || ClassGrant.生产调度取消;
             this.生产调度1.Enabled = ClassGrant.生产调度 || ClassGrant.生产调度取消;
             this.生产调度编辑.Enabled = ClassGrant.生产调度编辑;
@@ -1620,8 +1617,6 @@ namespace SOLROTIA
                 || ClassGrant.生产计件 || ClassGrant.生产计件审核||ClassGrant.车间用料管理 || ClassGrant.车间用料修改
                 || ClassGrant.车间用料删除 || ClassGrant.冲印喷绘用纸删除 || ClassGrant.机器上纸删除 || ClassGrant.用纸效率分析;
             this.生产计件.Enabled = ClassGrant.生产计件 || ClassGrant.生产计件审核;
-            // 车间用料管理 is hidden in the designer, so this value has no visible effect while it stays
-            // hidden.
             this.车间用料管理.Enabled = ClassGrant.车间用料管理 || ClassGrant.车间用料修改 || ClassGrant.车间用料删除;
             // Value allocation has no right of its own here; it follows 生产计件.
             this.生产计件产值分配.Enabled = ClassGrant.生产计件;
