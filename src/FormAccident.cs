@@ -25,10 +25,9 @@ namespace SOLROTIA
         private ToolStripButton toolStripButtonDelete;
         private ToolStripButton toolStripButtonAudit;
         private ToolStripSeparator toolStripSeparator1;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripTextBox txtddh;
         private ToolStripSplitButton toolStripSplitFind;
         private ToolStripMenuItem 最近30天ToolStripMenuItem;
+        private ToolStripMenuItem 最近1年ToolStripMenuItem;
         private ToolStripButton toolStripButtonToExcel;
 
         private const string selsql = "select 事故编号,DPSAccident.订单号,订单名称,事故名称,发生日期,事故概述,解决措施,预防措施,损失金额,部门名称 as 部门,u1.姓名 as 责任人,u2.姓名 as 记录人,审核,u3.姓名 as 审核人,DPSAccident.备注 from ((((DPSAccident left join DPSDepartment on DPSAccident.部门=DPSDepartment.部门编号) left join DPSUser u1 on DPSAccident.责任人=u1.用户编号) left join DPSUser u2 on DPSAccident.记录人=u2.用户编号) left join DPSUser u3 on DPSAccident.审核人=u3.用户编号) left join DPSOrder on DPSAccident.订单号=DPSOrder.订单号 ";
@@ -157,15 +156,17 @@ namespace SOLROTIA
 
         private void toolStripSplitFind_ButtonClick(object sender, EventArgs e)
         {
-            if (this.txtddh.Text.Trim() == "")
-                this.Find("");
-            else
-                this.Find("where DPSAccident.订单号=@p0", this.txtddh.Text.Trim());
+            this.Find("");
         }
 
         private void 最近30天ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Find("where datediff(day,发生日期,@p0)<=30", DateTime.Now);
+        }
+
+        private void 最近1年ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Find("where datediff(day,发生日期,@p0)<=365", DateTime.Now);
         }
 
         private void toolStripButtonToExcel_Click(object sender, EventArgs e)
@@ -191,10 +192,9 @@ namespace SOLROTIA
             this.toolStripButtonDelete = new ToolStripButton();
             this.toolStripButtonAudit = new ToolStripButton();
             this.toolStripSeparator1 = new ToolStripSeparator();
-            this.toolStripLabel1 = new ToolStripLabel();
-            this.txtddh = new ToolStripTextBox();
             this.toolStripSplitFind = new ToolStripSplitButton();
             this.最近30天ToolStripMenuItem = new ToolStripMenuItem();
+            this.最近1年ToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripButtonToExcel = new ToolStripButton();
             ((ISupportInitialize)this.dataGridView1).BeginInit();
             this.toolStrip1.SuspendLayout();
@@ -210,7 +210,7 @@ namespace SOLROTIA
             this.dataGridView1.TabIndex = 17;
             this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
             this.toolStrip1.BackColor = SystemColors.MenuBar;
-            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.toolStripButtonEdit, this.toolStripButtonDelete, this.toolStripButtonAudit, this.toolStripSeparator1, this.toolStripLabel1, this.txtddh, this.toolStripSplitFind, this.toolStripButtonToExcel });
+            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.toolStripButtonEdit, this.toolStripButtonDelete, this.toolStripButtonAudit, this.toolStripSeparator1, this.toolStripSplitFind, this.toolStripButtonToExcel });
             this.toolStrip1.Location = new Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new Size(992, 39);
@@ -234,12 +234,8 @@ namespace SOLROTIA
             this.toolStripButtonAudit.Click += new EventHandler(this.toolStripButtonAudit_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(6, 39);
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "订单号";
-            this.txtddh.Name = "txtddh";
-            this.txtddh.Size = new Size(80, 39);
             this.toolStripSplitFind.DropDownButtonWidth = 20;
-            this.toolStripSplitFind.DropDownItems.AddRange(new ToolStripItem[] { this.最近30天ToolStripMenuItem });
+            this.toolStripSplitFind.DropDownItems.AddRange(new ToolStripItem[] { this.最近30天ToolStripMenuItem, this.最近1年ToolStripMenuItem });
             this.toolStripSplitFind.Name = "toolStripSplitFind";
             this.toolStripSplitFind.Size = new Size(86, 36);
             this.toolStripSplitFind.Text = "查询";
@@ -248,6 +244,10 @@ namespace SOLROTIA
             this.最近30天ToolStripMenuItem.Size = new Size(118, 22);
             this.最近30天ToolStripMenuItem.Text = "最近30天";
             this.最近30天ToolStripMenuItem.Click += new EventHandler(this.最近30天ToolStripMenuItem_Click);
+            this.最近1年ToolStripMenuItem.Name = "最近1年ToolStripMenuItem";
+            this.最近1年ToolStripMenuItem.Size = new Size(118, 22);
+            this.最近1年ToolStripMenuItem.Text = "最近1年";
+            this.最近1年ToolStripMenuItem.Click += new EventHandler(this.最近1年ToolStripMenuItem_Click);
             this.toolStripButtonToExcel.Name = "toolStripButtonToExcel";
             this.toolStripButtonToExcel.Size = new Size(65, 36);
             this.toolStripButtonToExcel.Text = "导出";

@@ -23,10 +23,9 @@ namespace SOLROTIA
         private ToolStripButton toolStripButtonEdit;
         private ToolStripButton toolStripButtonDelete;
         private ToolStripSeparator toolStripSeparator1;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripTextBox txtddh;
         private ToolStripSplitButton toolStripSplitFind;
         private ToolStripMenuItem 最近30天ToolStripMenuItem;
+        private ToolStripMenuItem 最近1年ToolStripMenuItem;
         private ToolStripButton toolStripButtonToExcel;
 
         private const string selsql = "select DPSOrderDeliver.订单号,DPSOrderDeliver.发货时间,订单类型,DPSOrder.订单名称,客户名称,部门名称 as 分店,DPSOrderDeliver.数量,DPSOrderDeliver.单价,DPSOrderDeliver.总价,发货人,送货地点,服务评分,迟交,缺数,质量差,DPSOrderDeliver.到货时间,DPSOrderDeliver.收货人,DPSOrderDeliver.备注 from ((DPSOrderDeliver left join DPSOrder on DPSOrderDeliver.订单号=DPSOrder.订单号) left join DPSDepartment on DPSOrder.部门=DPSDepartment.部门编号) left join DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号 ";
@@ -121,15 +120,17 @@ namespace SOLROTIA
 
         private void toolStripSplitFind_ButtonClick(object sender, EventArgs e)
         {
-            if (this.txtddh.Text.Trim() == "")
-                this.Find("");
-            else
-                this.Find("where DPSOrderDeliver.订单号=@p0", this.txtddh.Text.Trim());
+            this.Find("");
         }
 
         private void 最近30天ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Find("where datediff(day,DPSOrderDeliver.发货时间,@p0)<=30", DateTime.Now);
+        }
+
+        private void 最近1年ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Find("where datediff(day,DPSOrderDeliver.发货时间,@p0)<=365", DateTime.Now);
         }
 
         private void toolStripButtonToExcel_Click(object sender, EventArgs e)
@@ -154,10 +155,9 @@ namespace SOLROTIA
             this.toolStripButtonEdit = new ToolStripButton();
             this.toolStripButtonDelete = new ToolStripButton();
             this.toolStripSeparator1 = new ToolStripSeparator();
-            this.toolStripLabel1 = new ToolStripLabel();
-            this.txtddh = new ToolStripTextBox();
             this.toolStripSplitFind = new ToolStripSplitButton();
             this.最近30天ToolStripMenuItem = new ToolStripMenuItem();
+            this.最近1年ToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripButtonToExcel = new ToolStripButton();
             ((ISupportInitialize)this.dataGridView1).BeginInit();
             this.toolStrip1.SuspendLayout();
@@ -172,7 +172,7 @@ namespace SOLROTIA
             this.dataGridView1.Size = new Size(992, 579);
             this.dataGridView1.TabIndex = 17;
             this.toolStrip1.BackColor = SystemColors.MenuBar;
-            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.toolStripButtonEdit, this.toolStripButtonDelete, this.toolStripSeparator1, this.toolStripLabel1, this.txtddh, this.toolStripSplitFind, this.toolStripButtonToExcel });
+            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripButtonAdd, this.toolStripButtonEdit, this.toolStripButtonDelete, this.toolStripSeparator1, this.toolStripSplitFind, this.toolStripButtonToExcel });
             this.toolStrip1.Location = new Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new Size(992, 39);
@@ -191,12 +191,8 @@ namespace SOLROTIA
             this.toolStripButtonDelete.Click += new EventHandler(this.toolStripButtonDelete_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(6, 39);
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "订单号";
-            this.txtddh.Name = "txtddh";
-            this.txtddh.Size = new Size(80, 39);
             this.toolStripSplitFind.DropDownButtonWidth = 20;
-            this.toolStripSplitFind.DropDownItems.AddRange(new ToolStripItem[] { this.最近30天ToolStripMenuItem });
+            this.toolStripSplitFind.DropDownItems.AddRange(new ToolStripItem[] { this.最近30天ToolStripMenuItem, this.最近1年ToolStripMenuItem });
             this.toolStripSplitFind.Name = "toolStripSplitFind";
             this.toolStripSplitFind.Size = new Size(86, 36);
             this.toolStripSplitFind.Text = "查询";
@@ -205,6 +201,10 @@ namespace SOLROTIA
             this.最近30天ToolStripMenuItem.Size = new Size(118, 22);
             this.最近30天ToolStripMenuItem.Text = "最近30天";
             this.最近30天ToolStripMenuItem.Click += new EventHandler(this.最近30天ToolStripMenuItem_Click);
+            this.最近1年ToolStripMenuItem.Name = "最近1年ToolStripMenuItem";
+            this.最近1年ToolStripMenuItem.Size = new Size(118, 22);
+            this.最近1年ToolStripMenuItem.Text = "最近1年";
+            this.最近1年ToolStripMenuItem.Click += new EventHandler(this.最近1年ToolStripMenuItem_Click);
             this.toolStripButtonToExcel.Name = "toolStripButtonToExcel";
             this.toolStripButtonToExcel.Size = new Size(65, 36);
             this.toolStripButtonToExcel.Text = "导出";

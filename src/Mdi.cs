@@ -967,7 +967,6 @@ namespace SOLROTIA
             this.计算机器读数.Name = "计算机器读数";
             this.计算机器读数.Size = new System.Drawing.Size(142, 22);
             this.计算机器读数.Text = "计算机器读数";
-            this.计算机器读数.Visible = false;
             this.计算机器读数.Click += new System.EventHandler(this.计算机器读数ToolStripMenuItem_Click);
             // 
             // 事故管理
@@ -1628,8 +1627,7 @@ namespace SOLROTIA
 
             this.外协管理.Enabled = ClassGrant.外协管理 || ClassGrant.外协付款||ClassGrant.外协审核;
             this.送货管理.Enabled = ClassGrant.送货添加 || ClassGrant.送货修改 || ClassGrant.送货删除;
-            // The parent is on for any reading right or for computing readings. 计算机器读数 itself is
-            // hidden in the designer.
+            // The parent is on for any reading right or for computing readings.
             this.机器管理.Enabled = ClassGrant.机器读数添加 || ClassGrant.机器读数修改 || ClassGrant.机器读数删除 || ClassGrant.计算机器读数;
             this.机器读数管理.Enabled = ClassGrant.机器读数添加 || ClassGrant.机器读数修改 || ClassGrant.机器读数删除;
             this.计算机器读数.Enabled = ClassGrant.计算机器读数;
