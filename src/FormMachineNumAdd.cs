@@ -55,7 +55,6 @@ namespace SOLROTIA
 			dbc.FillDataset("select * from DPSMachineNum   where  编号="+this.Tag.ToString(),"MachineNum",dataset);
 			if(dataset.Tables["MachineNum"].Rows.Count>0)
 			{
-				this.combjqmc.Text=dataset.Tables["MachineNum"].Rows[0]["机器名称"].ToString();
 				this.txta.Text=dataset.Tables["MachineNum"].Rows[0]["mastera"].ToString();
 				this.txtb.Text=dataset.Tables["MachineNum"].Rows[0]["masterb"].ToString();
 				this.txtc.Text=dataset.Tables["MachineNum"].Rows[0]["masterc"].ToString();
@@ -285,6 +284,11 @@ namespace SOLROTIA
 			foreach(System.Data.DataRow val in dataset.Tables["Machine"].Rows)
 			{
 				this.combjqmc.Items.Add(val[0].ToString());
+			}
+			// The list is a DropDownList filled only here, so an edited reading selects its machine after the fill.
+			if(dataset.Tables.Contains("MachineNum")&&dataset.Tables["MachineNum"].Rows.Count>0)
+			{
+				this.combjqmc.Text=dataset.Tables["MachineNum"].Rows[0]["机器名称"].ToString();
 			}
 		}
 
