@@ -1469,7 +1469,7 @@ namespace SOLROTIA
             // 
             // 机器上纸删除
             // 
-            this.机器上纸删除.Location = new System.Drawing.Point(593, 115);
+            this.机器上纸删除.Location = new System.Drawing.Point(40, 192);
             this.机器上纸删除.Name = "机器上纸删除";
             this.机器上纸删除.Size = new System.Drawing.Size(128, 24);
             this.机器上纸删除.Text = "机器上纸删除";

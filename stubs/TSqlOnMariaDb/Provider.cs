@@ -46,8 +46,9 @@ namespace TSqlOnMariaDb
         public override string ConnectionString
         {
             get => Inner.ConnectionString;
-            set => Inner.ConnectionString = string.IsNullOrEmpty(value) ? value : new MySqlConnectionStringBuilder(value) { ConvertZeroDateTime = true }.ConnectionString;
+            set { Given = value; Inner.ConnectionString = string.IsNullOrEmpty(value) ? value : new MySqlConnectionStringBuilder(value) { ConvertZeroDateTime = true }.ConnectionString; }
         }
+        internal string Given;  // as set, with its password (an open connection's ConnectionString drops it)
         public override string Database => Inner.Database;
         public override string DataSource => Inner.DataSource;
         public override string ServerVersion => Inner.ServerVersion;
@@ -94,7 +95,7 @@ namespace TSqlOnMariaDb
             string file = m.Groups[3].Value.StartsWith("@") ? inner.Parameters[m.Groups[3].Value].Value.ToString() : m.Groups[3].Value.Trim('\'');
             string db = m.Groups[2].Value;
             bool backup = m.Groups[1].Value.ToLower() == "backup";
-            var b = new MySqlConnectionStringBuilder(conn.ConnectionString);
+            var b = new MySqlConnectionStringBuilder(conn.Given);
             var psi = new ProcessStartInfo(backup ? "mariadb-dump" : "mariadb", $"-h {b.Server} -P {b.Port} -u {b.UserID} --password={b.Password} {(backup ? db : "")}")
             { UseShellExecute = false, RedirectStandardInput = !backup, RedirectStandardOutput = backup, RedirectStandardError = true };
             using (var p = Process.Start(psi))
