@@ -241,6 +241,7 @@ namespace SOLROTIA
 					{
 						dbf=new DBFactory ();
 						dbc=dbf.CreatConnect();
+						this.dataset.Clear();
 						dbc.FillDataset(sqlstr1,"login",this.dataset);
 					}
 					catch(Exception ex)

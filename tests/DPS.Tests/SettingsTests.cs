@@ -68,9 +68,9 @@ namespace DPS.Tests
 			Ui.Exec("insert into DPSGrant(用户编号) values(@p0)", id);
 		}
 
-		static List<string> LogIn(string user, string pwd)
+		static List<string> LogIn(string user, string pwd, Login login = null)
 		{
-			Login login = new Login { Owner = new Mdi() };
+			login = login ?? new Login { Owner = new Mdi() };
 			Ui.Get<TextBox>(login, "textBox_user").Text = user;
 			Ui.Get<TextBox>(login, "textBox_password").Text = pwd;
 			return Ui.Click(login, "button_ok_Click");
@@ -92,9 +92,10 @@ namespace DPS.Tests
 			LogIn("T4改密", "");
 			Assert.Equal("T4M", Server.CurUserId);
 			Assert.Equal(new[] { "密码修改完成！" }, Mima("", "n4", "n4"));
-			Assert.Equal(new[] { "登录信息有误！密码错误！" }, LogIn("T4改密", ""));
+			Login login = new Login { Owner = new Mdi() };
+			Assert.Equal(new[] { "登录信息有误！密码错误！" }, LogIn("T4改密", "", login));
 			Server.CurUserName = "";
-			LogIn("T4改密", "n4");
+			Assert.Empty(LogIn("T4改密", "n4", login));
 			Assert.Equal("T4改密", Server.CurUserName);
 		}
 
