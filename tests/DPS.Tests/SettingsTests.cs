@@ -176,6 +176,21 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void UserAddSavesAUserAndRefreshesTheOwnersList()
+		{
+			Ui.Exec("delete from DPSUser where 用户编号='T4A'");
+			FormUser f = Shown(new FormUser());
+			FormUserAdd add = new FormUserAdd { Owner = f };
+			Ui.Get<TextBox>(add, "txtyhbh").Text = "T4A";
+			Ui.Get<TextBox>(add, "txtxm").Text = "T4新人";
+			Ui.Get<ComboBox>(add, "combbm").Text = "总部";
+			Ui.Click(add, "cmdok_Click");
+			Assert.Equal(MD5Method.Encrypto(""), Ui.Query("select 密码 from DPSUser where 用户编号='T4A' and 部门=1").Rows[0][0]);
+			Pick(f, "用户编号", "T4A");
+			f.Close();
+		}
+
+		[Fact]
 		public void UserFindNarrowsTheOwnersList()
 		{
 			AddUser("T4F", "T4查", "", "总经理");
@@ -222,6 +237,22 @@ namespace DPS.Tests
 			Call(f, "dataGridView1_CellClick", f, new DataGridViewCellEventArgs(0, Pick(f, col, "T4乙")));
 			Ui.Click(f, "cmdcls_Click");
 			Assert.Empty(Ui.Query("select * from " + table + " where " + col + " like 'T4%'").Rows);
+			f.Close();
+		}
+
+		[Fact]
+		public void RewardCategoryAddsRenamesAndDeletes()
+		{
+			Ui.Exec("delete from DPSRewardCategory where 奖惩类别 like 'T4%'");
+			FormRewardCategory f = Shown(new FormRewardCategory());
+			Ui.Get<ComboBox>(f, "comblb").Text = "T4奖";
+			Assert.Equal(new[] { "该添加完成" }, Ui.Click(f, "cmdadd_Click"));
+			Call(f, "dataGridView1_CellClick", f, new DataGridViewCellEventArgs(0, Pick(f, "奖惩类别", "T4奖")));
+			Ui.Get<ComboBox>(f, "comblb").Text = "T4罚";
+			Assert.Equal(new[] { "修改完成！" }, Ui.Click(f, "cmdmod_Click"));
+			Call(f, "dataGridView1_CellClick", f, new DataGridViewCellEventArgs(0, Pick(f, "奖惩类别", "T4罚")));
+			Assert.Equal(new[] { "删除完成！" }, Ui.Click(f, "cmdcls_Click"));
+			Assert.Empty(Ui.Query("select * from DPSRewardCategory where 奖惩类别 like 'T4%'").Rows);
 			f.Close();
 		}
 
