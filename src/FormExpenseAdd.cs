@@ -70,7 +70,7 @@ namespace SOLROTIA
                 this.txtje.Text = dataset.Tables["Expense"].Rows[0]["金额"].ToString();
                 this.combbm.Text = ClassDep.DepName(dataset.Tables["Expense"].Rows[0]["部门"].ToString());
                 this.combbm.Tag = dataset.Tables["Expense"].Rows[0]["部门"].ToString();
-                this.dtfsrq.Text = dataset.Tables["Expense"].Rows[0]["发生日期"].ToString();
+                this.dtfsrq.Value = (DateTime)dataset.Tables["Expense"].Rows[0]["发生日期"];
                 this.txtjlr.Text=ClassUser.UserName(dataset.Tables["Expense"].Rows[0]["记录人"].ToString());
                 this.txtshr.Text=ClassUser.UserName(dataset.Tables["Expense"].Rows[0]["审核人"].ToString());
                 this.txtbz.Text = dataset.Tables["Expense"].Rows[0]["备注"].ToString();
