@@ -11,7 +11,7 @@ namespace SOLROTIA
 	public class FormCommisionFindCondition : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.Container components = null;
-		private Label label3, label4, label5, label6, label7, label8, label9;
+		private Label label3, label4, label5, label6, label7, label8, label9, label10;
 		private DateTimePicker dtjdrq1, dtjdrq2;
 		public ComboBox combbm;
 		private ComboBox combywy, combjzzt;
@@ -46,6 +46,7 @@ namespace SOLROTIA
 			this.label7 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
+			this.label10 = new System.Windows.Forms.Label();
 			this.dtjdrq1 = new System.Windows.Forms.DateTimePicker();
 			this.dtjdrq2 = new System.Windows.Forms.DateTimePicker();
 			this.combbm = new System.Windows.Forms.ComboBox();
@@ -112,6 +113,9 @@ namespace SOLROTIA
 			this.label9.Location = new System.Drawing.Point(176, 105);
 			this.label9.Size = new System.Drawing.Size(60, 20);
 			this.label9.Text = "订单名称";
+			this.label10.Location = new System.Drawing.Point(12, 135);
+			this.label10.Size = new System.Drawing.Size(70, 20);
+			this.label10.Text = "结账状态";
 			this.combjzzt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.combjzzt.Items.AddRange(new object[] { "所有", "未结清", "已结清" });
 			this.combjzzt.Location = new System.Drawing.Point(88, 132);
@@ -126,7 +130,7 @@ namespace SOLROTIA
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(374, 168);
 			this.Controls.AddRange(new Control[] { this.label3, this.dtjdrq1, this.label4, this.dtjdrq2, this.label5, this.combbm, this.label6, this.combywy,
-				this.label7, this.txtkhbh, this.txtkhmc, this.cmdkh, this.label8, this.txtddh, this.label9, this.txtddmc, this.combjzzt, this.cmdfind });
+				this.label7, this.txtkhbh, this.txtkhmc, this.cmdkh, this.label8, this.txtddh, this.label9, this.txtddmc, this.label10, this.combjzzt, this.cmdfind });
 			this.MaximizeBox = false;
 			this.Name = "FormCommisionFindCondition";
 			this.ShowInTaskbar = false;
