@@ -287,7 +287,7 @@ namespace DPS.Tests
 			Ui.Get<TextBox>(again, "txtje").Text = "1";
 			Assert.Equal(new[] { "发票号已经存在！" }, Ui.Click(again, "cmdbc_Click"));
 			FormInvoice list = new FormInvoice();
-			Ui.Get<ToolStripTextBox>(list, "toolStripTextBox1").Text = fph;
+			Ui.Get<TextBox>(list, "txtfind").Text = fph;
 			Ui.Click(list, "toolStripButtonFind_Click");
 			Assert.Equal(40m, Ui.Get<DataSet>(list, "dataset").Tables["zdsb"].Rows.Cast<DataRow>().Single()["金额"]);
 			Assert.Equal(new[] { 10m, 30m }, Ui.Get<DataSet>(list, "dataset").Tables["detail"].Rows.Cast<DataRow>().Select(r => (decimal)r["分配金额"]).OrderBy(x => x));
