@@ -3,9 +3,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.Globalization;
 #endregion
 
 namespace SOLROTIA
@@ -13,11 +10,9 @@ namespace SOLROTIA
 	/// <summary>
 	/// <para>文件名: FormSalePayAdd.cs</para>
 	/// <para>功能描述: 销售订单收款添加</para>
-	/// <para>完成日期：</para>
 	/// </summary>
 	public class FormSalePayAdd : System.Windows.Forms.Form
 	{
-		private System.Data.DataSet dataset,dataset1;
 		private  DBFactory dbf=new DBFactory();
 		private  DBConnect dbc;
 		private string curgdid;

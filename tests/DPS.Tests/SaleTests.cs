@@ -155,6 +155,8 @@ namespace DPS.Tests
 			string id = NewSale(customer, "20", "3", "0", "0");
 			FormUnPayFind find = UnPay(customer);
 			Assert.Equal(60m, UnPayRows(find).Rows.Cast<DataRow>().Single()["欠款"]);
+			Ui.Click(find, "打印_Click");
+			Assert.Equal(new[] { id, id }, Ui.Get<DataSet>(find, "dataset").Tables["DataSet1_VDPSCustomerUnPayDetail"].Rows.Cast<DataRow>().Select(r => r["订单号"].ToString()));
 			FormSalePayAdd pay = new FormSalePayAdd(id, "FormUnPayFind") { Owner = find };
 			Ui.Click(pay, "FormSalePayAdd_Load");
 			Assert.Equal("60", Ui.Get<TextBox>(pay, "txtsjje").Text);
