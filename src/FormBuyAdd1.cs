@@ -384,8 +384,8 @@ namespace SOLROTIA
 				// writes 采购人, so the id stays as stored.
 				txtcgr.Tag=dataset.Tables["Buy"].Rows[0]["采购人"].ToString();
 				txtcgr.Text=ClassUser.UserName(txtcgr.Tag.ToString());
-				dtcgrq.Text = dataset.Tables["Buy"].Rows[0]["采购日期"].ToString(); 
-				dtdhrq.Text = dataset.Tables["Buy"].Rows[0]["到货日期"].ToString(); 					
+				dtcgrq.Value = DateTime.Parse(dataset.Tables["Buy"].Rows[0]["采购日期"].ToString()); 
+				dtdhrq.Value = DateTime.Parse(dataset.Tables["Buy"].Rows[0]["到货日期"].ToString()); 					
 				txtzj.Text = dataset.Tables["Buy"].Rows[0]["总价"].ToString();
 				combzffs.Text=dataset.Tables["Buy"].Rows[0]["支付方式"].ToString();
 				combpjlx.Text=dataset.Tables["Buy"].Rows[0]["票据类型"].ToString();							

@@ -87,8 +87,8 @@ namespace SOLROTIA
 				txtsqr.Text=dataset.Tables["stuff"].Rows[0]["申请姓名"].ToString();
 				combbm.Tag=dataset.Tables["stuff"].Rows[0]["申请部门"].ToString();
 				combbm.Text=dataset.Tables["stuff"].Rows[0]["部门名称"].ToString();
-				dtsqrq.Text=dataset.Tables["stuff"].Rows[0]["申请日期"].ToString();
-				dtdhrq.Text=dataset.Tables["stuff"].Rows[0]["到货日期"].ToString();
+				dtsqrq.Value = DateTime.Parse(dataset.Tables["stuff"].Rows[0]["申请日期"].ToString());
+				dtdhrq.Value = DateTime.Parse(dataset.Tables["stuff"].Rows[0]["到货日期"].ToString());
 				IsAudit=(bool)dataset.Tables["stuff"].Rows[0]["审核"];
 				txtshr.Text=dataset.Tables["stuff"].Rows[0]["审核姓名"].ToString();
 				txtshr.Tag=dataset.Tables["stuff"].Rows[0]["审核人"].ToString(); 

@@ -168,6 +168,15 @@ namespace DPS.Tests
 			Assert.Equal(5m, Scalar("select 数量 from DPSBuyDetail where 采购编号=@p0", id));
 
 			Assert.True(Pick(list, "采购编号", id));
+			Ui.Click(list, "toolStripButtonEdit_Click");
+			FormBuyAdd edit = Child<FormBuyAdd>(list);
+			Set<TextBox>(edit, "txtcgmc", mc + "改");
+			edit.dataGridView1.Rows[0].Cells["数量"].Value = "6";
+			Ui.Click(edit, "cmdok_Click");
+			Assert.Equal(mc + "改", Scalar("select 采购名称 from DPSBuy where 采购编号=@p0", id));
+			Assert.Equal(6m, Scalar("select 数量 from DPSBuyDetail where 采购编号=@p0", id));
+
+			Assert.True(Pick(list, "采购编号", id));
 			Ui.Click(list, "toolStripButtonAudit_Click");
 			Assert.Equal(true, Scalar("select 审核 from DPSBuy where 采购编号=@p0", id));
 			Assert.True(Pick(list, "采购编号", id));
