@@ -239,7 +239,7 @@ namespace SOLROTIA
         private void toolStripButtonAudit_Click(object sender, EventArgs e)
         {
             DataGridViewRow dr = currow();
-            if (dr == null || toolStripButtonAudit.Tag == null)
+            if (dr == null)
             {
                 MessageBox.Show("没有办法审核，请选择列表中的采购单！");
                 return;

@@ -130,6 +130,10 @@ namespace SOLROTIA
         {
             InitializeComponent();
             dbc = dbf.CreatConnect();
+            Grant();
+        }
+        void Grant()
+        {
             toolStripButtonAdd.Enabled = ClassGrant.入库管理;
             toolStripButtonEdit.Enabled = ClassGrant.入库管理;
             toolStripButtonDelete.Enabled = ClassGrant.入库管理;

@@ -125,7 +125,6 @@ namespace SOLROTIA
         DBConnect dbc;
         DataSet dataset = new DataSet();
         public string curselsqlstr = "";
-
         public object[] curselvalues = new object[0];
         public const string selectsql = "select 出库编号,DPSDepotOut.材料编号,材料名称,规格,重量,品牌,单位,数量,DPSDepotOut.单价,原因,订单号,发生日期,u1.姓名 as 领料人,部门名称 as 领料部门,u2.姓名 as 发料人,仓库,DPSDepotOut.备注 from DPSDepotOut left join DPSStuff on DPSDepotOut.材料编号=DPSStuff.材料编号 left join DPSDepartment on 领料部门=部门编号 left join DPSUser u1 on 领料人=u1.用户编号 left join DPSUser u2 on 发料人=u2.用户编号";
 
@@ -133,6 +132,10 @@ namespace SOLROTIA
         {
             InitializeComponent();
             dbc = dbf.CreatConnect();
+            Grant();
+        }
+        void Grant()
+        {
             toolStripButtonAdd.Enabled = ClassGrant.出库管理;
             toolStripButtonEdit.Enabled = ClassGrant.出库管理;
             toolStripButtonDelete.Enabled = ClassGrant.出库管理;

@@ -148,6 +148,11 @@ namespace DPS.Tests
 			Assert.Equal("申请转采购", d.Rows[0]["采购名称"]);
 			Assert.Equal(21m, d.Rows[0]["总价"]);
 			Assert.Equal(10m, d.Rows[0]["数量"]);
+
+			Assert.True(Pick(list, "采购申请编号", sqbh));
+			ClickOk(list, "toolStripButtonDelete_Click");
+			Assert.Null(Scalar("select 采购申请编号 from SOLROTIABuyRequisition where 采购申请编号=@p0", sqbh));
+			Assert.False(Pick(list, "采购申请编号", sqbh));
 		}
 
 		[Fact]
