@@ -148,6 +148,11 @@ namespace DPS.Tests
 			Assert.Equal("申请转采购", d.Rows[0]["采购名称"]);
 			Assert.Equal(21m, d.Rows[0]["总价"]);
 			Assert.Equal(10m, d.Rows[0]["数量"]);
+
+			Assert.True(Pick(list, "采购申请编号", sqbh));
+			ClickOk(list, "toolStripButtonDelete_Click");
+			Assert.Null(Scalar("select 采购申请编号 from SOLROTIABuyRequisition where 采购申请编号=@p0", sqbh));
+			Assert.False(Pick(list, "采购申请编号", sqbh));
 		}
 
 		[Fact]
@@ -166,6 +171,15 @@ namespace DPS.Tests
 			Assert.Equal(new[] { "生成采购单完成！" }, Ui.Click(add, "cmdok_Click"));
 			object id = Scalar("select 采购编号 from DPSBuy where 采购名称=@p0", mc);
 			Assert.Equal(5m, Scalar("select 数量 from DPSBuyDetail where 采购编号=@p0", id));
+
+			Assert.True(Pick(list, "采购编号", id));
+			Ui.Click(list, "toolStripButtonEdit_Click");
+			FormBuyAdd edit = Child<FormBuyAdd>(list);
+			Set<TextBox>(edit, "txtcgmc", mc + "改");
+			edit.dataGridView1.Rows[0].Cells["数量"].Value = "6";
+			Ui.Click(edit, "cmdok_Click");
+			Assert.Equal(mc + "改", Scalar("select 采购名称 from DPSBuy where 采购编号=@p0", id));
+			Assert.Equal(6m, Scalar("select 数量 from DPSBuyDetail where 采购编号=@p0", id));
 
 			Assert.True(Pick(list, "采购编号", id));
 			Ui.Click(list, "toolStripButtonAudit_Click");
