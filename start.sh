@@ -10,4 +10,6 @@ if [ -z "$(mariadb --socket=/tmp/dps-mariadb/mysqld.sock -uroot -N -e 'show tabl
   mono $OUT/TSqlOnMariaDb.exe "server=127.0.0.1;database=DPS;uid=dps;pwd=dps;" db/DPS.sql
 fi
 export MONO_IOMAP=all LANG=zh_CN.UTF-8 PATH="$PWD/stubs/iexplore:$PATH"
-if [ -n "$DISPLAY" ]; then exec mono $OUT/DPS.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono $OUT/DPS.exe; fi
+# run from the program folder, as a shortcut does (帮助 opens Help.doc from the current folder)
+cd $OUT
+if [ -n "$DISPLAY" ]; then exec mono DPS.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono DPS.exe; fi
