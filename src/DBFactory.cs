@@ -61,12 +61,27 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
-				DataTable old = ds.Tables[tableName];
-				int n = old == null ? 0 : old.Rows.Count;
-				adapter.Fill(ds, tableName);
-				//重新填充同名表：旧行在新行填入后再删（先清空会让 Mono 的 DataGrid 丢失行）
-				for (int i = 0; i < n; i++) old.Rows.RemoveAt(0);
+				DataTable t = new DataTable(tableName), old = ds.Tables[tableName];
+				adapter.Fill(t);
+				if (old != null && SameColumns(old, t))
+				{
+					//同名表再次填充：同样的列时沿用原表，新行填入后再删旧行（先清空会让 Mono 的 DataGrid 丢失行）
+					int n = old.Rows.Count;
+					foreach (DataRow r in t.Rows) old.LoadDataRow(r.ItemArray, true);
+					for (int i = 0; i < n; i++) old.Rows.RemoveAt(0);
+					return;
+				}
+				if (old != null) ds.Tables.Remove(old);
+				ds.Tables.Add(t);
 			}
+		}
+
+		private static bool SameColumns(DataTable a, DataTable b)
+		{
+			if (a.Columns.Count != b.Columns.Count) return false;
+			for (int i = 0; i < a.Columns.Count; i++)
+				if (a.Columns[i].ColumnName != b.Columns[i].ColumnName || a.Columns[i].DataType != b.Columns[i].DataType) return false;
+			return true;
 		}
 
 		private string Execute(string sql, object[] values)
