@@ -161,6 +161,7 @@ namespace SOLROTIA
             // 
             // toolStripTextBox1
             // 
+            this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripTextBox1.Size = new System.Drawing.Size(100, 39);
             this.toolStripTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
