@@ -460,9 +460,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc2.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg2.Text;
                     ((FormOrderAdd)Owner).combcpmc2.Enabled = false;
                     ((FormOrderAdd)Owner).combgg2.Enabled = false;
                     ((FormOrderAdd)Owner).combys2.Enabled = false;
@@ -558,9 +558,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc3.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg3.Text;
                     ((FormOrderAdd)Owner).combcpmc3.Enabled = false;
                     ((FormOrderAdd)Owner).combgg3.Enabled = false;
                     ((FormOrderAdd)Owner).combys3.Enabled = false;
@@ -656,9 +656,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc4.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg4.Text;
                     ((FormOrderAdd)Owner).combcpmc4.Enabled = false;
                     ((FormOrderAdd)Owner).combgg4.Enabled = false;
                     ((FormOrderAdd)Owner).combys4.Enabled = false;
@@ -754,9 +754,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc5.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg5.Text;
                     ((FormOrderAdd)Owner).combcpmc5.Enabled = false;
                     ((FormOrderAdd)Owner).combgg5.Enabled = false;
                     ((FormOrderAdd)Owner).combys5.Enabled = false;
@@ -852,9 +852,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc6.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg6.Text;
                     ((FormOrderAdd)Owner).combcpmc6.Enabled = false;
                     ((FormOrderAdd)Owner).combgg6.Enabled = false;
                     ((FormOrderAdd)Owner).combys6.Enabled = false;
@@ -950,9 +950,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc7.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg7.Text;
                     ((FormOrderAdd)Owner).combcpmc7.Enabled = false;
                     ((FormOrderAdd)Owner).combgg7.Enabled = false;
                     ((FormOrderAdd)Owner).combys7.Enabled = false;
@@ -1048,9 +1048,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc8.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg8.Text;
                     ((FormOrderAdd)Owner).combcpmc8.Enabled = false;
                     ((FormOrderAdd)Owner).combgg8.Enabled = false;
                     ((FormOrderAdd)Owner).combys8.Enabled = false;
@@ -1146,9 +1146,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc9.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg9.Text;
                     ((FormOrderAdd)Owner).combcpmc9.Enabled = false;
                     ((FormOrderAdd)Owner).combgg9.Enabled = false;
                     ((FormOrderAdd)Owner).combys9.Enabled = false;
@@ -1244,9 +1244,9 @@ namespace SOLROTIA
                         }
                     }
                     if (((FormOrderAdd)Owner).txtddmc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc1.Text;
+                        ((FormOrderAdd)Owner).txtddmc.Text = ((FormOrderAdd)Owner).combcpmc10.Text;
                     if (((FormOrderAdd)Owner).txtcpcc.Text.Trim() == "")
-                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg1.Text;
+                        ((FormOrderAdd)Owner).txtcpcc.Text = ((FormOrderAdd)Owner).combgg10.Text;
                     ((FormOrderAdd)Owner).combcpmc10.Enabled = false;
                     ((FormOrderAdd)Owner).combgg10.Enabled = false;
                     ((FormOrderAdd)Owner).combys10.Enabled = false;
