@@ -13,6 +13,13 @@ namespace SOLROTIA
 			return s.Length > n ? s.Substring(0, n) : s;
 		}
 		/// <summary>
+		/// 数字文本：空白为 DBNull，否则按 decimal 解析（格式不对时抛出 FormatException）
+		/// </summary>
+		public static object Number(string text)
+		{
+			return text.Trim() == "" ? (object)System.DBNull.Value : decimal.Parse(text);
+		}
+		/// <summary>
 		/// 查询条件：文本为空或“所有”时返回空串，否则返回 " and 字段 like '%文本%'"（like）或 " and 字段='文本'"
 		/// </summary>
 		public static string Condition(string field, string text, bool like)

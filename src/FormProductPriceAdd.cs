@@ -67,9 +67,9 @@ namespace SOLROTIA
 		{
 			try
 			{
-				object[] v={txtbh.Text.Trim(),txtcpmc.Text,comblb.Tag,txtgg.Text,txtys.Text,combdsm.Text,txtdw.Text,decimal.Parse(txtdj.Text),
-					decimal.Parse(txtcbdj.Text),decimal.Parse(txtjjdj.Text),ckbdz.Checked,decimal.Parse(txtdj1.Text),decimal.Parse(txtdj2.Text),
-					decimal.Parse(txtdj3.Text),decimal.Parse(txtdj4.Text),decimal.Parse(txtdj5.Text),this.Tag};
+				object[] v={txtbh.Text.Trim(),txtcpmc.Text,comblb.Tag,txtgg.Text,txtys.Text,combdsm.Text,txtdw.Text,ClassGeneral.Number(txtdj.Text),
+					ClassGeneral.Number(txtcbdj.Text),ClassGeneral.Number(txtjjdj.Text),ckbdz.Checked,ClassGeneral.Number(txtdj1.Text),ClassGeneral.Number(txtdj2.Text),
+					ClassGeneral.Number(txtdj3.Text),ClassGeneral.Number(txtdj4.Text),ClassGeneral.Number(txtdj5.Text),this.Tag};
 				string sql;
 				if(this.cmdok.Text=="添 加")
 				{

@@ -72,8 +72,8 @@ namespace SOLROTIA
 		{
 			try
 			{
-				object[] v={txtclmc.Text,combgg.Text,combzl.Text,txtpp.Text,combdw.Text,comblb.Tag,decimal.Parse(txtdj.Text),ckbdz.Checked,
-					decimal.Parse(txtsx.Text),decimal.Parse(txtxx.Text),txtbz.Text,this.Tag};
+				object[] v={txtclmc.Text,combgg.Text,combzl.Text,txtpp.Text,combdw.Text,comblb.Tag,ClassGeneral.Number(txtdj.Text),ckbdz.Checked,
+					ClassGeneral.Number(txtsx.Text),ClassGeneral.Number(txtxx.Text),txtbz.Text,this.Tag};
 				string sql;
 				if(this.cmdok.Text=="添 加")
 				{
