@@ -60,12 +60,12 @@ namespace DPS.Tests
 		{
 			Ui.Exec("insert into DPSCustomer(客户编号,客户名称,生日,记录日期) values('ZK1','重点丙','1900-1-1','2020-1-1')");
 			Ui.Exec("insert into DPSProductPrice(产品编号,产品名称) values('CP1','重点名片')");
-			Order("ZK1", new DateTime(Now, 1, 10), 60);
-			Order("ZK1", new DateTime(Now, 2, 10), 40);
-			Ui.Exec("insert into DPSOrderDetail(订单号,产品编号,产品名称,单价,数量) values((select max(订单号) from DPSOrder),'CP1','重点名片',2,50)");
+			Order("ZK1", new DateTime(Now, 1, 10), 6000000);
+			Order("ZK1", new DateTime(Now, 2, 10), 4000000);
+			Ui.Exec("insert into DPSOrderDetail(订单号,产品编号,产品名称,单价,数量) values((select max(订单号) from DPSOrder),'CP1','重点名片',2000,5000)");
 			DataTable t = Figures(new FormZdkhbz(), "当年月度销售走势", "重点丙");
-			Assert.Equal(new[] { 60m, 40m }, t.Rows.Cast<DataRow>().OrderBy(r => r["日期"]).Select(r => (decimal)r["订单金额"]));
-			Assert.Equal(100m, Figures(new FormCpxltj(), "重点产品销售额占比", "当年重点产品销售额占比").Select("产品名称='重点名片'").Single()["销售额"]);
+			Assert.Equal(new[] { 6000000m, 4000000m }, t.Rows.Cast<DataRow>().OrderBy(r => r["日期"]).Select(r => (decimal)r["订单金额"]));
+			Assert.Equal(10000000m, Figures(new FormCpxltj(), "重点产品销售额占比", "当年重点产品销售额占比").Select("产品名称='重点名片'").Single()["销售额"]);
 		}
 
 		[Fact]

@@ -210,6 +210,13 @@ namespace DPS.Tests
 			Assert.Equal(new object[] { 3.70m, 0.70m, 3.00m, "0001" }, sale.ItemArray);
 		}
 
+		static FormSaleDepotOut DepotOut(string id, Form owner)
+		{
+			FormSaleDepotOut f = new FormSaleDepotOut(id) { Owner = owner };
+			Ui.Get<ComboBox>(f, "combck").Text = "原料仓库";
+			return f;
+		}
+
 		[Fact]
 		public void ApprovedSaleIssuesItsMaterialsOnlyFromEnoughStock()
 		{
@@ -223,9 +230,9 @@ namespace DPS.Tests
 			Select(find, 0, big);
 			Assert.Equal(new[] { "订单没有通过审核，无法出库！" }, Ui.Click(find, "toolStripButtonDepotOut_Click"));
 			Ui.Exec("update DPSSale set 是否审核=1 where 订单号 in (@p0,@p1)", small, big);
-			Assert.Equal(new[] { "纸：仓库中没有足够数量的材料，无法出库！" }.Select(s => s.Substring(1)), Ui.Click(new FormSaleDepotOut(big) { Owner = find }, "cmdck_Click").Select(s => s.Substring(s.IndexOf('：'))));
+			Assert.Equal(new[] { "纸：仓库中没有足够数量的材料，无法出库！" }.Select(s => s.Substring(1)), Ui.Click(DepotOut(big, find), "cmdck_Click").Select(s => s.Substring(s.IndexOf('：'))));
 			Assert.True(ClassDepot.SaleDepotOut(big));
-			Assert.Equal(new[] { "该订单已经出库！" }, Ui.Click(new FormSaleDepotOut(small) { Owner = find }, "cmdck_Click"));
+			Assert.Equal(new[] { "该订单已经出库！" }, Ui.Click(DepotOut(small, find), "cmdck_Click"));
 			Assert.False(ClassDepot.SaleDepotOut(small));
 			Assert.Equal(2m, Ui.Query("select sum(数量) from VDPSStuffPrice where 材料编号=@p0", stuff).Rows[0][0]);
 			Assert.Equal(4m, Ui.Query("select 单价 from DPSDepotOut where 订单号=@p0", small).Rows[0][0]);
