@@ -61,6 +61,8 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
+				if (ds.Tables.Contains(tableName))
+					ds.Tables[tableName].Clear();
 				adapter.Fill(ds, tableName);
 			}
 		}

@@ -672,7 +672,7 @@ namespace SOLROTIA
                 {
                     if ((bool)dataGridView1.Rows[e.RowIndex].Cells["是否审核"].Value)
                     {
-                        toolStripSplitAudit.Image = System.Drawing.Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit1.png");
+                        toolStripSplitAudit.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit1.png"));
                         toolStripSplitAudit.Tag = "0";
                         toolStripSplitAudit.Text = "反审";
                         if (ClassDeliver.IsDeliver(dataGridView1.Rows[e.RowIndex].Cells["订单号"].Value.ToString(),"生产订单"))
@@ -686,7 +686,7 @@ namespace SOLROTIA
                     }
                     else
                     {
-                        toolStripSplitAudit.Image = System.Drawing.Image.FromFile(Application.StartupPath.ToString() + "\\images\\audit.png");
+                        toolStripSplitAudit.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "audit.png"));
                         toolStripSplitAudit.Tag = "1";
                         toolStripSplitAudit.Text = "审核";
                         toolStripButtonDeliver.Enabled = false;
@@ -897,8 +897,8 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.SelectedRows[0].Cells["成品数量"].Value.ToString();
                     frm1.txtdj.Text = dataGridView1.SelectedRows[0].Cells["报价单价"].Value.ToString();
                     frm1.txtzj.Text = dataGridView1.SelectedRows[0].Cells["报价总价"].Value.ToString();
-                    frm1.dtdhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
-                    frm1.dtdhsj.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    frm1.dtdhrq.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
+                    frm1.dtdhsj.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
                     frm1.txtshr.Text = dataGridView1.SelectedRows[0].Cells["联系人"].Value.ToString();
                     frm1.txtshdd.Text = ClassCustomer.CustomerOrderAddress(dataGridView1.SelectedRows[0].Cells["订单号"].Value.ToString());
                 }
@@ -910,8 +910,8 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["成品数量"].Value.ToString();
                     frm1.txtdj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价单价"].Value.ToString();
                     frm1.txtzj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价总价"].Value.ToString();
-                    frm1.dtdhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
-                    frm1.dtdhsj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    frm1.dtdhrq.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
+                    frm1.dtdhsj.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
                     frm1.txtshr.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["联系人"].Value.ToString();
                     frm1.txtshdd.Text = ClassCustomer.CustomerOrderAddress(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString());
 
@@ -987,7 +987,7 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.SelectedRows[0].Cells["成品数量"].Value.ToString();
                     frm1.txtwxmc.Text = dataGridView1.SelectedRows[0].Cells["订单名称"].Value.ToString();
                     frm1.dtjhrq.Value = System.DateTime.Now;
-                    frm1.dtjhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    frm1.dtjhrq.Value = (DateTime)dataGridView1.SelectedRows[0].Cells["交货日期"].Value;
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + frm1.txtddh.Text, "OrderOutDetail", this.dataset);
                     frm1.dataGridView1.DataSource = dataset.Tables["OrderOutDetail"];
                 }
@@ -998,7 +998,7 @@ namespace SOLROTIA
                     frm1.txtwxmc.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单名称"].Value.ToString();
                     frm1.txtsl.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["成品数量"].Value.ToString();
                     frm1.dtjhrq.Value = System.DateTime.Now;
-                    frm1.dtjhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    frm1.dtjhrq.Value = (DateTime)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value;
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + frm1.txtddh.Text, "OrderOutDetail", this.dataset);
                     frm1.dataGridView1.DataSource = dataset.Tables["OrderOutDetail"];
                 }
