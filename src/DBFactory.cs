@@ -61,9 +61,11 @@ namespace SOLROTIA
 			{
 				DbDataAdapter adapter = factory.CreateDataAdapter();
 				adapter.SelectCommand = cmd;
-				if (ds.Tables.Contains(tableName))
-					ds.Tables[tableName].Clear();
+				DataTable old = ds.Tables[tableName];
+				int n = old == null ? 0 : old.Rows.Count;
 				adapter.Fill(ds, tableName);
+				//重新填充同名表：旧行在新行填入后再删（先清空会让 Mono 的 DataGrid 丢失行）
+				for (int i = 0; i < n; i++) old.Rows.RemoveAt(0);
 			}
 		}
 
