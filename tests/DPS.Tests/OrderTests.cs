@@ -13,6 +13,7 @@ namespace DPS.Tests
 	public class OrderTests : IDisposable
 	{
 		readonly List<Form> shown = new List<Form>();
+		readonly int maxOrder = Server.MaxOrder;
 
 		static OrderTests()
 		{
@@ -28,10 +29,13 @@ namespace DPS.Tests
 			Ui.Get<TextBox>(login, "textBox_user").Text = "admin";
 			Ui.Get<TextBox>(login, "textBox_password").Text = "";
 			Ui.Click(login, "button_ok_Click");
+			// the lists stop at the trial's MaxOrder; only the trial test below lowers it
+			Server.MaxOrder = int.MaxValue;
 		}
 
 		public void Dispose()
 		{
+			Server.MaxOrder = maxOrder;
 			foreach (Form f in shown)
 				f.Dispose();
 		}
@@ -262,6 +266,36 @@ namespace DPS.Tests
 			Assert.Equal(false, Ui.Query("select 是否审核 from DPSOrder where 订单号=@p0", id).Rows[0][0]);
 		}
 
+		[Theory]
+		[InlineData("toolStripMenuItemMyOrder_Click")]
+		[InlineData("toolStripMenuItem7day_Click")]
+		[InlineData("toolStripMenuItem30day_Click")]
+		[InlineData("未审核订单_Click")]
+		[InlineData("未结清订单_Click")]
+		[InlineData("未送货订单_Click")]
+		public void OrderFindFiltersListANewOrder(string filter)
+		{
+			Customer("T7G", "", "10");
+			string id = NewOrder("T7G");
+			FormOrderFind find = new FormOrderFind();
+			Assert.Empty(Ui.Click(find, filter));
+			Assert.Single(Ui.Get<DataSet>(find, "dataset").Tables["zdsb"].Select("订单号=" + id));
+		}
+
+		[Fact]
+		public void BatchApprovalApprovesTheSelectedOrders()
+		{
+			Customer("T7B", "", "10");
+			string[] ids = { NewOrder("T7B"), NewOrder("T7B") };
+			FormOrderFind find = Show(new FormOrderFind());
+			DataGridView g = Ui.Get<DataGridView>(find, "dataGridView1");
+			g.ClearSelection();
+			foreach (DataGridViewRow r in g.Rows)
+				r.Selected = ids.Contains(r.Cells["订单号"].Value.ToString());
+			ClickOk(find, "toolStripMenuItemManyAudit_Click");
+			Assert.Equal(2, Ui.Query("select * from DPSOrder where 客户='T7B' and 是否审核=1").Rows.Count);
+		}
+
 		[Fact]
 		public void DeletingAnOrderRemovesItsLines()
 		{
@@ -291,6 +325,9 @@ namespace DPS.Tests
 			FormOrderPayFind payFind = Show(new FormOrderPayFind());
 			DataRow row = Ui.Get<DataSet>(payFind, "dataset").Tables["zdsb"].Select("订单号=" + id).Single();
 			Assert.Equal(190m, (decimal)row["实结金额"]);
+			Pick(payFind, id);
+			Ui.Click(payFind, "toolStripButtonDelete_Click");
+			Assert.Equal(false, Call("ClassOrder", "OrderIsPay", id));
 		}
 
 		[Theory]
@@ -384,7 +421,6 @@ namespace DPS.Tests
 		{
 			Customer("T7V", "", "10");
 			NewOrder("T7V");
-			int max = Server.MaxOrder;
 			Server.MaxOrder = 0;
 			Server.IsBuy = isBuy;
 			try
@@ -396,7 +432,6 @@ namespace DPS.Tests
 			}
 			finally
 			{
-				Server.MaxOrder = max;
 				Server.IsBuy = 0;
 			}
 		}
