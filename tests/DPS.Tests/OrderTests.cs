@@ -282,6 +282,34 @@ namespace DPS.Tests
 			Assert.Single(Ui.Get<DataSet>(find, "dataset").Tables["zdsb"].Select("订单号=" + id));
 		}
 
+		[Theory]
+		[InlineData("FormOrderFind_Load")]
+		[InlineData("toolStripMenuItem30day_Click")]
+		public void StaffListOnlyTheirOwnOrders(string filter)
+		{
+			Customer("T7Y", "", "10");
+			NewOrder("T7Y");
+			Ui.Exec("delete from DPSUser where 用户编号='T7S1'");
+			Ui.Exec("insert into DPSUser(用户编号,姓名,部门,职务,在职状态,出生日期,合同开始,合同结束,入职日期,离职日期) values('T7S1','员工甲',1,'员工','在职','1900-1-1','1900-1-1','1900-1-1','1900-1-1','1900-1-1')");
+			Ui.Exec("insert into DPSOrder(客户,业务员,交货日期,接单日期,付款期限,报价总价) values('T7Y','T7S1',getdate(),getdate(),getdate(),1)");
+			string[] own = Ui.Query("select 订单号 from DPSOrder where 业务员='T7S1'").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+			Server.CurZw = "员工";
+			Server.CurUserId = "T7S1";
+			try
+			{
+				FormOrderFind find = new FormOrderFind();
+				Ui.Click(find, filter);
+				string[] listed = Ui.Get<DataSet>(find, "dataset").Tables["zdsb"].Rows.Cast<DataRow>().Select(r => r["订单号"].ToString()).ToArray();
+				Assert.NotEmpty(listed);
+				Assert.Subset(new HashSet<string>(own), new HashSet<string>(listed));
+			}
+			finally
+			{
+				Server.CurZw = "管理员";
+				Server.CurUserId = "0001";
+			}
+		}
+
 		[Fact]
 		public void BatchApprovalApprovesTheSelectedOrders()
 		{
