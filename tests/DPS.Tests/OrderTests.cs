@@ -282,6 +282,16 @@ namespace DPS.Tests
 			Assert.Single(Ui.Get<DataSet>(find, "dataset").Tables["zdsb"].Select("订单号=" + id));
 		}
 
+		[Fact]
+		public void CustomerCodeBoxListsThatCustomersOrders()
+		{
+			Customer("T7H", "", "10");
+			string id = NewOrder("T7H");
+			FormOrderFind find = new FormOrderFind();
+			Ui.Run(() => Ui.Get<ToolStripTextBox>(find, "toolStripTextBox1").Text = "T7H");
+			Assert.Equal(new[] { id }, Ui.Get<DataSet>(find, "dataset").Tables["zdsb"].Rows.Cast<DataRow>().Select(r => r["订单号"].ToString()));
+		}
+
 		[Theory]
 		[InlineData("FormOrderFind_Load")]
 		[InlineData("toolStripMenuItem30day_Click")]
