@@ -247,7 +247,7 @@ namespace SOLROTIA
             //生成报表数据集
             string sqlstr = "";
             sqlstr = "SELECT     '生产订单' AS 订单类型, SOLROTIAOrderDetail.订单号, SOLROTIAOrderDetail.工单号 AS 明细号, SOLROTIAOrderDetail.产品编号,  SOLROTIAOrderDetail.产品名称, SOLROTIAOrderDetail.规格 + SOLROTIAOrderDetail.颜色 AS 规格, SOLROTIAOrderDetail.单双面 AS 单位,SOLROTIAOrderDetail.单价, SOLROTIAOrderDetail.数量, SOLROTIAProductCategory.类别名称 FROM   (SOLROTIAOrderDetail LEFT OUTER JOIN SOLROTIAProductPrice ON SOLROTIAOrderDetail.产品编号 = SOLROTIAProductPrice.产品编号) LEFT OUTER JOIN  SOLROTIAProductCategory ON SOLROTIAProductPrice.产品类别 = SOLROTIAProductCategory.类别编号 ";
-            sqlstr = sqlstr + " where SOLROTIAOrderDetail.订单号 in (" + (dingdanhao == "" ? "0" : dingdanhao) + ") ";
+            sqlstr = sqlstr + " where SOLROTIAOrderDetail.订单号 in (" + (dingdanhao == "" ? "null" : dingdanhao) + ") ";
             // Sales order lines are added to the detail set only when Server.DataType is 1;
             // otherwise the report detail holds production lines only.
             if (Server.DataType == 1)
@@ -255,7 +255,7 @@ namespace SOLROTIA
                 // UNION ALL needs the same column count and compatible types as the first SELECT,
                 // so each column here lines up with the production-order columns.
                 sqlstr = sqlstr + " UNION ALL SELECT '销售订单' AS 订单类型, SOLROTIASaleDetail.订单号, SOLROTIASaleDetail.销售明细号 AS 明细号, SOLROTIASaleDetail.材料编号 AS 产品编号, SOLROTIASaleDetail.材料名称 AS 产品名称, SOLROTIASaleDetail.规格 + SOLROTIASaleDetail.重量 AS 规格, SOLROTIASaleDetail.单位, SOLROTIASaleDetail.单价, SOLROTIASaleDetail.数量, SOLROTIAStuffCategory.类别名称 FROM (SOLROTIASaleDetail LEFT OUTER JOIN  SOLROTIAStuff ON SOLROTIASaleDetail.材料编号 = SOLROTIAStuff.材料编号) LEFT OUTER JOIN SOLROTIAStuffCategory ON SOLROTIAStuff.类别 = SOLROTIAStuffCategory.类别编号 ";
-                sqlstr = sqlstr + " where SOLROTIASaleDetail.订单号 in (" + (xiaoshoudanhao == "" ? "0" : xiaoshoudanhao) + ")";
+                sqlstr = sqlstr + " where SOLROTIASaleDetail.订单号 in (" + (xiaoshoudanhao == "" ? "null" : xiaoshoudanhao) + ")";
             }
             dbc.FillDataset(sqlstr, "DataSet1_VDPSCustomerUnPayDetail", dataset);
 

@@ -23,7 +23,7 @@ namespace DPS.Tests
 
 		static string NewOrder(string name)
 		{
-			Ui.Exec("insert into DPSOrder(客户,部门,订单名称,交货日期,接单日期,付款期限) values('T11',1,@p0,getdate(),getdate(),getdate())", name);
+			Ui.Exec("insert into DPSOrder(客户,部门,订单名称,交货日期,接单日期,付款期限,报价总价) values('T11',1,@p0,getdate(),getdate(),getdate(),0)", name);
 			return Scalar("select max(订单号) from DPSOrder where 订单名称=@p0", name);
 		}
 
