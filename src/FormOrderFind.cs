@@ -897,8 +897,8 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.SelectedRows[0].Cells["成品数量"].Value.ToString();
                     frm1.txtdj.Text = dataGridView1.SelectedRows[0].Cells["报价单价"].Value.ToString();
                     frm1.txtzj.Text = dataGridView1.SelectedRows[0].Cells["报价总价"].Value.ToString();
-                    frm1.dtdhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
-                    frm1.dtdhsj.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    frm1.dtdhrq.Value = DateTime.Parse(dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString());
+                    frm1.dtdhsj.Value = DateTime.Parse(dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString());
                     frm1.txtshr.Text = dataGridView1.SelectedRows[0].Cells["联系人"].Value.ToString();
                     frm1.txtshdd.Text = ClassCustomer.CustomerOrderAddress(dataGridView1.SelectedRows[0].Cells["订单号"].Value.ToString());
                 }
@@ -910,8 +910,8 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["成品数量"].Value.ToString();
                     frm1.txtdj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价单价"].Value.ToString();
                     frm1.txtzj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["报价总价"].Value.ToString();
-                    frm1.dtdhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
-                    frm1.dtdhsj.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    frm1.dtdhrq.Value = DateTime.Parse(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString());
+                    frm1.dtdhsj.Value = DateTime.Parse(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString());
                     frm1.txtshr.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["联系人"].Value.ToString();
                     frm1.txtshdd.Text = ClassCustomer.CustomerOrderAddress(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString());
 
@@ -987,7 +987,7 @@ namespace SOLROTIA
                     frm1.txtsl.Text = dataGridView1.SelectedRows[0].Cells["成品数量"].Value.ToString();
                     frm1.txtwxmc.Text = dataGridView1.SelectedRows[0].Cells["订单名称"].Value.ToString();
                     frm1.dtjhrq.Value = System.DateTime.Now;
-                    frm1.dtjhrq.Text = dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString();
+                    frm1.dtjhrq.Value = DateTime.Parse(dataGridView1.SelectedRows[0].Cells["交货日期"].Value.ToString());
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + frm1.txtddh.Text, "OrderOutDetail", this.dataset);
                     frm1.dataGridView1.DataSource = dataset.Tables["OrderOutDetail"];
                 }
@@ -998,7 +998,7 @@ namespace SOLROTIA
                     frm1.txtwxmc.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单名称"].Value.ToString();
                     frm1.txtsl.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["成品数量"].Value.ToString();
                     frm1.dtjhrq.Value = System.DateTime.Now;
-                    frm1.dtjhrq.Text = dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString();
+                    frm1.dtjhrq.Value = DateTime.Parse(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["交货日期"].Value.ToString());
                     dbc.FillDataset("select * from DPSOrderDetail   where  订单号=" + frm1.txtddh.Text, "OrderOutDetail", this.dataset);
                     frm1.dataGridView1.DataSource = dataset.Tables["OrderOutDetail"];
                 }

@@ -237,6 +237,7 @@ namespace SOLROTIA
             // Drops the trailing comma, e.g. "A1,A2," becomes "A1,A2"; with no production orders
             // the list stays empty.
             dingdanhao = dingdanhao.TrimEnd(",".ToCharArray()); 
+            curorderrow = dingdanhao.Length;
 
             string xiaoshoudanhao = "";
             int curorderrow2 = 0;
@@ -245,6 +246,7 @@ namespace SOLROTIA
                 if (dataset.Tables["DataSet1_VDPSCustomerUnPay"].Rows[i][0].ToString() == "销售订单") xiaoshoudanhao = xiaoshoudanhao + dataset.Tables["DataSet1_VDPSCustomerUnPay"].Rows[i][1].ToString() + ",";
             }
             xiaoshoudanhao = xiaoshoudanhao.TrimEnd(",".ToCharArray());
+            curorderrow2 = xiaoshoudanhao.Length;
 
             //生成报表数据集
             string sqlstr = "";

@@ -18,6 +18,12 @@ namespace SOLROTIA.ActiveReport
 			Parameters["打印人"].Value = Server.CurUserName;
 			Parameters["打印时间"].Value = System.DateTime.Now.ToString();
 			Parameters["电子文件"].Value = electronicFile;
+			ReportStart += delegate
+			{
+				System.Data.DataTable t = DataSource is System.Data.DataSet ds ? ds.Tables[DataMember] : null;
+				if (t != null && t.Rows.Count > 0)
+					Parameters["优惠金额"].Value = "￥" + ClassOrder.OrderDiscount(t.Rows[0]["订单号"].ToString());
+			};
 		}
 	}
 }

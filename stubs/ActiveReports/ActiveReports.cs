@@ -42,6 +42,7 @@ namespace DataDynamics.ActiveReports
 		public Doc Document { get; private set; } = new Doc("ARNet Document");
 		public PageSetup PageSettings = new PageSetup();
 		public ParameterList Parameters = new ParameterList();
+		public event EventHandler ReportStart;
 		string title; string[] head, lines;
 
 		// title; direction 纵向/横向/other; header fields (printed whenever they change) and
@@ -82,6 +83,7 @@ namespace DataDynamics.ActiveReports
 
 		public void Run()
 		{
+			if (ReportStart != null) ReportStart(this, EventArgs.Empty);
 			bool landscape = PageSettings.Orientation == PO.Landscape;
 			int width = landscape ? 130 : 90, perPage = landscape ? 40 : 60;
 			var text = new List<string> { new string(' ', Math.Max(0, (width - W(title)) / 2)) + title };
