@@ -54,7 +54,7 @@ namespace Microsoft.Reporting.WinForms
 			{
 				body.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / tables.Count));
 				var box = new GroupBox { Text = d.Name, Dock = DockStyle.Fill };
-				box.Controls.Add(new DataGridView { DataSource = d.Value, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false });
+				box.Controls.Add(new DataGridView { DataSource = d.Value, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells });
 				body.Controls.Add(box);
 			}
 			var about = LocalReport.Parameters.LastOrDefault(p => p.Name == "about");
