@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using SOLROTIA;
 using SOLROTIA.ActiveReport;
 using Xunit;
@@ -16,7 +15,7 @@ namespace DPS.Tests
 	{
 		static int n;
 
-		/// <summary>A customer with an order of two lines (product list price 3, charged 2.5 and 4).</summary>
+		/// <summary>A customer with an order of two lines (list price 3, charged 2.5 and 3: ￥5 off).</summary>
 		class Order { public string Key, Customer, Id; }
 
 		/// <summary>The order the order list's tests print (the trial lists order numbers up to Server.MaxOrder only).</summary>
@@ -290,7 +289,8 @@ namespace DPS.Tests
 		[Fact]
 		public void ArrearsPrintListsTheUnpaidOrdersWithOnlyTheirLines()
 		{
-			Order o = NewOrder(), other = NewOrder();
+			Order o = NewOrder();
+			NewOrder(); // another customer's unpaid order, whose lines stay out
 			FormUnPayFind list = new FormUnPayFind();
 			FormUnPayFindCondition cond = new FormUnPayFindCondition { Owner = list };
 			Ui.Click(cond, "FormUnPayFindCondition_Load");
