@@ -64,7 +64,7 @@ namespace DPS.Tests
 		public void OutsourcingOrderIsListedApprovedAndPaid()
 		{
 			string order = NewOrder("T11外协单");
-			Ui.Exec("insert into DPSOrderDetail(订单号,产品编号,产品名称,数量) values(@p0,'T11P','T11画册',500)", order);
+			Ui.Exec("insert into DPSOrderDetail(订单号,产品编号,产品名称,单价,数量) values(@p0,'T11P','T11画册',1,500)", order);
 			FormOrderOut list = Shown(new FormOrderOut());
 			FormOrderOutAdd add = Shown(new FormOrderOutAdd { Owner = list });
 			add.txtgys.Text = "T11装订厂";
