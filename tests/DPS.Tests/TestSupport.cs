@@ -18,16 +18,21 @@ namespace DPS.Tests
 	{
 		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+		static readonly string Database = "server=127.0.0.1;database=" + (Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + ";uid=dps;pwd=dps;";
+
 		static Ui()
 		{
-			Server.ConnectionString = "server=127.0.0.1;database=" + (Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + ";uid=dps;pwd=dps;";
+			Server.ConnectionString = Database;
 		}
 
-		/// <summary>Acts as admin logged in: the current user and its rights.</summary>
+		/// <summary>Acts as admin logged in on the test database: the current user and its rights.</summary>
 		public static void Admin()
 		{
+			Server.ConnectionString = Database;
 			Server.CurUserId = "0001";
 			Server.CurUserName = "admin";
+			Server.CurZw = "管理员";
+			Server.CurDepNo = "1";
 			ClassGrant.GrantUser("0001");
 		}
 
