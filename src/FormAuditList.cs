@@ -51,7 +51,6 @@ namespace SOLROTIA
 
         public void loaddatagrid()
         {
-            this.dataset.Clear();
             this.dbc.FillDataset(this.curselsqlstr, "zdsb", this.dataset);
             this.dataGridView1.DataSource = this.dataset.Tables["zdsb"];
             for (int i = 0; i < this.dataGridView1.Columns.Count; i++)

@@ -241,7 +241,6 @@ namespace SOLROTIA
 					{
 						dbf=new DBFactory ();
 						dbc=dbf.CreatConnect();
-						this.dataset.Clear();
 						dbc.FillDataset(sqlstr1,"login",this.dataset);
 					}
 					catch(Exception ex)
