@@ -8,7 +8,7 @@ namespace SOLROTIA
 
     /// <summary>
     /// 按日期查询的列表：添加/编辑/删除、查询（全部、最近30天、最近1年）和导出。
-    /// 添加/编辑窗口回调 loaddatagrid。FormAccident、FormDeliver 由它派生。
+    /// 添加/编辑窗口回调 loaddatagrid。FormAccident、FormDeliver、FormOrderOut 由它派生。
     /// </summary>
     public class FormDateRangeList : Form
     {
@@ -24,7 +24,7 @@ namespace SOLROTIA
         protected ToolStripButton toolStripButtonEdit;
         protected ToolStripButton toolStripButtonDelete;
         private ToolStripSeparator toolStripSeparator1;
-        private ToolStripSplitButton toolStripSplitFind;
+        protected ToolStripSplitButton toolStripSplitFind;
         private ToolStripMenuItem 最近30天ToolStripMenuItem;
         private ToolStripMenuItem 最近1年ToolStripMenuItem;
         private ToolStripButton toolStripButtonToExcel;

@@ -7,21 +7,13 @@ namespace SOLROTIA
 	/// <summary>
 	/// 产品价格表查询：按条件重建 FormProductPrice 的 curselsqlstr
 	/// </summary>
-	public class FormProductPriceFind : System.Windows.Forms.Form
+	public class FormProductPriceFind : FormCategoryFind
 	{
 		public FormProductPriceFind()
 		{
 			InitializeComponent();
-		}
-
-		private void comblb_Enter(object sender, System.EventArgs e)
-		{
-			if(this.OwnedForms.Length==0)
-			{
-				FormList frm=new FormList("select * from DPSProductCategory","类别编号","类别名称","上级编号",comblb.PointToScreen(new Point(0,20)),"FormProductPriceFind");
-				frm.Owner=this;
-				frm.Show();
-			}
+			categorysql="select * from DPSProductCategory";
+			formstr="FormProductPriceFind";
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
@@ -39,41 +31,21 @@ namespace SOLROTIA
 			this.Close();
 		}
 
-		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox txtcpmc;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.TextBox txtgg;
-		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.TextBox txtys;
-		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.ComboBox combdsm;
-		private System.Windows.Forms.Label label5;
-		public System.Windows.Forms.ComboBox comblb;
-		private System.Windows.Forms.Button button1;
 
 		#region Windows 窗体设计器生成的代码
 		private void InitializeComponent()
 		{
-			this.label1 = new System.Windows.Forms.Label();
 			this.txtcpmc = new System.Windows.Forms.TextBox();
-			this.label2 = new System.Windows.Forms.Label();
-			this.txtgg = new System.Windows.Forms.TextBox();
-			this.label3 = new System.Windows.Forms.Label();
 			this.txtys = new System.Windows.Forms.TextBox();
-			this.label4 = new System.Windows.Forms.Label();
 			this.combdsm = new System.Windows.Forms.ComboBox();
-			this.label5 = new System.Windows.Forms.Label();
-			this.comblb = new System.Windows.Forms.ComboBox();
-			this.button1 = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// label1
 			// 
-			this.label1.Location = new System.Drawing.Point(14, 15);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(64, 20);
 			this.label1.Text = "产品名称";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// txtcpmc
 			// 
@@ -82,28 +54,9 @@ namespace SOLROTIA
 			this.txtcpmc.Size = new System.Drawing.Size(150, 20);
 			this.txtcpmc.TabIndex = 0;
 			// 
-			// label2
-			// 
-			this.label2.Location = new System.Drawing.Point(14, 40);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(64, 20);
-			this.label2.Text = "规格";
-			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			// 
-			// txtgg
-			// 
-			this.txtgg.Location = new System.Drawing.Point(80, 40);
-			this.txtgg.Name = "txtgg";
-			this.txtgg.Size = new System.Drawing.Size(150, 20);
-			this.txtgg.TabIndex = 1;
-			// 
 			// label3
 			// 
-			this.label3.Location = new System.Drawing.Point(14, 65);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(64, 20);
 			this.label3.Text = "颜色";
-			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// txtys
 			// 
@@ -114,11 +67,7 @@ namespace SOLROTIA
 			// 
 			// label4
 			// 
-			this.label4.Location = new System.Drawing.Point(14, 90);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(64, 20);
 			this.label4.Text = "单双面";
-			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// combdsm
 			// 
@@ -128,53 +77,18 @@ namespace SOLROTIA
 			this.combdsm.Size = new System.Drawing.Size(150, 20);
 			this.combdsm.TabIndex = 3;
 			// 
-			// label5
-			// 
-			this.label5.Location = new System.Drawing.Point(14, 115);
-			this.label5.Name = "label5";
-			this.label5.Size = new System.Drawing.Size(64, 20);
-			this.label5.Text = "类别";
-			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			// 
-			// comblb
-			// 
-			this.comblb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
-			this.comblb.Enter += new System.EventHandler(this.comblb_Enter);
-			this.comblb.Click += new System.EventHandler(this.comblb_Enter);
-			this.comblb.Location = new System.Drawing.Point(80, 115);
-			this.comblb.Name = "comblb";
-			this.comblb.Size = new System.Drawing.Size(150, 20);
-			this.comblb.TabIndex = 4;
-			// 
 			// button1
 			// 
-			this.button1.Location = new System.Drawing.Point(166, 160);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(64, 24);
-			this.button1.TabIndex = 5;
-			this.button1.Text = "查 询";
 			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// FormProductPriceFind
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(250, 200);
-			this.Controls.Add(this.label1);
 			this.Controls.Add(this.txtcpmc);
-			this.Controls.Add(this.label2);
-			this.Controls.Add(this.txtgg);
-			this.Controls.Add(this.label3);
 			this.Controls.Add(this.txtys);
-			this.Controls.Add(this.label4);
 			this.Controls.Add(this.combdsm);
-			this.Controls.Add(this.label5);
-			this.Controls.Add(this.comblb);
-			this.Controls.Add(this.button1);
-			this.MaximizeBox = false;
 			this.Name = "FormProductPriceFind";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "产品价格表查询";
 			this.ResumeLayout(false);
 			this.PerformLayout();
