@@ -7,45 +7,25 @@ namespace SOLROTIA
 	/// <summary>
 	/// 生产计件
 	/// </summary>
-	public class FormPieceWork : System.Windows.Forms.Form
+	public class FormPieceWork : FormProduceList
 	{
-		DBFactory dbf = new DBFactory();
-		DBConnect dbc;
-		DataSet dataset = new DataSet();
-		public string curselsqlstr = "";
-		private System.Windows.Forms.ToolStrip toolStrip1;
-		private System.Windows.Forms.ToolStripButton toolStripButtonAdd;
-		private System.Windows.Forms.ToolStripButton toolStripButtonEdit;
-		private System.Windows.Forms.ToolStripButton toolStripButtonDelete;
 		private System.Windows.Forms.ToolStripButton toolStripButtonAudit;
-		private System.Windows.Forms.ToolStripButton toolStripButtonFind;
-		private System.Windows.Forms.ToolStripButton toolStripButtonToExcel;
-		private System.Windows.Forms.DataGridView dataGridView1;
 
 		public FormPieceWork()
 		{
 			InitializeComponent();
-			dbc = dbf.CreatConnect();
+			itemname = "计件信息";
 			Grant();
 		}
 
 		private void InitializeComponent()
 		{
-			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-			this.toolStripButtonAdd = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButtonEdit = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButtonDelete = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButtonAudit = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButtonFind = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButtonToExcel = new System.Windows.Forms.ToolStripButton();
-			this.dataGridView1 = new System.Windows.Forms.DataGridView();
-			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
 			this.toolStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// toolStrip1
 			// 
-			this.toolStrip1.BackColor = System.Drawing.SystemColors.MenuBar;
 			this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.toolStripButtonAdd,
 			this.toolStripButtonEdit,
@@ -53,27 +33,6 @@ namespace SOLROTIA
 			this.toolStripButtonAudit,
 			this.toolStripButtonFind,
 			this.toolStripButtonToExcel});
-			this.toolStrip1.Name = "toolStrip1";
-			this.toolStrip1.Size = new System.Drawing.Size(992, 39);
-			this.toolStrip1.Text = "toolStrip1";
-			// 
-			// toolStripButtonAdd
-			// 
-			this.toolStripButtonAdd.Name = "toolStripButtonAdd";
-			this.toolStripButtonAdd.Text = "添加";
-			this.toolStripButtonAdd.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
-			// 
-			// toolStripButtonEdit
-			// 
-			this.toolStripButtonEdit.Name = "toolStripButtonEdit";
-			this.toolStripButtonEdit.Text = "编辑";
-			this.toolStripButtonEdit.Click += new System.EventHandler(this.toolStripButtonEdit_Click);
-			// 
-			// toolStripButtonDelete
-			// 
-			this.toolStripButtonDelete.Name = "toolStripButtonDelete";
-			this.toolStripButtonDelete.Text = "删除";
-			this.toolStripButtonDelete.Click += new System.EventHandler(this.toolStripButtonDelete_Click);
 			// 
 			// toolStripButtonAudit
 			// 
@@ -82,44 +41,17 @@ namespace SOLROTIA
 			this.toolStripButtonAudit.Text = "审核";
 			this.toolStripButtonAudit.Click += new System.EventHandler(this.toolStripButtonAudit_Click);
 			// 
-			// toolStripButtonFind
-			// 
-			this.toolStripButtonFind.Name = "toolStripButtonFind";
-			this.toolStripButtonFind.Text = "查询";
-			this.toolStripButtonFind.Click += new System.EventHandler(this.toolStripButtonFind_Click);
-			// 
-			// toolStripButtonToExcel
-			// 
-			this.toolStripButtonToExcel.Name = "toolStripButtonToExcel";
-			this.toolStripButtonToExcel.Text = "导出";
-			this.toolStripButtonToExcel.Click += new System.EventHandler(this.toolStripButtonToExcel_Click);
-			// 
 			// dataGridView1
 			// 
-			this.dataGridView1.AllowUserToAddRows = false;
-			this.dataGridView1.AllowUserToDeleteRows = false;
-			this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.dataGridView1.Location = new System.Drawing.Point(0, 42);
-			this.dataGridView1.Name = "dataGridView1";
-			this.dataGridView1.ReadOnly = true;
-			this.dataGridView1.RowTemplate.Height = 23;
-			this.dataGridView1.Size = new System.Drawing.Size(992, 584);
-			this.dataGridView1.TabIndex = 1;
 			this.dataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
 			// 
 			// FormPieceWork
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(992, 626);
-			this.Controls.Add(this.dataGridView1);
-			this.Controls.Add(this.toolStrip1);
 			this.Name = "FormPieceWork";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "生产计件";
 			this.Load += new System.EventHandler(this.生产计件_Load);
-			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -140,34 +72,13 @@ namespace SOLROTIA
 			loaddatagrid();
 		}
 
-		public void loaddatagrid()
+		protected override Form addform()
 		{
-			FormWorkShop.Bind(dbc, curselsqlstr, "zdsb", dataset, dataGridView1);
+			return new FormPieceWorkAdd();
 		}
 
-		/// <summary>
-		/// 选中的计件行；没有时提示并返回 null
-		/// </summary>
-		DataGridViewRow CurRow(string msg)
+		protected override void editrow(DataGridViewRow row)
 		{
-			DataGridViewRow row = FormWorkShop.SelRow(dataGridView1);
-			if (row == null)
-				MessageBox.Show(msg + "请选择列表中的计件信息！");
-			return row;
-		}
-
-		private void toolStripButtonAdd_Click(object sender, EventArgs e)
-		{
-			FormPieceWorkAdd f = new FormPieceWorkAdd();
-			f.Owner = this;
-			f.Show();
-		}
-
-		private void toolStripButtonEdit_Click(object sender, EventArgs e)
-		{
-			DataGridViewRow row = CurRow("");
-			if (row == null)
-				return;
 			if ((bool)row.Cells["审核"].Value)
 			{
 				MessageBox.Show("计件信息已经通过审核，无法修改！如果想修改，请反审核！");
@@ -178,24 +89,11 @@ namespace SOLROTIA
 			f.Show();
 		}
 
-		private void toolStripButtonDelete_Click(object sender, EventArgs e)
+		protected override void deleterow(DataGridViewRow row)
 		{
-			if (MessageBox.Show("删除点确定按钮，不删除点取消按钮，删除吗？", Server.SystemName, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
-				return;
-			DataGridViewRow row = CurRow("没有删除，");
-			if (row == null)
-				return;
-			try
-			{
-				string id = row.Cells[0].Value.ToString();
-				dbc.DeleteBySql("delete from DPSPieceWork where 编号=@p0", id);
-				Aqsj.aqsj("计件管理", "删除", "delete from DPSPieceWork where 编号=" + id);
-				loaddatagrid();
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(ex.Message);
-			}
+			string id = row.Cells[0].Value.ToString();
+			dbc.DeleteBySql("delete from DPSPieceWork where 编号=@p0", id);
+			Aqsj.aqsj("计件管理", "删除", "delete from DPSPieceWork where 编号=" + id);
 		}
 
 		private void toolStripButtonAudit_Click(object sender, EventArgs e)
@@ -225,16 +123,9 @@ namespace SOLROTIA
 			toolStripButtonAudit.Tag = audited ? "0" : "1";
 		}
 
-		private void toolStripButtonFind_Click(object sender, EventArgs e)
+		protected override Form findform()
 		{
-			FormPieceWorkFindCondition f = new FormPieceWorkFindCondition();
-			f.Owner = this;
-			f.Show();
-		}
-
-		private void toolStripButtonToExcel_Click(object sender, EventArgs e)
-		{
-			ExportTo.Excel(dataGridView1);
+			return new FormPieceWorkFindCondition();
 		}
 	}
 }
