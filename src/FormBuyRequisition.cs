@@ -205,6 +205,7 @@ namespace SOLROTIA
         DBFactory dbf = new DBFactory();
         System.Data.DataSet dataset = new System.Data.DataSet();
         string curselsqlstr = "";
+        object[] curselvalues = new object[0];
         private IContainer components=null;
 
         public FormBuyRequisition()
@@ -246,7 +247,7 @@ namespace SOLROTIA
 
         public void loaddatagrid()
         {
-            dbc.FillDataset(curselsqlstr, "zdsb", dataset);
+            dbc.FillDataset(curselsqlstr, "zdsb", dataset, curselvalues);
             dataGridView1.DataSource = dataset.Tables["zdsb"];
         }
 
@@ -361,12 +362,22 @@ namespace SOLROTIA
 
         private void toolStripSplitButton1_ButtonClick(object sender, EventArgs e)
         {
-            
+            curselvalues = new object[0];
+            FormBuyRequisition_Load(sender, e);
         }
 
         private void 最近三天申请ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            
+            curselsqlstr = "select " +
+                          " 采购申请编号,SOLROTIABuyRequisition.材料编号,材料名称,规格,重量,品牌,单位,数量,SOLROTIABuyRequisition.单价,运费,总价";
+            curselsqlstr = curselsqlstr + ",u1.姓名 as 申请人,部门名称 as 申请部门 ,申请日期,到货日期,审核,u2.姓名 as 审核人,SOLROTIABuyRequisition.备注";
+            curselsqlstr = curselsqlstr + " from SOLROTIABuyRequisition left join SOLROTIAUser u1 on 申请人=u1.用户编号";
+            curselsqlstr = curselsqlstr + " left join SOLROTIAUser u2 on 审核人=u2.用户编号";
+            curselsqlstr = curselsqlstr + " left join SOLROTIAStuff on SOLROTIABuyRequisition.材料编号=SOLROTIAStuff.材料编号";
+            curselsqlstr = curselsqlstr + " left join SOLROTIADepartment on 申请部门=部门编号";
+            curselsqlstr = curselsqlstr + " where 申请日期>=@p0 order by 申请日期 desc ";
+            curselvalues = new object[] { DateTime.Today.AddDays(-3) };
+            loaddatagrid();
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)

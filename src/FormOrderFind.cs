@@ -339,6 +339,7 @@ namespace SOLROTIA
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(70, 0);
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripTextBox1.Size = new System.Drawing.Size(70, 39);
             this.toolStripTextBox1.ToolTipText = "在此输入客户编号可以查询该客户订单";

@@ -225,7 +225,7 @@ namespace SOLROTIA
 			dtjdrq.Value=DateTime.Now;
 			dtjhrq.Value=DateTime.Now;
 			dtyqrq.Value=DateTime.Now;
-			// Text shows the current user's name, and Tag holds the id that is saved as 业务员.
+			// Text shows the current user's name; the name picked is saved as 业务员.
 			combywy.Text=Server.CurUserName;
 			combywy.Tag=Server.CurUserId;
             cmdsh.Enabled=false;
@@ -825,7 +825,7 @@ namespace SOLROTIA
 						sql="update [DPSSale] set "
 							+"客户='"+SqlStr(txtkhbh.Text)+"',"
 							+"客户折扣="+float.Parse(txtkhzk.Text)+","
-							+"业务员='"+combywy.Tag+"',"
+							+"业务员='"+ClassUser.UserId(combywy.Text)+"',"
 							+"订单名称='"+SqlStr(txtddmc.Text)+"',"
 							+"交货日期='"+dtjhrq.Value+"',"
 							+"交货方式='"+SqlStr(combjhfs.Text)+"',"
@@ -858,9 +858,7 @@ namespace SOLROTIA
 						sql="insert into [DPSSale] (客户,客户折扣,业务员,部门,订单名称,交货日期,交货方式,接单日期,付款期限,订单总价,报价总价,是否审核,审核人,票据类型,备注)  values ('";
 						sql=sql+SqlStr(txtkhbh.Text.Trim())+"',";
 						sql=sql+SqlNum(txtkhzk.Text)+",'";
-						// 业务员 is written from combywy.Tag (a user id), not from the displayed
-						// name.
-						sql=sql+combywy.Tag+"',";
+						sql=sql+ClassUser.UserId(combywy.Text)+"',";
 						sql=sql+Server.CurDepNo+",'";
 						sql=sql+SqlStr(txtddmc.Text.Trim())+"','";
 						sql=sql+dtjhrq.Value+"','";
@@ -877,7 +875,7 @@ namespace SOLROTIA
 
 							//相同客户，同天存档，只取最大
 							
-							string sqlzd="select 订单号 from DPSSale where 业务员='"+combywy.Tag+"' and 接单日期='"+dtjdrq.Value+"' order by 订单号 desc";
+							string sqlzd="select 订单号 from DPSSale where 业务员='"+ClassUser.UserId(combywy.Text)+"' and 接单日期='"+dtjdrq.Value+"' order by 订单号 desc";
 							dbc.FillDataset(sqlzd,"zdsb",dataset);
 							curgdid=dataset.Tables["zdsb"].Rows[0][0].ToString();
 							DelInsertDetail(curgdid);

@@ -234,6 +234,7 @@ namespace SOLROTIA
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripTextBox1.Size = new System.Drawing.Size(100, 39);
             this.toolStripTextBox1.ToolTipText = "在此输入客户编号可以查询该客户订单";

@@ -154,7 +154,7 @@ namespace SOLROTIA
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			dj=dj*float.Parse(txtxzsl.Text.Trim());
+			dj=dj*(float.Parse(txtxzsl.Text.Trim())-float.Parse(txtsl.Text.Trim()));
 			string sl=decimal.Parse(txtxzsl.Text.Trim(),NumberStyles.Float|NumberStyles.AllowThousands).ToString(CultureInfo.InvariantCulture);
 			dbc.UpdateBySql("update DPSOrderDetail set 数量="+sl+" where 工单号="+gdh);
 			dbc.UpdateBySql("update DPSOrder set 订单总价=订单总价+"+dj.ToString("F3")+"/(100-税金比例)*100,报价总价=报价总价+"+dj.ToString("F3")+"/(100-税金比例)*100,税金=税金+"+dj.ToString("F3")+"/(100-税金比例)*税金比例 where 订单号="+id);

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
@@ -95,6 +96,9 @@ namespace TSqlOnMariaDb
             string file = m.Groups[3].Value.StartsWith("@") ? inner.Parameters[m.Groups[3].Value].Value.ToString() : m.Groups[3].Value.Trim('\'');
             string db = m.Groups[2].Value;
             bool backup = m.Groups[1].Value.ToLower() == "backup";
+            // as SQL Server, a restore refuses a file that no BACKUP wrote before it touches the database
+            if (!backup && !File.ReadLines(file).Take(2).Any(l => Regex.IsMatch(l, "^-- (MariaDB|MySQL) dump")))
+                throw new IOException(file + " is not a backup made by BACKUP DATABASE; the database is left as it was");
             var b = new MySqlConnectionStringBuilder(conn.Given);
             var psi = new ProcessStartInfo(backup ? "mariadb-dump" : "mariadb", $"-h {b.Server} -P {b.Port} -u {b.UserID} --password={b.Password} {(backup ? db : "")}")
             { UseShellExecute = false, RedirectStandardInput = !backup, RedirectStandardOutput = backup, RedirectStandardError = true };

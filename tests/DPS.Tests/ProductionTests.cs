@@ -236,7 +236,7 @@ namespace DPS.Tests
 		}
 
 		[Fact]
-		public void ModifyNumberSetsTheQuantityAndAddsToTheOrder()
+		public void ModifyNumberSetsTheQuantityAndAddsTheDifferenceToTheOrder()
 		{
 			Shop s = NewShop(true);
 			FormWorkShop ws = Open(new FormWorkShop());
@@ -247,7 +247,7 @@ namespace DPS.Tests
 			Ui.Get<TextBox>(mn, "txtxzsl").Text = "120";
 			Ui.Click(mn, "button1_Click");
 			Assert.Equal(120m, Ui.Query("select 数量 from DPSOrderDetail where 工单号=@p0", s.Work).Rows[0][0]);
-			Assert.Equal(440m, Ui.Query("select 订单总价 from DPSOrder where 订单号=@p0", s.Order).Rows[0][0]);
+			Assert.Equal(240m, Ui.Query("select 订单总价 from DPSOrder where 订单号=@p0", s.Order).Rows[0][0]);
 			ws.Close();
 		}
 

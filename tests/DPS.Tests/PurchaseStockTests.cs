@@ -156,6 +156,21 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void RecentRequisitionsListOnlyTheLastThreeDaysUntilFindListsAll()
+		{
+			int stuff = NewStuff(Name("近申请"));
+			Ui.Exec("insert into SOLROTIABuyRequisition(材料编号,数量,单价,运费,总价,申请人,申请部门,申请日期,到货日期,审核,审核人,备注) values(@p0,1,1,0,1,'0001',1,@p1,@p1,0,'',''),(@p0,2,1,0,2,'0001',1,@p2,@p2,0,'','')", stuff, DateTime.Now, DateTime.Now.AddDays(-10));
+			FormBuyRequisition list = Shown(new FormBuyRequisition());
+			DataGridView g = Ui.Get<DataGridView>(list, "dataGridView1");
+			Func<decimal[]> counts = () => g.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["材料编号"].Value.ToString() == stuff.ToString()).Select(r => (decimal)r.Cells["数量"].Value).ToArray();
+			Ui.Click(list, "最近三天申请ToolStripMenuItem_Click");
+			Assert.Equal(new[] { 1m }, counts());
+			Ui.Click(list, "toolStripSplitButton1_ButtonClick");
+			Assert.Equal(new[] { 1m, 2m }, counts());
+			list.Close();
+		}
+
+		[Fact]
 		public void PurchaseAddedApprovedLockedPaidAndDeleted()
 		{
 			int stuff = NewStuff(Name("采购纸"));

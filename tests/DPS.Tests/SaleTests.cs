@@ -118,6 +118,16 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void SaleIsSavedUnderTheSalesmanOfItsCustomer()
+		{
+			string user = Unique("U"), customer = NewCustomer("10");
+			Ui.Exec("insert into DPSUser(用户编号,姓名,密码,部门,职务,在职状态,出生日期,合同开始,合同结束,入职日期,离职日期) values(@p0,@p0,'',1,'业务员','在职','1900-1-1','1900-1-1','1900-1-1','1900-1-1','1900-1-1')", user);
+			Ui.Exec("update DPSCustomer set 业务员=@p0 where 客户编号=@p1", user, customer);
+			string id = NewSale(customer, "1", "1", "0", "0");
+			Assert.Equal(user, Ui.Query("select 业务员 from DPSSale where 订单号=@p0", id).Rows[0][0]);
+		}
+
+		[Fact]
 		public void CustomerDiscountOnlyLowersMarkedLines()
 		{
 			FormSaleAdd add = new FormSaleAdd();

@@ -337,6 +337,25 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void LinkRefusesToRestoreFromAFileThatIsNoBackup()
+		{
+			string db = (Environment.GetEnvironmentVariable("DPS_TEST_DB") ?? "DPS_test") + "_bad", file = System.IO.Path.GetTempFileName(), old = Server.Database;
+			Ui.Exec("drop database if exists " + db + "; create database " + db + "; create table " + db + ".t4 (a int); insert into " + db + ".t4 values (4)");
+			System.IO.File.WriteAllText(file, "not a backup");
+			Server.Database = db;
+			try
+			{
+				Assert.StartsWith("恢复失败：", Call(new Formlink(), "Run", "restore database [" + db + "] from disk=@p0 with replace", "恢复", file).Single());
+				Assert.Equal(4, Ui.Query("select a from " + db + ".t4").Rows[0][0]);
+			}
+			finally
+			{
+				Server.Database = old;
+				Ui.Exec("drop database if exists " + db);
+			}
+		}
+
+		[Fact]
 		public void AboutShowsVersionEditionAndTrialEnd()
 		{
 			new Reg().reg();
