@@ -4,10 +4,11 @@ namespace SOLROTIA
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.IO;
     using System.Windows.Forms;
 
     /// <summary>
-    /// 按日期查询的列表：添加/编辑/删除、查询（全部、最近30天、最近1年）和导出。
+    /// 按日期查询的列表：添加/编辑/删除、查询（全部、最近30天、最近1年）和导出；AddAudit 加上审核。
     /// 添加/编辑窗口回调 loaddatagrid。FormAccident、FormDeliver、FormOrderOut 由它派生。
     /// </summary>
     public class FormDateRangeList : Form
@@ -28,6 +29,9 @@ namespace SOLROTIA
         private ToolStripMenuItem 最近30天ToolStripMenuItem;
         private ToolStripMenuItem 最近1年ToolStripMenuItem;
         private ToolStripButton toolStripButtonToExcel;
+        protected ToolStripButton toolStripButtonAudit;
+        private string audittable;
+        private string auditid;
 
         // Set by the derived window: the select, its order by, the date column of the filters
         // and the name of a record in the messages.
@@ -40,6 +44,53 @@ namespace SOLROTIA
         {
             this.InitializeComponent();
             this.dbc = this.dbf.CreatConnect();
+        }
+
+        /// <summary>
+        /// 在 删除 后加上 审核 按钮：审核/反审核 table 中 id（列表第一列）为当前行的记录，审核过的不能编辑。
+        /// </summary>
+        protected void AddAudit(string table, string id)
+        {
+            this.audittable = table;
+            this.auditid = id;
+            this.toolStripButtonAudit = new ToolStripButton();
+            this.toolStripButtonAudit.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolStripButtonAudit.Name = "toolStripButtonAudit";
+            this.toolStripButtonAudit.Size = new Size(65, 36);
+            this.toolStripButtonAudit.Text = "审核";
+            this.toolStripButtonAudit.Click += new EventHandler(this.toolStripButtonAudit_Click);
+            this.toolStrip1.Items.Insert(this.toolStrip1.Items.IndexOf(this.toolStripButtonDelete) + 1, this.toolStripButtonAudit);
+            this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+        }
+
+        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            // Tag holds the value the audit button writes: "0" unapproves, "1" approves.
+            bool audited = (bool)this.dataGridView1.Rows[e.RowIndex].Cells["审核"].Value;
+            this.toolStripButtonAudit.Tag = audited ? "0" : "1";
+            this.toolStripButtonAudit.Image = Image.FromFile(Path.Combine(Application.StartupPath, "images", audited ? "audit1.png" : "audit.png"));
+        }
+
+        private void toolStripButtonAudit_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow row = this.CurRow();
+            if (row == null || this.toolStripButtonAudit.Tag == null)
+            {
+                MessageBox.Show("没有办法审核，请选择列表中的" + this.itemname + "！");
+                return;
+            }
+            try
+            {
+                this.dbc.UpdateBySql("update " + this.audittable + " set 审核=@p0,审核人=@p1 where " + this.auditid + "=@p2", this.toolStripButtonAudit.Tag, Server.CurUserId, row.Cells[0].Value);
+                Aqsj.aqsj(this.Text, "审核", "update " + this.audittable + " set 审核=" + this.toolStripButtonAudit.Tag + " where " + this.auditid + "=" + row.Cells[0].Value);
+                this.loaddatagrid();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+            }
         }
 
         public void loaddatagrid()
@@ -79,7 +130,7 @@ namespace SOLROTIA
             return null;
         }
 
-        /// <summary>编辑 row 的窗口，不能编辑时为 null。</summary>
+        /// <summary>编辑 row 的窗口。</summary>
         protected virtual Form EditForm(DataGridViewRow row)
         {
             return null;
@@ -105,9 +156,12 @@ namespace SOLROTIA
                 MessageBox.Show("请选择列表中的" + this.itemname + "！");
                 return;
             }
-            Form add = this.EditForm(row);
-            if (add == null)
+            if (this.audittable != null && (bool)row.Cells["审核"].Value)
+            {
+                MessageBox.Show(this.itemname + "已经通过审核，无法修改！如果想修改，请反审核！");
                 return;
+            }
+            Form add = this.EditForm(row);
             add.Owner = this;
             add.Show();
         }

@@ -2,7 +2,6 @@ namespace SOLROTIA
 {
     using System;
     using System.Drawing;
-    using System.IO;
     using System.Windows.Forms;
 
     /// <summary>
@@ -10,12 +9,12 @@ namespace SOLROTIA
     /// </summary>
     public class FormOrderOut : FormDateRangeList
     {
-        private ToolStripButton toolStripButtonAudit;
         private ToolStripButton toolStripButtonPay;
         private ToolStripButton toolStripButtonFind;
 
         public FormOrderOut()
         {
+            this.AddAudit("DPSOrderOut", "外协单号");
             this.InitializeComponent();
             // 外协单号 must stay the first column: every handler takes the id from Cells[0].
             this.selsql = "select 外协单号,供应商,外协名称,DPSOrderOut.数量,DPSOrderOut.成品尺寸,工作内容,DPSOrderOut.发单日期,DPSOrder.订单号,DPSOrder.订单名称,DPSOrderOut.交货日期,DPSOrderOut.交货方式,DPSOrderOut.票据类型,DPSOrderOut.总价,u1.姓名 as 发单人,审核,u2.姓名 as 审核人,完成,u3.姓名 as 完成人,DPSOrderOut.扣款,DPSOrderOut.实结金额,DPSOrderOut.结账状态,u4.姓名 as 结款人,DPSOrderOut.实结日期,DPSOrderOut.备注 from ((((DPSOrderOut left join DPSOrder on DPSOrderOut.订单号=DPSOrder.订单号) left join DPSUser u1 on DPSOrderOut.发单人=u1.用户编号) left join DPSUser u2 on DPSOrderOut.审核人=u2.用户编号) left join DPSUser u3 on DPSOrderOut.完成人=u3.用户编号) left join DPSUser u4 on DPSOrderOut.结款人=u4.用户编号";
@@ -33,16 +32,6 @@ namespace SOLROTIA
             this.toolStripButtonPay.Enabled = ClassGrant.外协付款;
         }
 
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0)
-                return;
-            // Tag holds the value the audit button writes: "0" unapproves, "1" approves.
-            bool audited = (bool)this.dataGridView1.Rows[e.RowIndex].Cells["审核"].Value;
-            this.toolStripButtonAudit.Tag = audited ? "0" : "1";
-            this.toolStripButtonAudit.Image = Image.FromFile(Path.Combine(Application.StartupPath, "images", audited ? "audit1.png" : "audit.png"));
-        }
-
         protected override Form NewAddForm()
         {
             return new FormOrderOutAdd();
@@ -50,11 +39,6 @@ namespace SOLROTIA
 
         protected override Form EditForm(DataGridViewRow row)
         {
-            if ((bool)row.Cells["审核"].Value)
-            {
-                MessageBox.Show("外协单已经通过审核，无法修改！如果想修改，请反审核！");
-                return null;
-            }
             return new FormOrderOutAdd(row.Cells[0].Value.ToString());
         }
 
@@ -64,26 +48,6 @@ namespace SOLROTIA
             this.dbc.DeleteBySql("delete from SOLROTIAOrderOutDetail where 外协单号=@p0", id);
             this.dbc.DeleteBySql("delete from DPSOrderOut where 外协单号=@p0", id);
             Aqsj.aqsj("外协管理", "删除", "delete from DPSOrderOut where 外协单号=" + id);
-        }
-
-        private void toolStripButtonAudit_Click(object sender, EventArgs e)
-        {
-            DataGridViewRow row = this.CurRow();
-            if (row == null || this.toolStripButtonAudit.Tag == null)
-            {
-                MessageBox.Show("没有办法审核，请选择列表中的外协单！");
-                return;
-            }
-            try
-            {
-                this.dbc.UpdateBySql("update DPSOrderOut set 审核=@p0,审核人=@p1 where 外协单号=@p2", this.toolStripButtonAudit.Tag, Server.CurUserId, row.Cells[0].Value);
-                Aqsj.aqsj("外协管理", "审核", "update DPSOrderOut set 审核=" + this.toolStripButtonAudit.Tag + " where 外协单号=" + row.Cells[0].Value);
-                this.loaddatagrid();
-            }
-            catch (Exception exception)
-            {
-                MessageBox.Show(exception.Message);
-            }
         }
 
         private void toolStripButtonPay_Click(object sender, EventArgs e)
@@ -116,23 +80,15 @@ namespace SOLROTIA
 
         private void InitializeComponent()
         {
-            this.toolStripButtonAudit = new ToolStripButton();
             this.toolStripButtonPay = new ToolStripButton();
             this.toolStripButtonFind = new ToolStripButton();
             this.toolStrip1.SuspendLayout();
             base.SuspendLayout();
             this.dataGridView1.Location = new Point(0, 0x2e);
-            this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
             // 审核、付款 follow 删除; the plain 查询 button (FormOrderOutFind) replaces the date-range split button.
-            this.toolStrip1.Items.Insert(this.toolStrip1.Items.IndexOf(this.toolStripButtonDelete) + 1, this.toolStripButtonAudit);
             this.toolStrip1.Items.Insert(this.toolStrip1.Items.IndexOf(this.toolStripButtonAudit) + 1, this.toolStripButtonPay);
             this.toolStrip1.Items.Insert(this.toolStrip1.Items.IndexOf(this.toolStripSplitFind), this.toolStripButtonFind);
             this.toolStrip1.Items.Remove(this.toolStripSplitFind);
-            this.toolStripButtonAudit.ImageScaling = ToolStripItemImageScaling.None;
-            this.toolStripButtonAudit.Name = "toolStripButtonAudit";
-            this.toolStripButtonAudit.Size = new Size(0x41, 0x24);
-            this.toolStripButtonAudit.Text = "审核";
-            this.toolStripButtonAudit.Click += new EventHandler(this.toolStripButtonAudit_Click);
             this.toolStripButtonPay.Name = "toolStripButtonPay";
             this.toolStripButtonPay.Size = new Size(0x41, 0x24);
             this.toolStripButtonPay.Text = "付款";

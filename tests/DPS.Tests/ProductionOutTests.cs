@@ -47,9 +47,8 @@ namespace DPS.Tests
 				if (row.Cells[0].Value.ToString() == id.ToString())
 				{
 					grid.CurrentCell = row.Cells[0];
-					MethodInfo click = form.GetType().GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance);
-					if (click != null)
-						click.Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
+					// raises the grid's CellClick as a click does, reaching handlers in base windows too
+					typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
 					return;
 				}
 			throw new Exception("row " + id + " not listed");
