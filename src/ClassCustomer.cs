@@ -31,6 +31,13 @@ namespace SOLROTIA
             else
                 return 0;
         }
+        private static string SqlValue(string value)
+        {
+            long n;
+            if (long.TryParse(value, out n))
+                return n.ToString();
+            return "'" + (value ?? "").Replace("'", "''") + "'";
+        }
         /// <summary>
         /// 获取此订单号的客户
         /// </summary>
@@ -39,7 +46,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select 客户 from DPSOrder where 订单号=" + OrderId;
+            string select = "select 客户 from DPSOrder where 订单号=" + SqlValue(OrderId);
             toConn.FillDataset(select, "CustomerId", ds);
             if (ds.Tables["CustomerId"].Rows.Count == 1)
             {
@@ -53,7 +60,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select 客户 from DPSSale where 订单号=" + SaleId;
+            string select = "select 客户 from DPSSale where 订单号=" + SqlValue(SaleId);
             toConn.FillDataset(select, "CustomerId", ds);
             if (ds.Tables["CustomerId"].Rows.Count == 1)
             {
@@ -110,7 +117,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select DPSCustomer.地址 from DPSSale left join  DPSCustomer on DPSSale.客户=DPSCustomer.客户编号 where DPSSale.订单号=" + SaleId;
+            string select = "select DPSCustomer.地址 from DPSSale left join  DPSCustomer on DPSSale.客户=DPSCustomer.客户编号 where DPSSale.订单号=" + SqlValue(SaleId);
             toConn.FillDataset(select, "CustomerId", ds);
             if (ds.Tables["CustomerId"].Rows.Count == 1)
             {
@@ -127,7 +134,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select DPSCustomer.地址 from DPSOrder left join  DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号 where DPSOrder.订单号=" + OrderId;
+            string select = "select DPSCustomer.地址 from DPSOrder left join  DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号 where DPSOrder.订单号=" + SqlValue(OrderId);
             toConn.FillDataset(select, "CustomerId", ds);
             if (ds.Tables["CustomerId"].Rows.Count == 1)
             {
