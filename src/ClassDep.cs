@@ -47,7 +47,7 @@ namespace SOLROTIA
 			string sqlstr="WITH cte (部门编号, 上级部门编号, 部门名称) AS ( "+
 				 "  SELECT 部门编号, 上级部门编号, 部门名称 "+
 				" FROM DPSDepartment  "+
-				 "  WHERE 部门编号="+DepNo+" "+
+				 "  WHERE 部门编号="+long.Parse(DepNo)+" "+
 					"UNION ALL  "+
 					"  SELECT  e.部门编号, e.上级部门编号, e.部门名称 "+
 					" FROM DPSDepartment AS e JOIN cte ON e.上级部门编号 = cte.部门编号)  "+
@@ -221,7 +221,7 @@ namespace SOLROTIA
 				DBFactory dbf=new DBFactory();
 				DBConnect dbc=dbf.CreatConnect();
 				System.Data.DataSet dataset=new System.Data.DataSet ();
-				string sqlstr="select * from DPSDepartment where 部门编号="+DepNo;
+				string sqlstr="select * from DPSDepartment where 部门编号="+long.Parse(DepNo);
 
 				dbc.FillDataset(sqlstr,"Dep",dataset);
 				if(dataset.Tables["Dep"].Rows.Count==1)
