@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SOLROTIA
@@ -154,9 +155,9 @@ namespace SOLROTIA
             dc.FillDataset("select * from DPSGrant where 用户编号='" + (userid ?? "").Replace("'", "''") + "'", "qxb", ds);
             try
             {
-                // When no row matches the user id, nothing is assigned. The switches keep whatever
-                // they held before: false on first use, or the values of an earlier successful
-                // load.
+                // All switches are cleared first, so when no row matches the user id every right
+                // stays off.
+                ResetGrants();
                 if (ds.Tables["qxb"].Rows.Count > 0)
                 {
                     // Only the first row is read, even if more than one row carries the same user
@@ -165,10 +166,8 @@ namespace SOLROTIA
                     // InvalidCastException. Either one jumps to the catch block, which shows the
                     // warning below.
                     基本信息设置 = (bool)ds.Tables["qxb"].Rows[0]["基本信息设置"];
-                    // The assignments run in this order and stop at the first failure. Switches
-                    // set before the failing column keep their new values, and the ones after it
-                    // keep their old values. A bad column can therefore leave a mix of this user's
-                    // rights and earlier ones.
+                    // The assignments run in this order and stop at the first failure. The catch
+                    // block then clears every switch, so a bad column leaves all rights off.
                     部门设置 = (bool)ds.Tables["qxb"].Rows[0]["部门设置"];
                     用户管理 = (bool)ds.Tables["qxb"].Rows[0]["用户管理"];
                     权限设置 = (bool)ds.Tables["qxb"].Rows[0]["权限设置"];
@@ -310,8 +309,16 @@ namespace SOLROTIA
                 // warning that the data structure does not match and the version may differ.
                 // Nothing is rethrown and the method returns normally, so callers cannot tell a
                 // failed load from a successful one.
+                ResetGrants();
                 MessageBox.Show("数据结构不符合软件要求，可能版本不一致！");
             }
+        }
+
+        //清空所有权限开关
+        private static void ResetGrants()
+        {
+            foreach (FieldInfo f in typeof(ClassGrant).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (f.FieldType == typeof(bool)) f.SetValue(null, false);
         }
     }
 }
