@@ -36,7 +36,7 @@ namespace SOLROTIA
             string select = "WITH cte (类别编号, 上级编号, 类别名称) AS"
             + " (   SELECT 类别编号, 上级编号, 类别名称"
             + " FROM DPSProductCategory "
-            + "  WHERE 类别编号=" + ProductNo
+            + "  WHERE 类别编号='" + (ProductNo ?? "").Replace("'", "''") + "'"
             + "  UNION ALL  "
             + "  SELECT  e.类别编号, e.上级编号, e.类别名称"
             + " FROM DPSProductCategory AS e JOIN cte ON e.上级编号 = cte.类别编号"
@@ -59,7 +59,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select * from DPSProductPrice where 产品编号=" + ProductNo;
+            string select = "select * from DPSProductPrice where 产品编号='" + (ProductNo ?? "").Replace("'", "''") + "'";
             toConn.FillDataset(select, "Product", ds);
             if (ds.Tables["Product"].Rows.Count == 1)
                 return ds.Tables["Product"].Rows[0]["产品名称"].ToString();
@@ -74,7 +74,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select * from DPSProductPrice where 产品名称=" + ProductName;
+            string select = "select * from DPSProductPrice where 产品名称='" + (ProductName ?? "").Replace("'", "''") + "'";
             toConn.FillDataset(select, "Product", ds);
             if (ds.Tables["Product"].Rows.Count == 1)
                 return int.Parse(ds.Tables["Product"].Rows[0]["产品编号"].ToString());
