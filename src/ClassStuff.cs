@@ -16,7 +16,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select isnull(case sum(数量) when null then 0 else  sum(数量*单价)/sum(数量) end,0) as 单价 from VDPSStuffPrice where 仓库='" + (ckmc ?? "").Replace("'", "''") + "' and 材料编号=" + StuffNo;
+            string select = "select isnull(case sum(数量) when null then 0 else  sum(数量*单价)/sum(数量) end,0) as 单价 from VDPSStuffPrice where 仓库='" + (ckmc ?? "").Replace("'", "''") + "' and 材料编号='" + (StuffNo ?? "").Replace("'", "''") + "'";
             toConn.FillDataset(select, "StuffPrice", ds);
             if (ds.Tables["StuffPrice"].Rows.Count == 1)
             {
@@ -30,7 +30,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select isnull(sum(数量) ,0)+(select isnull(sum(数量) ,0) from DPSDepotOut where  材料编号=" + StuffNo + " and 出库编号="+WithoutId+") as 数量 from VDPSStuffPrice where 仓库='" + (ckmc ?? "").Replace("'", "''") + "' and 材料编号=" + StuffNo;
+            string select = "select isnull(sum(数量) ,0)+(select isnull(sum(数量) ,0) from DPSDepotOut where  材料编号='" + (StuffNo ?? "").Replace("'", "''") + "' and 出库编号='" + (WithoutId ?? "").Replace("'", "''") + "') as 数量 from VDPSStuffPrice where 仓库='" + (ckmc ?? "").Replace("'", "''") + "' and 材料编号='" + (StuffNo ?? "").Replace("'", "''") + "'";
             toConn.FillDataset(select, "StuffPrice", ds);
             if (ds.Tables["StuffPrice"].Rows.Count == 1)
             {
