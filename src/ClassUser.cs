@@ -13,8 +13,8 @@ namespace SOLROTIA
 			DBFactory dbf=new DBFactory();
 			DBConnect dbc=dbf.CreatConnect();
 			System.Data.DataSet dataset=new System.Data.DataSet ();
-			// DepNo is spliced in unquoted and must be numeric text.
-			string sqlstr=" SELECT 用户编号,姓名 FROM DPSUser where 部门="+DepNo;	
+			// DepNo must be numeric text; it is parsed as a number before being spliced in.
+			string sqlstr=" SELECT 用户编号,姓名 FROM DPSUser where 部门="+long.Parse(DepNo);	
 			
 			dbc.FillDataset(sqlstr,"User",dataset);
 
