@@ -29,7 +29,7 @@ namespace SOLROTIA
             DBFactory dbf = new DBFactory();
             DBConnect toConn = dbf.CreatConnect();
             DataSet ds = new DataSet();
-            string select = "select *  from dpspiecework  where 订单号=" + orderid + " and 工单号=" + orderdetalid;
+            string select = "select *  from dpspiecework  where 订单号=" + long.Parse(orderid) + " and 工单号=" + long.Parse(orderdetalid);
             toConn.FillDataset(select, "dpspiecework", ds);
             if (ds.Tables["dpspiecework"].Rows.Count > 0)
                 return false;//不可以新增
