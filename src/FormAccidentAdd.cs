@@ -95,7 +95,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个事故的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
                 
 		}
@@ -509,7 +509,10 @@ namespace SOLROTIA
 
 		private void FormAccidentAdd_Load(object sender, System.EventArgs e)
 		{
-			dtfsrq.Value=DateTime.Now;
+			if(this.Tag==null)
+			{
+				dtfsrq.Value=DateTime.Now;
+			}
 			// ProduceDep replaces dataset1, and combbm_TextChanged later adds its "User" table to
 			// that same set.
 			this.dataset1 =ClassDep.ProduceDep();
