@@ -184,16 +184,22 @@ namespace SOLROTIA
 		{
 			try
 			{
-				SymmetricMethod ss=new SymmetricMethod();
-				IniFile ini=new IniFile(Application.StartupPath+"\\config.ini");
-				string ip=ss.Decrypto(ini.ReadInivalue("Server","IP"));
-				string datebase=ss.Decrypto(ini.ReadInivalue("Server","Database"));
-				string user=ss.Decrypto(ini.ReadInivalue("Server","User"));
-				string pass=ss.Decrypto(ini.ReadInivalue("Server","Pass"));
-				Server.ConnectionString="Server="+ip+";DataBase="+datebase+";User Id="+user+";Password="+pass+";";
-				DBFactory df5=new DBFactory();
-				DBConnect dbc5=df5.CreatConnect();
-				dbc5.FillDataset("select * from DPSUser","user",dataset);
+				string ip=txtip.Text.Trim();
+				string datebase=txtdatabase.Text.Trim();
+				string user=txtuser.Text.Trim();
+				string pass=txtpass.Text.Trim();
+				string oldConnectionString=Server.ConnectionString;
+				try
+				{
+					Server.ConnectionString="Server="+ip+";DataBase="+datebase+";User Id="+user+";Password="+pass+";";
+					DBFactory df5=new DBFactory();
+					DBConnect dbc5=df5.CreatConnect();
+					dbc5.FillDataset("select * from DPSUser","user",dataset);
+				}
+				finally
+				{
+					Server.ConnectionString=oldConnectionString;
+				}
 				MessageBox.Show("测试连接成功!");
 
 			}
