@@ -134,7 +134,8 @@ namespace SOLROTIA{
             else
             {
                 MessageBox.Show("没有这个客户的信息！");
-                this.Close();
+                this.Load += delegate { this.Close(); };
+                return;
             }
             string sql = "select 申请编号,DPSBuyDetail.材料编号,材料名称,规格,重量,品牌,单位,数量,DPSBuyDetail.单价,运费,说明 from DPSBuyDetail left join  DPSStuff on DPSBuyDetail.材料编号=DPSStuff.材料编号 where 采购编号 =" + Number(this.Tag);
             dbc.FillDataset(sql, "BuyDetail", dataset);
@@ -272,9 +273,15 @@ namespace SOLROTIA{
                     {
                         ((FormBuy)Owner).loaddatagrid();
                     }
+                    MessageBox.Show("生成采购单完成！");
                     this.Close();
                 }
-                MessageBox.Show("生成采购单完成！");
+                else
+                {
+                    dbc.DeleteBySql("delete from DPSBuy where 采购编号=" + Number(BuyId));
+                    BuyId = "0";
+                    MessageBox.Show("添加采购明细错误，采购单未保存！");
+                }
             }
             else
             {
