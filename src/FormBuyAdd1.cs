@@ -395,7 +395,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个客户的信息！");
-				Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 		/// <summary>
@@ -445,7 +445,7 @@ namespace SOLROTIA
 					// the one just added.
 					dbc.FillDataset("select max(采购编号) as 采购编号 from DPSBuy where 采购人='"+SqlText(Server.CurUserId)+"'","maxid",dataset);
 				}
-				if(dataset.Tables["maxid"].Rows.Count==1)
+				if(dataset.Tables["maxid"]!=null && dataset.Tables["maxid"].Rows.Count==1)
 				{
 					BuyId=dataset.Tables["maxid"].Rows[0]["采购编号"].ToString();
 				}
@@ -477,8 +477,14 @@ namespace SOLROTIA
 							f.loaddatagrid();
 						}
 						this.Close();
+						MessageBox.Show("生成采购单完成！");
 					}
-					MessageBox.Show("生成采购单完成！");
+					else
+					{
+						dbc.DeleteBySql("delete from DPSBuy where 采购编号="+SqlNum(BuyId));
+						BuyId="0";
+						MessageBox.Show("添加采购明细错误，采购单未保存！");
+					}
 				}
 			}			
 			else//修改
