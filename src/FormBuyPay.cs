@@ -50,7 +50,7 @@ namespace SOLROTIA
 			// "0".
 			if(dataset.Tables["order"].Rows.Count>0)
 			{
-				this.txtsjje.Text=dataset.Tables["order"].Rows[0]["实结金额"].ToString();
+				this.txtsjje.Text=Convert.ToString(dataset.Tables["order"].Rows[0]["实结金额"],CultureInfo.InvariantCulture);
 				this.combjzzt.Text=dataset.Tables["order"].Rows[0]["结账状态"].ToString();
 				this.txtjkr.Text=dataset.Tables["order"].Rows[0]["结款人"].ToString();
 			}
