@@ -335,14 +335,14 @@ namespace SOLROTIA
                 string sql;
                 if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.SelectedRows[0].Cells[0].Value.ToString() != "")
                 {
-                    sql = "update SOLROTIABuyRequisition set 审核=" + toolStripButtonAudit.Tag + ",审核人='" + Server.CurUserId + "' where 采购申请编号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+                    sql = "update SOLROTIABuyRequisition set 审核=" + ((bool)dataGridView1.SelectedRows[0].Cells["审核"].Value ? "0" : "1") + ",审核人='" + Server.CurUserId + "' where 采购申请编号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                     dbc.UpdateBySql(sql);
                     //记录日志
                     Aqsj.aqsj("采购申请", "审核", sql);
                 }
                 else if (dataGridView1.SelectedCells.Count > 0 && dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString() != "")
                 {
-                    sql = "update SOLROTIABuyRequisition set 审核=" + toolStripButtonAudit.Tag + ",审核人='" + Server.CurUserId + "' where 采购申请编号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
+                    sql = "update SOLROTIABuyRequisition set 审核=" + ((bool)dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["审核"].Value ? "0" : "1") + ",审核人='" + Server.CurUserId + "' where 采购申请编号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
                     dbc.UpdateBySql(sql);
                     //记录日志
                     Aqsj.aqsj("采购申请", "审核", sql);
