@@ -191,11 +191,11 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                // Moves back to the first month of the quarter. In C# the unary minus binds before
-                // %, so the offset is 0, -1 or -2. AddDays(1 - now.Day) then goes to day 1.
-                // Example: on 20 May, -(5 - 1) % 3 = -1 gives 20 April, and AddDays(-19) gives 1
+                // Goes to day 1 with AddDays(1 - now.Day), then moves back to the first month of
+                // the quarter. In C# the unary minus binds before %, so the offset is 0, -1 or -2.
+                // Example: on 20 May, AddDays(-19) gives 1 May, and -(5 - 1) % 3 = -1 gives 1
                 // April.
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3);
                 // Quarter end is the start plus three months minus one day: 1 April, 1 July, 30
                 // June.
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
@@ -228,7 +228,7 @@ namespace SOLROTIA
                 // Previous quarter is the current quarter's first day moved back three months.
                 // Example: on 20 May the current quarter starts 1 April, so this gives 1 January,
                 // and the next line gives 1 April minus one day, 31 March.
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day).AddMonths(-3);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3).AddMonths(-3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select 类别名称,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -376,7 +376,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.产品名称 as 产品名称,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -404,7 +404,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day).AddMonths(-3);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3).AddMonths(-3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.产品名称 as 产品名称,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -546,7 +546,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.规格 as 规格,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -574,7 +574,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day).AddMonths(-3);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3).AddMonths(-3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.规格 as 规格,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -715,7 +715,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.颜色 as 颜色,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
@@ -743,7 +743,7 @@ namespace SOLROTIA
                 cmdprint.Enabled = true;
 
                 now = DateTime.Now;
-                dtjdrq1.Value = now.AddMonths(-(now.Month - 1) % 3).AddDays(1 - now.Day).AddMonths(-3);
+                dtjdrq1.Value = now.AddDays(1 - now.Day).AddMonths(-(now.Month - 1) % 3).AddMonths(-3);
                 dtjdrq2.Value = dtjdrq1.Value.AddMonths(3).AddDays(-1);
                 sqlstr = "select top 10 DPSProductPrice.颜色 as 颜色,SUM(DPSOrderDetail.单价*DPSOrderDetail.数量) as 销售额 from ((DPSOrderDetail left join DPSOrder on DPSOrderDetail.订单号=DPSOrder.订单号) left join DPSProductPrice on DPSOrderDetail.产品编号=DPSProductPrice.产品编号) left join DPSProductCategory on DPSProductCategory.类别编号=DPSProductPrice.产品类别 where DPSOrderDetail.产品编号<>'' and ";
                 if (Server.DataType == 0)
