@@ -53,7 +53,7 @@ namespace SOLROTIA
         private void combbm_TextChanged(object sender, EventArgs e)
         {
             //如果部门改变，业务员跟随变化
-            if (combbm.Tag != null)
+            if (combbm.Tag != null && Server.CurZw != "员工")
             {
                 combywy.Items.Clear();
                 combywy.Text = "";
@@ -65,8 +65,8 @@ namespace SOLROTIA
         private void cmdfind_Click(object sender, EventArgs e)
         {
             // The name check runs only while dataset holds just the user table, and Tag ends up
-            // with the last match's id. Two users with the shown name abort the search, because
-            // UserId below resolves by name alone.
+            // with the last match's id, which the filter below uses. Two users with the shown name
+            // abort the search, because the name alone can't tell them apart.
             int count = 0;
 
             //如果相同的部门中有重复的姓名
@@ -105,7 +105,7 @@ namespace SOLROTIA
                 sql += " and ";
                 // Customers with no salesperson pass every salesperson filter, including the
                 // locked one for staff.
-                sql = sql + "(业务员 ='" + ClassUser.UserId(combywy.Text) + "' or 业务员='') ";
+                sql = sql + "(业务员 ='" + (count == 1 ? combywy.Tag : ClassUser.UserId(combywy.Text)) + "' or 业务员='') ";
             }
             //查询客户编号
             if (txtkhbh.Text != "" && txtkhbh.Text != "所有")
