@@ -131,7 +131,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个送货的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 
@@ -614,7 +614,7 @@ namespace SOLROTIA
 			{
 			   string updatestr="update DPSOrderDeliver set ";
 				updatestr=updatestr+"订单号="+this.txtddh.Text+",";
-				updatestr=updatestr+"发货时间='"+Sql(this.dtfhsj.Text)+"',";
+				updatestr=updatestr+"发货时间='"+this.dtfhsj.Value+"',";
 				updatestr=updatestr+"订单类型='"+Sql(this.combddlx.Text)+"',";
 				updatestr=updatestr+"数量="+this.txtsl.Text+",";
 				updatestr=updatestr+"单价="+this.txtdj.Text+",";
