@@ -163,6 +163,11 @@ namespace SOLROTIA
             }
             else
             {
+                if (this.cmdStuff.Tag == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("请先选择材料！");
+                    return;
+                }
                 SQLDepotIn = "insert into DPSDepotIn (材料编号,数量,单价,原因,采购编号,发生日期,验收人,仓库,备注) values(";
                 SQLDepotIn = SQLDepotIn + this.cmdStuff.Tag.ToString() + ",";
                 SQLDepotIn = SQLDepotIn + this.txtsl.Text + ",";
@@ -183,6 +188,11 @@ namespace SOLROTIA
                 }
             }
         }
+
+		private void cmdcancel_Click(object sender, System.EventArgs e)
+		{
+			this.Close();
+		}
 
 		private void label3_Click(object sender, System.EventArgs e)
 		{
@@ -350,6 +360,7 @@ namespace SOLROTIA
             this.cmdcancel.Size = new System.Drawing.Size(64, 24);
             this.cmdcancel.TabIndex = 14;
             this.cmdcancel.Text = "取 消";
+            this.cmdcancel.Click += new System.EventHandler(this.cmdcancel_Click);
             // 
             // txtsl
             // 
