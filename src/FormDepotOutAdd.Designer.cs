@@ -436,7 +436,7 @@ namespace SOLROTIA
 			else
 			{
 			    System.Windows.Forms.MessageBox.Show("没有这个出库的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 
@@ -461,6 +461,12 @@ namespace SOLROTIA
 		private void cmdadd_Click(object sender, System.EventArgs e)
 		{
 			string strsql;
+			float sl;
+			if(!float.TryParse(txtsl.Text,out sl))
+			{
+				System.Windows.Forms.MessageBox.Show("请输入正确的数量！");
+				return;
+			}
 			if(cmdadd.Text=="修 改")
 			{
 				if(ClassStuff.StuffNum(combckmc.Text,txtclbh.Text,this.Tag.ToString())>=float.Parse(txtsl.Text))
