@@ -262,6 +262,8 @@ namespace SOLROTIA
 			//调度
             //双击时 如果是未调度的 订单转到 调度界面 
             //           已调度的  提示 已调度 不能 双击 进行 调度
+            if (e.RowIndex < 0)
+                return;
             if (this.dataGridView2.Rows[e.RowIndex].Cells["是否调度"].Value.ToString() == "已调度")
             {
 
@@ -301,7 +303,7 @@ namespace SOLROTIA
 
                 // This lists orders that still have a work order absent from VDPSDispatchOrderOut.
                 // Shipped orders stay excluded.
-                curselsqlstr = "select 订单号,订单名称,客户名称,姓名 as 业务员,交货日期,随单资料,DPSOrder.备注 from ((DPSOrder left join DPSUser on DPSOrder.业务员=DPSUser.用户编号) left join DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号) left join DPSDepartment on DPSOrder.部门=DPSDepartment.部门编号 where 是否审核=1  and 订单号 in (select distinct(订单号) from DPSOrderDetail where 工单号 not in ( select distinct(工单号) from VDPSDispatchOrderOut   ))  and 订单号 not in (select 订单号 from DPSFinishDepotOut) ";
+                curselsqlstr = "select 订单号,订单名称,客户名称,姓名 as 业务员,交货日期,随单资料,DPSOrder.备注 from ((DPSOrder left join DPSUser on DPSOrder.业务员=DPSUser.用户编号) left join DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号) left join DPSDepartment on DPSOrder.部门=DPSDepartment.部门编号 where 是否审核=true  and 订单号 in (select distinct(订单号) from DPSOrderDetail where 工单号 not in ( select distinct(工单号) from VDPSDispatchOrderOut   ))  and 订单号 not in (select 订单号 from DPSFinishDepotOut) ";
             }
             else
             {
@@ -320,7 +322,7 @@ namespace SOLROTIA
             if (Server.DataType == 0)
             {
 
-                curselsqlstr = "select 订单号,订单名称,客户名称,姓名 as 业务员,交货日期,随单资料,DPSOrder.备注 from ((DPSOrder left join DPSUser on DPSOrder.业务员=DPSUser.用户编号) left join DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号) left join DPSDepartment on DPSOrder.部门=DPSDepartment.部门编号 where 是否审核=1  and 订单号 in (select distinct(订单号) from DPSOrderDetail where 工单号 in ( select distinct(工单号) from DPSDispatch   )) ";
+                curselsqlstr = "select 订单号,订单名称,客户名称,姓名 as 业务员,交货日期,随单资料,DPSOrder.备注 from ((DPSOrder left join DPSUser on DPSOrder.业务员=DPSUser.用户编号) left join DPSCustomer on DPSOrder.客户=DPSCustomer.客户编号) left join DPSDepartment on DPSOrder.部门=DPSDepartment.部门编号 where 是否审核=true  and 订单号 in (select distinct(订单号) from DPSOrderDetail where 工单号 in ( select distinct(工单号) from DPSDispatch   )) ";
             }
             else
             {
