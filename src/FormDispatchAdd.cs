@@ -54,6 +54,7 @@ namespace SOLROTIA
 			dtyqsj.Value=dt;
 			txtczsm.Text=czsm;
 			this.curdt=dddt;
+			this.combsccj.Tag=depid;
 			//加载部门
 			dataset1=ClassDep.ProduceDep();
 			foreach(DataRow dr in dataset1.Tables["Dep"].Rows)
@@ -227,7 +228,7 @@ namespace SOLROTIA
             // 
             // dtyqsj
             // 
-            this.dtyqsj.CustomFormat = "hh:mm";
+            this.dtyqsj.CustomFormat = "HH:mm";
             this.dtyqsj.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtyqsj.Location = new System.Drawing.Point(183, 131);
             this.dtyqsj.Name = "dtyqsj";
@@ -356,11 +357,11 @@ namespace SOLROTIA
 				
 				if(Server.DataType==0)
 				{
-					sqlstr+="调度时间=Now() where 工单号="+txtgdh.Text+" and DATEDIFF('s',调度时间,'"+this.curdt+"')<=1";
+					sqlstr+="调度时间=Now() where 工单号="+txtgdh.Text+" and DATEDIFF('s',调度时间,'"+this.curdt+"') between -1 and 1";
 				}
 				else
 				{
-					sqlstr+="调度时间=getdate() where 工单号="+txtgdh.Text+" and DATEDIFF(ss,调度时间,'"+this.curdt+"')<=1";
+					sqlstr+="调度时间=getdate() where 工单号="+txtgdh.Text+" and DATEDIFF(ss,调度时间,'"+this.curdt+"') between -1 and 1";
 				}
 				dbc.UpdateBySql(sqlstr);
 				Aqsj.aqsj("生产调度", "修改",sqlstr);
