@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace SOLROTIA
 {
@@ -78,7 +79,7 @@ namespace SOLROTIA
             else
             {
                 MessageBox.Show("没有这个支出的信息！");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
          }
 		/// <summary>
@@ -369,7 +370,7 @@ namespace SOLROTIA
                 sSql = sSql +  this.txtmc.Text.Replace("'", "''") + "',";
                 sSql = sSql + "'" + this.combzl.Text.Replace("'", "''") + "',";
                 sSql = sSql + "'" + this.combsrzc.Text.Replace("'", "''") + "',";
-                sSql = sSql + "" + this.txtje.Text + ",";
+                sSql = sSql + "" + je.ToString(CultureInfo.InvariantCulture) + ",";
                 sSql = sSql + "" + "" + "" + this.combbm.Tag + "" + ",";
                 sSql = sSql + "'" + this.dtfsrq.Value + "',";
                 sSql = sSql + "'" + Server.CurUserId + "',";
@@ -397,7 +398,7 @@ namespace SOLROTIA
                 sSql = sSql + "名称='" + this.txtmc.Text.Replace("'", "''") + "',";
                 sSql = sSql + "种类='" + this.combzl.Text.Replace("'", "''") + "',";
                 sSql = sSql + "收入支出='" + this.combsrzc.Text.Replace("'", "''") + "',";
-                sSql = sSql + "金额=" + this.txtje.Text + ",";
+                sSql = sSql + "金额=" + je.ToString(CultureInfo.InvariantCulture) + ",";
                 sSql = sSql + "部门='" + this.combbm.Tag + "',";
                 sSql = sSql + "发生日期='" + this.dtfsrq.Value + "',";
                 sSql = sSql + "记录人='" + Server.CurUserId + "',";
