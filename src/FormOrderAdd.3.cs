@@ -240,7 +240,7 @@ namespace SOLROTIA
 			// The discount field is in tenths, with 10 meaning full price, so zk is the fraction
 			// taken off. For example, 8.5 gives zk = 0.15, so a discounted line is charged at 0.85
 			// of its price.
-			float zk = 1-float.Parse(txtkhzk.Text)/10;
+			float zk = 0;
 	
 			// Blank prices and quantities are written back as 0 so float.Parse accepts them and
 			// the user sees what was used. A blank order quantity becomes 1.
@@ -270,6 +270,7 @@ namespace SOLROTIA
 			
 			try
 			{
+				zk = 1-float.Parse(txtkhzk.Text)/10;
 				if(ckbdz1.Checked)
 				{
 					// Checked.CompareTo(false) is 1 inside this branch, so the line is multiplied
@@ -410,7 +411,7 @@ namespace SOLROTIA
 			float je3 =0;
 			float je4 =0;
 			float je5 =0;
-			float zk = 1-float.Parse(txtkhzk.Text)/10;
+			float zk = 0;
 	
 			if(txtdj1.Text.Trim()=="") txtdj1.Text="0";
 			if(txtdj2.Text.Trim()=="") txtdj2.Text="0";
@@ -436,6 +437,7 @@ namespace SOLROTIA
 			if(txtsl.Text.Trim()=="") txtsl.Text="1";
 			try
 			{
+				zk = 1-float.Parse(txtkhzk.Text)/10;
 				if(ckbdz1.Checked)
 				{
 					je += float.Parse(txtdj1.Text.Trim())*float.Parse(txtsl1.Text.Trim())*(1-zk*ckbdz1.Checked.CompareTo(false));
