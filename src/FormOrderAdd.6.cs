@@ -31,17 +31,17 @@ namespace SOLROTIA
             {
                 if (txtbh1.Tag.ToString() == "0")
                 {
-                    sql1="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh1.Text +"','" + combcpmc1.Text + "','" +
-                        combgg1.Text + "','" + combys1.Text + "','" + combdsm1.Text + "'," + txtdj1.Text.Trim() + ",";
+                    sql1="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh1.Text) +"','" + QuoteEscape(combcpmc1.Text) + "','" +
+                        QuoteEscape(combgg1.Text) + "','" + QuoteEscape(combys1.Text) + "','" + QuoteEscape(combdsm1.Text) + "'," + txtdj1.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql1 = sql1 + (ckbjj1.Checked ? "true," : "false,") + (ckbdz1.Checked ? "true,'" : "false,'") + textBoxs1.Text + "'," + txtsl1.Text.Trim() + ",'" +
-                            txtgy1.Text + "')";
+                        sql1 = sql1 + (ckbjj1.Checked ? "true," : "false,") + (ckbdz1.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs1.Text) + "'," + txtsl1.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy1.Text) + "')";
                     }
                     else
                     {
-                        sql1 = sql1 + (ckbjj1.Checked ? "1," : "0,") + (ckbdz1.Checked ? "1,'" : "0,'") + textBoxs1.Text + "'," + txtsl1.Text.Trim() + ",'" + txtgy1.Text +
+                        sql1 = sql1 + (ckbjj1.Checked ? "1," : "0,") + (ckbdz1.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs1.Text) + "'," + txtsl1.Text.Trim() + ",'" + QuoteEscape(txtgy1.Text) +
                             "')";
                     }
                 }
@@ -49,16 +49,16 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql1 = "update [DPSOrderDetail] set 产品编号='" + txtbh1.Text.Trim() + "',产品名称='" + combcpmc1.Text + "',规格='" + combgg1.Text +
-                            "',颜色='" + combys1.Text + "',单双面='" + combdsm1.Text + "',单价=" + txtdj1.Text.Trim() + ",数='" + textBoxs1.Text.Trim() + "',数量=" + txtsl1.Text.Trim() +
-                            ",加急=" + (ckbjj1.Checked?"true":"false") + ",打折=" + (ckbdz1.Checked?"true":"false") + ",工艺说明='" + txtgy1.Text + "' where 工单号=" + txtbh1.Tag.ToString();
+                        sql1 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh1.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc1.Text) + "',规格='" + QuoteEscape(combgg1.Text) +
+                            "',颜色='" + QuoteEscape(combys1.Text) + "',单双面='" + QuoteEscape(combdsm1.Text) + "',单价=" + txtdj1.Text.Trim() + ",数='" + QuoteEscape(textBoxs1.Text.Trim()) + "',数量=" + txtsl1.Text.Trim() +
+                            ",加急=" + (ckbjj1.Checked?"true":"false") + ",打折=" + (ckbdz1.Checked?"true":"false") + ",工艺说明='" + QuoteEscape(txtgy1.Text) + "' where 工单号=" + txtbh1.Tag.ToString();
 
                     }
                     else
                     {
-                        sql1 = "update [DPSOrderDetail] set 产品编号='" + txtbh1.Text.Trim() + "',产品名称='" + combcpmc1.Text + "',规格='" + combgg1.Text +
-                            "',颜色='" + combys1.Text + "',单双面='" + combdsm1.Text + "',单价=" + txtdj1.Text.Trim() + ",数='" + textBoxs1.Text.Trim() + "',数量=" + txtsl1.Text.Trim() +
-                            ",加急=" + (ckbjj1.Checked?"1":"0") + ",打折=" + (ckbdz1.Checked?"1":"0") + ",工艺说明='" + txtgy1.Text + "' where 工单号=" + txtbh1.Tag.ToString();
+                        sql1 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh1.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc1.Text) + "',规格='" + QuoteEscape(combgg1.Text) +
+                            "',颜色='" + QuoteEscape(combys1.Text) + "',单双面='" + QuoteEscape(combdsm1.Text) + "',单价=" + txtdj1.Text.Trim() + ",数='" + QuoteEscape(textBoxs1.Text.Trim()) + "',数量=" + txtsl1.Text.Trim() +
+                            ",加急=" + (ckbjj1.Checked?"1":"0") + ",打折=" + (ckbdz1.Checked?"1":"0") + ",工艺说明='" + QuoteEscape(txtgy1.Text) + "' where 工单号=" + txtbh1.Tag.ToString();
                     }
                 }
             }
@@ -71,17 +71,17 @@ namespace SOLROTIA
             {
                 if (txtbh2.Tag.ToString() == "0")
                 {
-                    sql2="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh2.Text +"','" + combcpmc2.Text + "','" +
-                        combgg2.Text + "','" + combys2.Text + "','" + combdsm2.Text + "'," + txtdj2.Text.Trim() + ",";
+                    sql2="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh2.Text) +"','" + QuoteEscape(combcpmc2.Text) + "','" +
+                        QuoteEscape(combgg2.Text) + "','" + QuoteEscape(combys2.Text) + "','" + QuoteEscape(combdsm2.Text) + "'," + txtdj2.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql2 = sql2 + (ckbjj2.Checked ? "true," : "false,") + (ckbdz2.Checked ? "true,'" : "false,'") + textBoxs2.Text + "'," + txtsl2.Text.Trim() + ",'" +
-                            txtgy2.Text + "')";
+                        sql2 = sql2 + (ckbjj2.Checked ? "true," : "false,") + (ckbdz2.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs2.Text) + "'," + txtsl2.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy2.Text) + "')";
                     }
                     else
                     {
-                        sql2 = sql2 + (ckbjj2.Checked ? "1," : "0,") + (ckbdz2.Checked ? "1,'" : "0,'") + textBoxs2.Text + "'," + txtsl2.Text.Trim() + ",'" + txtgy2.Text +
+                        sql2 = sql2 + (ckbjj2.Checked ? "1," : "0,") + (ckbdz2.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs2.Text) + "'," + txtsl2.Text.Trim() + ",'" + QuoteEscape(txtgy2.Text) +
                             "')";
                     }
                 }
@@ -89,17 +89,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql2 = "update [DPSOrderDetail] set 产品编号='" + txtbh2.Text.Trim() + "',产品名称='" + combcpmc2.Text + "',规格='" + combgg2.Text +
-                            "',颜色='" + combys2.Text + "',单双面='" + combdsm2.Text + "',单价=" + txtdj2.Text.Trim() + ",数='" + textBoxs2.Text.Trim() + "',数量=" + txtsl2.Text.Trim() +
-                            ",加急=" + (ckbjj2.Checked ? "true" : "false") + ",打折=" + (ckbdz2.Checked ? "true" : "false") + ",工艺说明='" + txtgy2.Text + "'  where 工单号=" +
+                        sql2 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh2.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc2.Text) + "',规格='" + QuoteEscape(combgg2.Text) +
+                            "',颜色='" + QuoteEscape(combys2.Text) + "',单双面='" + QuoteEscape(combdsm2.Text) + "',单价=" + txtdj2.Text.Trim() + ",数='" + QuoteEscape(textBoxs2.Text.Trim()) + "',数量=" + txtsl2.Text.Trim() +
+                            ",加急=" + (ckbjj2.Checked ? "true" : "false") + ",打折=" + (ckbdz2.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy2.Text) + "'  where 工单号=" +
                             txtbh2.Tag.ToString();
 
                     }
                     else
                     {
-                        sql2 = "update [DPSOrderDetail] set 产品编号='" + txtbh2.Text.Trim() + "',产品名称='" + combcpmc2.Text + "',规格='" + combgg2.Text +
-                            "',颜色='" + combys2.Text + "',单双面='" + combdsm2.Text + "',单价=" + txtdj2.Text.Trim() + ",数='" + textBoxs2.Text.Trim() + "',数量=" + txtsl2.Text.Trim() +
-                            ",加急=" + (ckbjj2.Checked ? "1" : "0") + ",打折=" + (ckbdz2.Checked ? "1" : "0") + ",工艺说明='" + txtgy2.Text + "'  where 工单号=" +
+                        sql2 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh2.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc2.Text) + "',规格='" + QuoteEscape(combgg2.Text) +
+                            "',颜色='" + QuoteEscape(combys2.Text) + "',单双面='" + QuoteEscape(combdsm2.Text) + "',单价=" + txtdj2.Text.Trim() + ",数='" + QuoteEscape(textBoxs2.Text.Trim()) + "',数量=" + txtsl2.Text.Trim() +
+                            ",加急=" + (ckbjj2.Checked ? "1" : "0") + ",打折=" + (ckbdz2.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy2.Text) + "'  where 工单号=" +
                             txtbh2.Tag.ToString();
                     }
                 }
@@ -113,17 +113,17 @@ namespace SOLROTIA
             {
                 if (txtbh3.Tag.ToString() == "0")
                 {
-                    sql3="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh3.Text +"','" + combcpmc3.Text + "','" +
-                        combgg3.Text + "','" + combys3.Text + "','" + combdsm3.Text + "'," + txtdj3.Text.Trim() + ",";
+                    sql3="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh3.Text) +"','" + QuoteEscape(combcpmc3.Text) + "','" +
+                        QuoteEscape(combgg3.Text) + "','" + QuoteEscape(combys3.Text) + "','" + QuoteEscape(combdsm3.Text) + "'," + txtdj3.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql3 = sql3 + (ckbjj3.Checked ? "true," : "false,") + (ckbdz3.Checked ? "true,'" : "false,'") + textBoxs3.Text + "'," + txtsl3.Text.Trim() + ",'" +
-                            txtgy3.Text + "')";
+                        sql3 = sql3 + (ckbjj3.Checked ? "true," : "false,") + (ckbdz3.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs3.Text) + "'," + txtsl3.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy3.Text) + "')";
                     }
                     else
                     {
-                        sql3 = sql3 + (ckbjj3.Checked ? "1," : "0,") + (ckbdz3.Checked ? "1,'" : "0,'") + textBoxs3.Text + "'," + txtsl3.Text.Trim() + ",'" + txtgy3.Text +
+                        sql3 = sql3 + (ckbjj3.Checked ? "1," : "0,") + (ckbdz3.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs3.Text) + "'," + txtsl3.Text.Trim() + ",'" + QuoteEscape(txtgy3.Text) +
                             "')";
                     }
                 }
@@ -131,17 +131,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql3 = "update [DPSOrderDetail] set 产品编号='" + txtbh3.Text.Trim() + "',产品名称='" + combcpmc3.Text + "',规格='" + combgg3.Text +
-                            "',颜色='" + combys3.Text + "',单双面='" + combdsm3.Text + "',单价=" + txtdj3.Text.Trim() + ",数='" + textBoxs3.Text.Trim() + "',数量=" + txtsl3.Text.Trim() +
-                            ",加急=" + (ckbjj3.Checked ? "true" : "false") + ",打折=" + (ckbdz3.Checked ? "true" : "false") + ",工艺说明='" + txtgy3.Text + "'  where 工单号=" +
+                        sql3 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh3.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc3.Text) + "',规格='" + QuoteEscape(combgg3.Text) +
+                            "',颜色='" + QuoteEscape(combys3.Text) + "',单双面='" + QuoteEscape(combdsm3.Text) + "',单价=" + txtdj3.Text.Trim() + ",数='" + QuoteEscape(textBoxs3.Text.Trim()) + "',数量=" + txtsl3.Text.Trim() +
+                            ",加急=" + (ckbjj3.Checked ? "true" : "false") + ",打折=" + (ckbdz3.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy3.Text) + "'  where 工单号=" +
                             txtbh3.Tag.ToString();
 
                     }
                     else
                     {
-                        sql3 = "update [DPSOrderDetail] set 产品编号='" + txtbh3.Text.Trim() + "',产品名称='" + combcpmc3.Text + "',规格='" + combgg3.Text +
-                            "',颜色='" + combys3.Text + "',单双面='" + combdsm3.Text + "',单价=" + txtdj3.Text.Trim() + ",数='" + textBoxs3.Text.Trim() + "',数量=" + txtsl3.Text.Trim() +
-                            ",加急=" + (ckbjj3.Checked ? "1" : "0") + ",打折=" + (ckbdz3.Checked ? "1" : "0") + ",工艺说明='" + txtgy3.Text + "' where 工单号=" +
+                        sql3 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh3.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc3.Text) + "',规格='" + QuoteEscape(combgg3.Text) +
+                            "',颜色='" + QuoteEscape(combys3.Text) + "',单双面='" + QuoteEscape(combdsm3.Text) + "',单价=" + txtdj3.Text.Trim() + ",数='" + QuoteEscape(textBoxs3.Text.Trim()) + "',数量=" + txtsl3.Text.Trim() +
+                            ",加急=" + (ckbjj3.Checked ? "1" : "0") + ",打折=" + (ckbdz3.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy3.Text) + "' where 工单号=" +
                             txtbh3.Tag.ToString();
                     }
                 }
@@ -155,17 +155,17 @@ namespace SOLROTIA
             {
                 if (txtbh4.Tag.ToString() == "0")
                 {
-                    sql4="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh4.Text +"','" + combcpmc4.Text + "','" +
-                        combgg4.Text + "','" + combys4.Text + "','" + combdsm4.Text + "'," + txtdj4.Text.Trim() + ",";
+                    sql4="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh4.Text) +"','" + QuoteEscape(combcpmc4.Text) + "','" +
+                        QuoteEscape(combgg4.Text) + "','" + QuoteEscape(combys4.Text) + "','" + QuoteEscape(combdsm4.Text) + "'," + txtdj4.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql4 = sql4 + (ckbjj4.Checked ? "true," : "false,") + (ckbdz4.Checked ? "true,'" : "false,'") + textBoxs4.Text + "'," + txtsl4.Text.Trim() + ",'" +
-                            txtgy4.Text + "')";
+                        sql4 = sql4 + (ckbjj4.Checked ? "true," : "false,") + (ckbdz4.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs4.Text) + "'," + txtsl4.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy4.Text) + "')";
                     }
                     else
                     {
-                        sql4 = sql4 + (ckbjj4.Checked ? "1," : "0,") + (ckbdz4.Checked ? "1,'" : "0,'") + textBoxs4.Text + "'," + txtsl4.Text.Trim() + ",'" + txtgy4.Text +
+                        sql4 = sql4 + (ckbjj4.Checked ? "1," : "0,") + (ckbdz4.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs4.Text) + "'," + txtsl4.Text.Trim() + ",'" + QuoteEscape(txtgy4.Text) +
                             "')";
                     }
                 }
@@ -173,16 +173,16 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql4 = "update [DPSOrderDetail] set 产品编号='" + txtbh4.Text.Trim() + "',产品名称='" + combcpmc4.Text + "',规格='" + combgg4.Text +
-                            "',颜色='" + combys4.Text + "',单双面='" + combdsm4.Text + "',单价=" + txtdj4.Text.Trim() + ",数='" + textBoxs4.Text.Trim() + "',数量=" + txtsl4.Text.Trim() +
-                            ",加急=" + (ckbjj4.Checked ? "true" : "false") + ",打折=" + (ckbdz4.Checked ? "true" : "false") + ",工艺说明='" + txtgy4.Text + "'  where 工单号=" +
+                        sql4 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh4.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc4.Text) + "',规格='" + QuoteEscape(combgg4.Text) +
+                            "',颜色='" + QuoteEscape(combys4.Text) + "',单双面='" + QuoteEscape(combdsm4.Text) + "',单价=" + txtdj4.Text.Trim() + ",数='" + QuoteEscape(textBoxs4.Text.Trim()) + "',数量=" + txtsl4.Text.Trim() +
+                            ",加急=" + (ckbjj4.Checked ? "true" : "false") + ",打折=" + (ckbdz4.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy4.Text) + "'  where 工单号=" +
                             txtbh4.Tag.ToString();
                     }
                     else
                     {
-                        sql4 = "update [DPSOrderDetail] set 产品编号='" + txtbh4.Text.Trim() + "',产品名称='" + combcpmc4.Text + "',规格='" + combgg4.Text +
-                            "',颜色='" + combys4.Text + "',单双面='" + combdsm4.Text + "',单价=" + txtdj4.Text.Trim() + ",数='" + textBoxs4.Text.Trim() + "',数量=" + txtsl4.Text.Trim() +
-                            ",加急=" + (ckbjj4.Checked ? "1" : "0") + ",打折=" + (ckbdz4.Checked ? "1" : "0") + ",工艺说明='" + txtgy4.Text + "'  where 工单号=" +
+                        sql4 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh4.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc4.Text) + "',规格='" + QuoteEscape(combgg4.Text) +
+                            "',颜色='" + QuoteEscape(combys4.Text) + "',单双面='" + QuoteEscape(combdsm4.Text) + "',单价=" + txtdj4.Text.Trim() + ",数='" + QuoteEscape(textBoxs4.Text.Trim()) + "',数量=" + txtsl4.Text.Trim() +
+                            ",加急=" + (ckbjj4.Checked ? "1" : "0") + ",打折=" + (ckbdz4.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy4.Text) + "'  where 工单号=" +
                             txtbh4.Tag.ToString();
                     }
                 }
@@ -196,17 +196,17 @@ namespace SOLROTIA
             {
                 if (txtbh5.Tag.ToString() == "0")
                 {
-                    sql5="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh5.Text +"','" + combcpmc5.Text + "','" +
-                        combgg5.Text + "','" + combys5.Text + "','" + combdsm5.Text + "'," + txtdj5.Text.Trim() + ",";
+                    sql5="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh5.Text) +"','" + QuoteEscape(combcpmc5.Text) + "','" +
+                        QuoteEscape(combgg5.Text) + "','" + QuoteEscape(combys5.Text) + "','" + QuoteEscape(combdsm5.Text) + "'," + txtdj5.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql5 = sql5 + (ckbjj5.Checked ? "true," : "false,") + (ckbdz5.Checked ? "true,'" : "false,'") + textBoxs5.Text + "'," + txtsl5.Text.Trim() + ",'" +
-                            txtgy5.Text + "')";
+                        sql5 = sql5 + (ckbjj5.Checked ? "true," : "false,") + (ckbdz5.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs5.Text) + "'," + txtsl5.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy5.Text) + "')";
                     }
                     else
                     {
-                        sql5 = sql5 + (ckbjj5.Checked ? "1," : "0,") + (ckbdz5.Checked ? "1,'" : "0,'") + textBoxs5.Text + "'," + txtsl5.Text.Trim() + ",'" + txtgy5.Text +
+                        sql5 = sql5 + (ckbjj5.Checked ? "1," : "0,") + (ckbdz5.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs5.Text) + "'," + txtsl5.Text.Trim() + ",'" + QuoteEscape(txtgy5.Text) +
                             "')";
                     }
                 }
@@ -214,17 +214,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql5 = "update [DPSOrderDetail] set 产品编号='" + txtbh5.Text.Trim() + "',产品名称='" + combcpmc5.Text + "',规格='" + combgg5.Text +
-                            "',颜色='" + combys5.Text + "',单双面='" + combdsm5.Text + "',单价=" + txtdj5.Text.Trim() + ",数='" + textBoxs5.Text.Trim() + "',数量=" + txtsl5.Text.Trim() +
-                            ",加急=" + (ckbjj5.Checked ? "true" : "false") + ",打折=" + (ckbdz5.Checked ? "true" : "false") + ",工艺说明='" + txtgy5.Text + "'  where 工单号=" +
+                        sql5 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh5.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc5.Text) + "',规格='" + QuoteEscape(combgg5.Text) +
+                            "',颜色='" + QuoteEscape(combys5.Text) + "',单双面='" + QuoteEscape(combdsm5.Text) + "',单价=" + txtdj5.Text.Trim() + ",数='" + QuoteEscape(textBoxs5.Text.Trim()) + "',数量=" + txtsl5.Text.Trim() +
+                            ",加急=" + (ckbjj5.Checked ? "true" : "false") + ",打折=" + (ckbdz5.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy5.Text) + "'  where 工单号=" +
                             txtbh5.Tag.ToString();
 
                     }
                     else
                     {
-                        sql5 = "update [DPSOrderDetail] set 产品编号='" + txtbh5.Text.Trim() + "',产品名称='" + combcpmc5.Text + "',规格='" + combgg5.Text +
-                            "',颜色='" + combys5.Text + "',单双面='" + combdsm5.Text + "',单价=" + txtdj5.Text.Trim() + ",数='" + textBoxs5.Text.Trim() + "',数量=" + txtsl5.Text.Trim() +
-                            ",加急=" + (ckbjj5.Checked ? "1" : "0") + ",打折=" + (ckbdz5.Checked ? "1" : "0") + ",工艺说明='" + txtgy5.Text + "'  where 工单号=" +
+                        sql5 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh5.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc5.Text) + "',规格='" + QuoteEscape(combgg5.Text) +
+                            "',颜色='" + QuoteEscape(combys5.Text) + "',单双面='" + QuoteEscape(combdsm5.Text) + "',单价=" + txtdj5.Text.Trim() + ",数='" + QuoteEscape(textBoxs5.Text.Trim()) + "',数量=" + txtsl5.Text.Trim() +
+                            ",加急=" + (ckbjj5.Checked ? "1" : "0") + ",打折=" + (ckbdz5.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy5.Text) + "'  where 工单号=" +
                             txtbh5.Tag.ToString();
                     }
                 }
@@ -238,17 +238,17 @@ namespace SOLROTIA
             {
                 if (txtbh6.Tag.ToString() == "0")
                 {
-                    sql6="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh6.Text +"','" + combcpmc6.Text + "','" +
-                        combgg6.Text + "','" + combys6.Text + "','" + combdsm6.Text + "'," + txtdj6.Text.Trim() + ",";
+                    sql6="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh6.Text) +"','" + QuoteEscape(combcpmc6.Text) + "','" +
+                        QuoteEscape(combgg6.Text) + "','" + QuoteEscape(combys6.Text) + "','" + QuoteEscape(combdsm6.Text) + "'," + txtdj6.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql6 = sql6 + (ckbjj6.Checked ? "true," : "false,") + (ckbdz6.Checked ? "true,'" : "false,'") + textBoxs6.Text + "'," + txtsl6.Text.Trim() + ",'" +
-                            txtgy6.Text + "')";
+                        sql6 = sql6 + (ckbjj6.Checked ? "true," : "false,") + (ckbdz6.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs6.Text) + "'," + txtsl6.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy6.Text) + "')";
                     }
                     else
                     {
-                        sql6 = sql6 + (ckbjj6.Checked ? "1," : "0,") + (ckbdz6.Checked ? "1,'" : "0,'") + textBoxs6.Text + "'," + txtsl6.Text.Trim() + ",'" + txtgy6.Text +
+                        sql6 = sql6 + (ckbjj6.Checked ? "1," : "0,") + (ckbdz6.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs6.Text) + "'," + txtsl6.Text.Trim() + ",'" + QuoteEscape(txtgy6.Text) +
                             "')";
                     }
                 }
@@ -256,17 +256,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql6 = "update [DPSOrderDetail] set 产品编号='" + txtbh6.Text.Trim() + "',产品名称='" + combcpmc6.Text + "',规格='" + combgg6.Text +
-                            "',颜色='" + combys6.Text + "',单双面='" + combdsm6.Text + "',单价=" + txtdj6.Text.Trim() + ",数='" + textBoxs6.Text.Trim() + "',数量=" + txtsl6.Text.Trim() +
-                            ",加急=" + (ckbjj6.Checked ? "true" : "false") + ",打折=" + (ckbdz6.Checked ? "true" : "false") + ",工艺说明='" + txtgy6.Text + "'  where 工单号=" +
+                        sql6 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh6.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc6.Text) + "',规格='" + QuoteEscape(combgg6.Text) +
+                            "',颜色='" + QuoteEscape(combys6.Text) + "',单双面='" + QuoteEscape(combdsm6.Text) + "',单价=" + txtdj6.Text.Trim() + ",数='" + QuoteEscape(textBoxs6.Text.Trim()) + "',数量=" + txtsl6.Text.Trim() +
+                            ",加急=" + (ckbjj6.Checked ? "true" : "false") + ",打折=" + (ckbdz6.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy6.Text) + "'  where 工单号=" +
                             txtbh6.Tag.ToString();
 
                     }
                     else
                     {
-                        sql6 = "update [DPSOrderDetail] set 产品编号='" + txtbh6.Text.Trim() + "',产品名称='" + combcpmc6.Text + "',规格='" + combgg6.Text +
-                            "',颜色='" + combys6.Text + "',单双面='" + combdsm6.Text + "',单价=" + txtdj6.Text.Trim() + ",数='" + textBoxs6.Text.Trim() + "',数量=" + txtsl6.Text.Trim() +
-                            ",加急=" + (ckbjj6.Checked ? "1" : "0") + ",打折=" + (ckbdz6.Checked ? "1" : "0") + ",工艺说明='" + txtgy6.Text + "'  where 工单号=" +
+                        sql6 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh6.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc6.Text) + "',规格='" + QuoteEscape(combgg6.Text) +
+                            "',颜色='" + QuoteEscape(combys6.Text) + "',单双面='" + QuoteEscape(combdsm6.Text) + "',单价=" + txtdj6.Text.Trim() + ",数='" + QuoteEscape(textBoxs6.Text.Trim()) + "',数量=" + txtsl6.Text.Trim() +
+                            ",加急=" + (ckbjj6.Checked ? "1" : "0") + ",打折=" + (ckbdz6.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy6.Text) + "'  where 工单号=" +
                             txtbh6.Tag.ToString();
                     }
                 }
@@ -280,17 +280,17 @@ namespace SOLROTIA
             {
                 if (txtbh7.Tag.ToString() == "0")
                 {
-                    sql7="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh7.Text +"','" + combcpmc7.Text + "','" +
-                        combgg7.Text + "','" + combys7.Text + "','" + combdsm7.Text + "'," + txtdj7.Text.Trim() + ",";
+                    sql7="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh7.Text) +"','" + QuoteEscape(combcpmc7.Text) + "','" +
+                        QuoteEscape(combgg7.Text) + "','" + QuoteEscape(combys7.Text) + "','" + QuoteEscape(combdsm7.Text) + "'," + txtdj7.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql7 = sql7 + (ckbjj7.Checked ? "true," : "false,") + (ckbdz7.Checked ? "true,'" : "false,'") + textBoxs7.Text + "'," + txtsl7.Text.Trim() + ",'" +
-                            txtgy7.Text + "')";
+                        sql7 = sql7 + (ckbjj7.Checked ? "true," : "false,") + (ckbdz7.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs7.Text) + "'," + txtsl7.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy7.Text) + "')";
                     }
                     else
                     {
-                        sql7 = sql7 + (ckbjj7.Checked ? "1," : "0,") + (ckbdz7.Checked ? "1,'" : "0,'") + textBoxs7.Text + "'," + txtsl7.Text.Trim() + ",'" + txtgy7.Text +
+                        sql7 = sql7 + (ckbjj7.Checked ? "1," : "0,") + (ckbdz7.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs7.Text) + "'," + txtsl7.Text.Trim() + ",'" + QuoteEscape(txtgy7.Text) +
                             "')";
                     }
                 }
@@ -298,17 +298,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql7 = "update [DPSOrderDetail] set 产品编号='" + txtbh7.Text.Trim() + "',产品名称='" + combcpmc7.Text + "',规格='" + combgg7.Text +
-                            "',颜色='" + combys7.Text + "',单双面='" + combdsm7.Text + "',单价=" + txtdj7.Text.Trim() + ",数='" + textBoxs7.Text.Trim() + "',数量=" + txtsl7.Text.Trim() +
-                            ",加急=" + (ckbjj7.Checked ? "true" : "false") + ",打折=" + (ckbdz7.Checked ? "true" : "false") + ",工艺说明='" + txtgy7.Text + "'  where 工单号=" +
+                        sql7 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh7.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc7.Text) + "',规格='" + QuoteEscape(combgg7.Text) +
+                            "',颜色='" + QuoteEscape(combys7.Text) + "',单双面='" + QuoteEscape(combdsm7.Text) + "',单价=" + txtdj7.Text.Trim() + ",数='" + QuoteEscape(textBoxs7.Text.Trim()) + "',数量=" + txtsl7.Text.Trim() +
+                            ",加急=" + (ckbjj7.Checked ? "true" : "false") + ",打折=" + (ckbdz7.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy7.Text) + "'  where 工单号=" +
                             txtbh7.Tag.ToString();
 
                     }
                     else
                     {
-                        sql7 = "update [DPSOrderDetail] set 产品编号='" + txtbh7.Text.Trim() + "',产品名称='" + combcpmc7.Text + "',规格='" + combgg7.Text +
-                            "',颜色='" + combys7.Text + "',单双面='" + combdsm7.Text + "',单价=" + txtdj7.Text.Trim() + ",数='" + textBoxs7.Text.Trim() + "',数量=" + txtsl7.Text.Trim() +
-                            ",加急=" + (ckbjj7.Checked ? "1" : "0") + ",打折=" + (ckbdz7.Checked ? "1" : "0") + ",工艺说明='" + txtgy7.Text + "'  where 工单号=" +
+                        sql7 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh7.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc7.Text) + "',规格='" + QuoteEscape(combgg7.Text) +
+                            "',颜色='" + QuoteEscape(combys7.Text) + "',单双面='" + QuoteEscape(combdsm7.Text) + "',单价=" + txtdj7.Text.Trim() + ",数='" + QuoteEscape(textBoxs7.Text.Trim()) + "',数量=" + txtsl7.Text.Trim() +
+                            ",加急=" + (ckbjj7.Checked ? "1" : "0") + ",打折=" + (ckbdz7.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy7.Text) + "'  where 工单号=" +
                             txtbh7.Tag.ToString();
                     }
                 }
@@ -322,17 +322,17 @@ namespace SOLROTIA
             {
                 if (txtbh8.Tag.ToString() == "0")
                 {
-                    sql8="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh8.Text +"','" + combcpmc8.Text + "','" +
-                        combgg8.Text + "','" + combys8.Text + "','" + combdsm8.Text + "'," + txtdj8.Text.Trim() + ",";
+                    sql8="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh8.Text) +"','" + QuoteEscape(combcpmc8.Text) + "','" +
+                        QuoteEscape(combgg8.Text) + "','" + QuoteEscape(combys8.Text) + "','" + QuoteEscape(combdsm8.Text) + "'," + txtdj8.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql8 = sql8 + (ckbjj8.Checked ? "true," : "false,") + (ckbdz8.Checked ? "true,'" : "false,'") + textBoxs8.Text + "'," + txtsl8.Text.Trim() + ",'" +
-                            txtgy8.Text + "')";
+                        sql8 = sql8 + (ckbjj8.Checked ? "true," : "false,") + (ckbdz8.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs8.Text) + "'," + txtsl8.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy8.Text) + "')";
                     }
                     else
                     {
-                        sql8 = sql8 + (ckbjj8.Checked ? "1," : "0,") + (ckbdz8.Checked ? "1,'" : "0,'") + textBoxs8.Text + "'," + txtsl8.Text.Trim() + ",'" + txtgy8.Text +
+                        sql8 = sql8 + (ckbjj8.Checked ? "1," : "0,") + (ckbdz8.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs8.Text) + "'," + txtsl8.Text.Trim() + ",'" + QuoteEscape(txtgy8.Text) +
                             "')";
                     }
                 }
@@ -340,17 +340,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql8 = "update [DPSOrderDetail] set 产品编号='" + txtbh8.Text.Trim() + "',产品名称='" + combcpmc8.Text + "',规格='" + combgg8.Text +
-                            "',颜色='" + combys8.Text + "',单双面='" + combdsm8.Text + "',单价=" + txtdj8.Text.Trim() + ",数='" + textBoxs8.Text.Trim() + "',数量=" + txtsl8.Text.Trim() +
-                            ",加急=" + (ckbjj8.Checked ? "true" : "false") + ",打折=" + (ckbdz8.Checked ? "true" : "false") + ",工艺说明='" + txtgy8.Text + "'  where 工单号=" +
+                        sql8 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh8.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc8.Text) + "',规格='" + QuoteEscape(combgg8.Text) +
+                            "',颜色='" + QuoteEscape(combys8.Text) + "',单双面='" + QuoteEscape(combdsm8.Text) + "',单价=" + txtdj8.Text.Trim() + ",数='" + QuoteEscape(textBoxs8.Text.Trim()) + "',数量=" + txtsl8.Text.Trim() +
+                            ",加急=" + (ckbjj8.Checked ? "true" : "false") + ",打折=" + (ckbdz8.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy8.Text) + "'  where 工单号=" +
                             txtbh8.Tag.ToString();
 
                     }
                     else
                     {
-                        sql8 = "update [DPSOrderDetail] set 产品编号='" + txtbh8.Text.Trim() + "',产品名称='" + combcpmc8.Text + "',规格='" + combgg8.Text +
-                            "',颜色='" + combys8.Text + "',单双面='" + combdsm8.Text + "',单价=" + txtdj8.Text.Trim() + ",数='" + textBoxs8.Text.Trim() + "',数量=" + txtsl8.Text.Trim() +
-                            ",加急=" + (ckbjj8.Checked ? "1" : "0") + ",打折=" + (ckbdz8.Checked ? "1" : "0") + ",工艺说明='" + txtgy8.Text + "'  where 工单号=" +
+                        sql8 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh8.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc8.Text) + "',规格='" + QuoteEscape(combgg8.Text) +
+                            "',颜色='" + QuoteEscape(combys8.Text) + "',单双面='" + QuoteEscape(combdsm8.Text) + "',单价=" + txtdj8.Text.Trim() + ",数='" + QuoteEscape(textBoxs8.Text.Trim()) + "',数量=" + txtsl8.Text.Trim() +
+                            ",加急=" + (ckbjj8.Checked ? "1" : "0") + ",打折=" + (ckbdz8.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy8.Text) + "'  where 工单号=" +
                             txtbh8.Tag.ToString();
                     }
                 }
@@ -364,17 +364,17 @@ namespace SOLROTIA
             {
                 if (txtbh9.Tag.ToString() == "0")
                 {
-                    sql9="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh9.Text +"','" + combcpmc9.Text + "','" +
-                        combgg9.Text + "','" + combys9.Text + "','" + combdsm9.Text + "'," + txtdj9.Text.Trim() + ",";
+                    sql9="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh9.Text) +"','" + QuoteEscape(combcpmc9.Text) + "','" +
+                        QuoteEscape(combgg9.Text) + "','" + QuoteEscape(combys9.Text) + "','" + QuoteEscape(combdsm9.Text) + "'," + txtdj9.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql9 = sql9 + (ckbjj9.Checked ? "true," : "false,") + (ckbdz9.Checked ? "true,'" : "false,'") + textBoxs9.Text + "'," + txtsl9.Text.Trim() + ",'" +
-                            txtgy9.Text + "')";
+                        sql9 = sql9 + (ckbjj9.Checked ? "true," : "false,") + (ckbdz9.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs9.Text) + "'," + txtsl9.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy9.Text) + "')";
                     }
                     else
                     {
-                        sql9 = sql9 + (ckbjj9.Checked ? "1," : "0,") + (ckbdz9.Checked ? "1,'" : "0,'") + textBoxs9.Text + "'," + txtsl9.Text.Trim() + ",'" + txtgy9.Text +
+                        sql9 = sql9 + (ckbjj9.Checked ? "1," : "0,") + (ckbdz9.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs9.Text) + "'," + txtsl9.Text.Trim() + ",'" + QuoteEscape(txtgy9.Text) +
                             "')";
                     }
                 }
@@ -382,17 +382,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql9 = "update [DPSOrderDetail] set 产品编号='" + txtbh9.Text.Trim() + "',产品名称='" + combcpmc9.Text + "',规格='" + combgg9.Text +
-                            "',颜色='" + combys9.Text + "',单双面='" + combdsm9.Text + "',单价=" + txtdj9.Text.Trim() + ",数='" + textBoxs9.Text.Trim() + "',数量=" + txtsl9.Text.Trim() +
-                            ",加急=" + (ckbjj9.Checked ? "true" : "false") + ",打折=" + (ckbdz9.Checked ? "true" : "false") + ",工艺说明='" + txtgy9.Text + "'  where 工单号=" +
+                        sql9 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh9.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc9.Text) + "',规格='" + QuoteEscape(combgg9.Text) +
+                            "',颜色='" + QuoteEscape(combys9.Text) + "',单双面='" + QuoteEscape(combdsm9.Text) + "',单价=" + txtdj9.Text.Trim() + ",数='" + QuoteEscape(textBoxs9.Text.Trim()) + "',数量=" + txtsl9.Text.Trim() +
+                            ",加急=" + (ckbjj9.Checked ? "true" : "false") + ",打折=" + (ckbdz9.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy9.Text) + "'  where 工单号=" +
                             txtbh9.Tag.ToString();
 
                     }
                     else
                     {
-                        sql9 = "update [DPSOrderDetail] set 产品编号='" + txtbh9.Text.Trim() + "',产品名称='" + combcpmc9.Text + "',规格='" + combgg9.Text +
-                            "',颜色='" + combys9.Text + "',单双面='" + combdsm9.Text + "',单价=" + txtdj9.Text.Trim() + ",数='" + textBoxs9.Text.Trim() + "',数量=" + txtsl9.Text.Trim() +
-                            ",加急=" + (ckbjj9.Checked ? "1" : "0") + ",打折=" + (ckbdz9.Checked ? "1" : "0") + ",工艺说明='" + txtgy9.Text + "'  where 工单号=" +
+                        sql9 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh9.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc9.Text) + "',规格='" + QuoteEscape(combgg9.Text) +
+                            "',颜色='" + QuoteEscape(combys9.Text) + "',单双面='" + QuoteEscape(combdsm9.Text) + "',单价=" + txtdj9.Text.Trim() + ",数='" + QuoteEscape(textBoxs9.Text.Trim()) + "',数量=" + txtsl9.Text.Trim() +
+                            ",加急=" + (ckbjj9.Checked ? "1" : "0") + ",打折=" + (ckbdz9.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy9.Text) + "'  where 工单号=" +
                             txtbh9.Tag.ToString();
                     }
                 }
@@ -406,17 +406,17 @@ namespace SOLROTIA
             {
                 if (txtbh10.Tag.ToString() == "0")
                 {
-                    sql10="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + txtbh10.Text +"','" + combcpmc10.Text + "','" +
-                        combgg10.Text + "','" + combys10.Text + "','" + combdsm10.Text + "'," + txtdj10.Text.Trim() + ",";
+                    sql10="insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(" + ddh + ",'" + QuoteEscape(txtbh10.Text) +"','" + QuoteEscape(combcpmc10.Text) + "','" +
+                        QuoteEscape(combgg10.Text) + "','" + QuoteEscape(combys10.Text) + "','" + QuoteEscape(combdsm10.Text) + "'," + txtdj10.Text.Trim() + ",";
 
                     if (Server.DataType == 0)
                     {
-                        sql10 = sql10 + (ckbjj10.Checked ? "true," : "false,") + (ckbdz10.Checked ? "true,'" : "false,'") + textBoxs10.Text + "'," + txtsl10.Text.Trim() + ",'" +
-                            txtgy10.Text + "')";
+                        sql10 = sql10 + (ckbjj10.Checked ? "true," : "false,") + (ckbdz10.Checked ? "true,'" : "false,'") + QuoteEscape(textBoxs10.Text) + "'," + txtsl10.Text.Trim() + ",'" +
+                            QuoteEscape(txtgy10.Text) + "')";
                     }
                     else
                     {
-                        sql10 = sql10 + (ckbjj10.Checked ? "1," : "0,") + (ckbdz10.Checked ? "1,'" : "0,'") + textBoxs10.Text + "'," + txtsl10.Text.Trim() + ",'" + txtgy10.Text +
+                        sql10 = sql10 + (ckbjj10.Checked ? "1," : "0,") + (ckbdz10.Checked ? "1,'" : "0,'") + QuoteEscape(textBoxs10.Text) + "'," + txtsl10.Text.Trim() + ",'" + QuoteEscape(txtgy10.Text) +
                             "')";
                     }
                 }
@@ -424,17 +424,17 @@ namespace SOLROTIA
                 {
                     if (Server.DataType == 0)
                     {
-                        sql10 = "update [DPSOrderDetail] set 产品编号='" + txtbh10.Text.Trim() + "',产品名称='" + combcpmc10.Text + "',规格='" + combgg10.Text +
-                            "',颜色='" + combys10.Text + "',单双面='" + combdsm10.Text + "',单价=" + txtdj10.Text.Trim() + ",数='" + textBoxs10.Text.Trim() + "',数量=" + txtsl10.Text.Trim() +
-                            ",加急=" + (ckbjj10.Checked ? "true" : "false") + ",打折=" + (ckbdz10.Checked ? "true" : "false") + ",工艺说明='" + txtgy10.Text + "'  where 工单号=" +
+                        sql10 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh10.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc10.Text) + "',规格='" + QuoteEscape(combgg10.Text) +
+                            "',颜色='" + QuoteEscape(combys10.Text) + "',单双面='" + QuoteEscape(combdsm10.Text) + "',单价=" + txtdj10.Text.Trim() + ",数='" + QuoteEscape(textBoxs10.Text.Trim()) + "',数量=" + txtsl10.Text.Trim() +
+                            ",加急=" + (ckbjj10.Checked ? "true" : "false") + ",打折=" + (ckbdz10.Checked ? "true" : "false") + ",工艺说明='" + QuoteEscape(txtgy10.Text) + "'  where 工单号=" +
                             txtbh10.Tag.ToString();
 
                     }
                     else
                     {
-                        sql10 = "update [DPSOrderDetail] set 产品编号='" + txtbh10.Text.Trim() + "',产品名称='" + combcpmc10.Text + "',规格='" + combgg10.Text +
-                            "',颜色='" + combys10.Text + "',单双面='" + combdsm10.Text + "',单价=" + txtdj10.Text.Trim() + ",数='" + textBoxs10.Text.Trim() + "',数量=" + txtsl10.Text.Trim() +
-                            ",加急=" + (ckbjj10.Checked ? "1" : "0") + ",打折=" + (ckbdz10.Checked ? "1" : "0") + ",工艺说明='" + txtgy10.Text + "'  where 工单号=" +
+                        sql10 = "update [DPSOrderDetail] set 产品编号='" + QuoteEscape(txtbh10.Text.Trim()) + "',产品名称='" + QuoteEscape(combcpmc10.Text) + "',规格='" + QuoteEscape(combgg10.Text) +
+                            "',颜色='" + QuoteEscape(combys10.Text) + "',单双面='" + QuoteEscape(combdsm10.Text) + "',单价=" + txtdj10.Text.Trim() + ",数='" + QuoteEscape(textBoxs10.Text.Trim()) + "',数量=" + txtsl10.Text.Trim() +
+                            ",加急=" + (ckbjj10.Checked ? "1" : "0") + ",打折=" + (ckbdz10.Checked ? "1" : "0") + ",工艺说明='" + QuoteEscape(txtgy10.Text) + "'  where 工单号=" +
                             txtbh10.Tag.ToString();
                     }
                 }
