@@ -38,20 +38,26 @@ namespace SOLROTIA
                 if (dataset.Tables["kh"].Rows.Count == 0)
                 {
                     sqlStr = "";
+                    decimal khzk;
+                    if (!decimal.TryParse(txtkhzk.Text.Trim(), out khzk))
+                    {
+                        MessageBox.Show("数据输入错误：客户折扣", "错误");
+                        return;
+                    }
                     if (Server.DataType == 0)
                         sqlStr = "insert into DPSCustomer (客户编号,客户名称,联系人,电话,手机,生日,业务员,省市地区,记录日期,客户折扣,还款期) values ('"
                             + QuoteEscape(this.txtkhbh.Text) + "','"
                             + QuoteEscape(this.txtkhmc.Text) + "','"
                             + QuoteEscape(this.txtlxr.Text) + "','"
                             + QuoteEscape(this.txtlxdh.Text) + "','"
-                            + QuoteEscape(this.txtlxsj.Text) + "','1900-1-1','0',0,Now()," + decimal.Parse(txtkhzk.Text.Trim()) + ",0)";
+                            + QuoteEscape(this.txtlxsj.Text) + "','1900-1-1','0',0,Now()," + khzk + ",0)";
                     else
                         sqlStr = "insert into DPSCustomer (客户编号,客户名称,联系人,电话,手机,生日,业务员,省市地区,记录日期,客户折扣,还款期) values ('"
                             + QuoteEscape(this.txtkhbh.Text) + "','"
                             + QuoteEscape(this.txtkhmc.Text) + "','"
                             + QuoteEscape(this.txtlxr.Text) + "','"
                             + QuoteEscape(this.txtlxdh.Text) + "','"
-                            + QuoteEscape(this.txtlxsj.Text) + "','1900-1-1','0',0,getdate()," + decimal.Parse(txtkhzk.Text.Trim()) + ",0)";
+                            + QuoteEscape(this.txtlxsj.Text) + "','1900-1-1','0',0,getdate()," + khzk + ",0)";
 
                     dbc.InsertBySql(sqlStr);
                     MessageBox.Show("客户第一次下订单, 已经自动把客户添加入库");
