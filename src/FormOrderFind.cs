@@ -1379,7 +1379,7 @@ namespace SOLROTIA
                 string sqlstr1 = "";
                 if (Server.DataType == 0)
                 {
-                    sqlstr1 = "update DPSOrder set 是否审核=True,审核人=" + Server.CurUserId + " where 订单号=" + aa.Cells["订单号"].Value.ToString();
+                    sqlstr1 = "update DPSOrder set 是否审核=True,审核人='" + Server.CurUserId + "' where 订单号=" + aa.Cells["订单号"].Value.ToString();
                 }
                 else
                 {
@@ -1401,11 +1401,11 @@ namespace SOLROTIA
                     if (Server.DataType == 0)
                     {
                         string str1 = "true"; if (toolStripSplitAudit.Text == "反审") str1 = "false";
-                        sqlstr1 = "update DPSOrder set 是否审核=" + str1 + ",审核人=" + Server.CurUserId + " where 订单号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+                        sqlstr1 = "update DPSOrder set 是否审核=" + str1 + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                     }
                     else
                     {
-                        sqlstr1 = "update DPSOrder set 是否审核=" + toolStripSplitAudit.Tag + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+                        sqlstr1 = "update DPSOrder set 是否审核=" + (toolStripSplitAudit.Tag ?? "1") + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                     }
                     dbc.UpdateBySql(sqlstr1);
                     Aqsj.aqsj("订单查询", "审核", sqlstr1);
@@ -1416,11 +1416,11 @@ namespace SOLROTIA
                     if (Server.DataType == 0)
                     {
                         string str1 = "true"; if (toolStripSplitAudit.Text == "反审") str1 = "false";
-                        sqlstr1 = "update DPSOrder set 是否审核=" + str1 + ",审核人=" + Server.CurUserId + " where 订单号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
+                        sqlstr1 = "update DPSOrder set 是否审核=" + str1 + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
                     }
                     else
                     {
-                        sqlstr1 = "update DPSOrder set 是否审核=" + toolStripSplitAudit.Tag + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
+                        sqlstr1 = "update DPSOrder set 是否审核=" + (toolStripSplitAudit.Tag ?? "1") + ",审核人='" + Server.CurUserId + "' where 订单号=" + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
                     }
                     dbc.UpdateBySql(sqlstr1);
                     Aqsj.aqsj("订单查询", "审核", sqlstr1);
