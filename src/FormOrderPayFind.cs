@@ -385,9 +385,6 @@ namespace SOLROTIA
                     lvi.SubItems[2].Text = dr.Cells["订单名称"].Value.ToString();
                     lvi.SubItems[3].Text = dr.Cells["客户名称"].Value.ToString();
                     lvi.SubItems[4].Text = dr.Cells["实结金额"].Value.ToString();
-                    // Blank amounts were already set to "0" by loaddatagrid, so this parse sees a
-                    // number for every loaded row.
-                    fadd.qiankuan = fadd.qiankuan + float.Parse(dr.Cells["实结金额"].Value.ToString());
                     // The first selected row sets the customer id, and each later row is compared
                     // against it.
                     if (fadd.curgdid == "")
@@ -399,9 +396,13 @@ namespace SOLROTIA
                         if (fadd.curgdid != dr.Cells["客户编号"].Value.ToString())
                         {
                             MessageBox.Show("多个客户的订单无法同时开发票，开发票必须是针对同一客户的多个订单！");
+                            continue;
                         }
 
                     }
+                    // Blank amounts were already set to "0" by loaddatagrid, so this parse sees a
+                    // number for every loaded row.
+                    fadd.qiankuan = fadd.qiankuan + float.Parse(dr.Cells["实结金额"].Value.ToString());
                     fadd.listView1.Items.Add(lvi);
                 }
              
