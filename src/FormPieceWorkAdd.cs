@@ -65,6 +65,7 @@ namespace SOLROTIA
                 txtddh.Text = dataset.Tables["PieceWork"].Rows[0]["订单号"].ToString();
                 txtgdh.Text = dataset.Tables["PieceWork"].Rows[0]["工单号"].ToString();
                 combgx.Text = dataset.Tables["PieceWork"].Rows[0]["工序"].ToString();
+                combgx.Tag = dataset.Tables["PieceWork"].Rows[0]["工序"].ToString();
                 txtsl.Text = dataset.Tables["PieceWork"].Rows[0]["数量"].ToString();
                 combjq.Text = dataset.Tables["PieceWork"].Rows[0]["机器"].ToString();
                 combczy.Text = ClassUser.UserName(dataset.Tables["PieceWork"].Rows[0]["操作员"].ToString());
@@ -78,7 +79,7 @@ namespace SOLROTIA
             else
             {
                 MessageBox.Show("没有这个支出的信息！");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
 
@@ -364,13 +365,20 @@ namespace SOLROTIA
 		private void FormPieceWorkAdd_Load(object sender, System.EventArgs e)
         {
 
-            this.dtgzrq.Value = System.DateTime.Now;
+            if (this.Tag == null)
+            {
+                this.dtgzrq.Value = System.DateTime.Now;
+            }
 
             this.combjlr.Text = Server.CurUserId;
             dbc.FillDataset("select distinct (工序名称) from DPSPieceRate ", "ck", dataset);
             foreach (System.Data.DataRow dr in dataset.Tables["ck"].Rows)
             {
                 combgx.Items.Add(dr[0].ToString());
+            }
+            if (combgx.Tag != null)
+            {
+                combgx.Text = combgx.Tag.ToString();
             }
             dataset = ClassDep.ProduceDep();
             foreach (DataRow dr in dataset.Tables["Dep"].Rows)
