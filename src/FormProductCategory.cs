@@ -145,10 +145,9 @@ namespace SOLROTIA
 
         private void cmdcls_Click(object sender, EventArgs e)
         {
-            // The child check uses the number in the text box. The delete uses curbmbh from the
-            // last selected node.
+            // The child check and the delete both use curbmbh from the last selected node.
             DataView wb = new DataView(dataset.Tables["bm"]);
-            wb.RowFilter = "上级编号='" + txtbmbh.Text + "'";
+            wb.RowFilter = "上级编号=" + curbmbh;
 
             if (wb.Count > 0)
             {
@@ -184,6 +183,12 @@ namespace SOLROTIA
             cmdstr = "update DPSProductCategory set 类别编号=" + bmbh + ",类别名称='" + SqlText(txtbmmc.Text) + "',产值系数=" + czxs + " where 类别编号=" + curbmbh;
             dbc.UpdateBySql(cmdstr);
             Aqsj.aqsj("产品类别", "修改", cmdstr);
+            if (curbmbh != "-1" && bmbh != curbmbh)
+            {
+                cmdstr = "update DPSProductCategory set 上级编号=" + bmbh + " where 上级编号=" + curbmbh;
+                dbc.UpdateBySql(cmdstr);
+                Aqsj.aqsj("产品类别", "修改", cmdstr);
+            }
             txtbmmc.Text = "";
             FillTreeView();
             #endregion
