@@ -266,7 +266,7 @@ namespace SOLROTIA
             else
             {
                 MessageBox.Show("没有这个支出的信息！");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
 
@@ -328,7 +328,7 @@ namespace SOLROTIA
                 sql = sql + "'" + SqlText(this.combjlcf.Text) + "',";
                 sql = sql + "'" + SqlText(this.combzl.Text) + "',";
                 sql = sql + amountText + ",";
-                sql = sql + "'" + this.dtfsrq.Value + "',";
+                sql = sql + "'" + this.dtfsrq.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 sql = sql + "'" + SqlText(Server.CurUserId) + "',";
                 // New records start unaudited, with 审核 set to 0, an empty 审核人 and 审核日期 set to
                 // 1900-1-1.
@@ -359,7 +359,7 @@ namespace SOLROTIA
                 sql = sql + "种类='" + SqlText(this.combzl.Text) + "',";
                 sql = sql + "奖励惩罚='" + SqlText(this.combjlcf.Text) + "',";
                 sql = sql + "金额=" + amountText + ",";
-                sql = sql + "发生日期='" + this.dtfsrq.Value + "',";
+                sql = sql + "发生日期='" + this.dtfsrq.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 // An edit records the current user as 记录人 and leaves the audit columns untouched.
                 sql = sql + "记录人='" + SqlText(Server.CurUserId) + "',";
                 sql = sql + "备注='" + SqlText(this.txtbz.Text) + "' where 编号=" + idText;
