@@ -878,6 +878,9 @@ namespace SOLROTIA
 							string sqlzd="select 订单号 from DPSSale where 业务员='"+ClassUser.UserId(combywy.Text)+"' and 接单日期='"+dtjdrq.Value+"' order by 订单号 desc";
 							dbc.FillDataset(sqlzd,"zdsb",dataset);
 							curgdid=dataset.Tables["zdsb"].Rows[0][0].ToString();
+							// From now on the same form updates this order instead of inserting
+							// another one on the next click, also when saving its lines fails.
+							selform="修改";
 							DelInsertDetail(curgdid);
 						    // After a first save, payment entry depends on 生产订单收款添加, while
 						    // FormSaleAddOther checks 销售订单收款添加.
@@ -885,9 +888,6 @@ namespace SOLROTIA
 						    if(ClassGrant.打印销售订单) cmddy.Enabled=true;
   							MessageBox.Show("该工作完成");
 							cmdbc.Text="保存";
-							// From now on the same form updates this order instead of inserting
-							// another one on the next click.
-							selform="修改";
 					}
 					catch (Exception ed )
 					{
@@ -909,7 +909,7 @@ namespace SOLROTIA
 		{
 		    float zj=0;
 			float bjzj=0;		
-			float  discount=(1-float.Parse(txtkhzk.Text)/10);
+			float  discount=(1-float.Parse(txtkhzk.Text.Trim()==""?"10":txtkhzk.Text)/10);
 
 			// Blank prices and quantities are written back as "0". That fires the box's
 			// TextChanged, so ComputePrice runs again once per blank field and the inner call
@@ -1237,8 +1237,7 @@ namespace SOLROTIA
 			// Slots that are not used stay "", so the inserts join into one batch. With no lines
 			// at all, only the delete runs.
 			sqinsert=sqinsert1+sqinsert2+sqinsert3+sqinsert4+sqinsert5+sqinsert6+sqinsert7+sqinsert8+sqinsert9+sqinsert10;
-			dbc.DeleteBySql(sqdel);
-			if(sqinsert!="")	dbc.InsertBySql(sqinsert);
+			dbc.InsertBySql("set xact_abort on;begin tran;"+sqdel+";"+sqinsert+";commit tran;");
 		}
 		#endregion
 		#endregion
@@ -2730,7 +2729,6 @@ namespace SOLROTIA
 			this.txtkhmc.Location = new System.Drawing.Point(272, 16);
 			this.txtkhmc.MaxLength = 20;
 			this.txtkhmc.Name = "txtkhmc";
-			this.txtkhmc.ReadOnly = true;
 			this.txtkhmc.Size = new System.Drawing.Size(93, 21);
 			this.txtkhmc.TabIndex = 2;
 			this.txtkhmc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtkhmc_KeyPress);

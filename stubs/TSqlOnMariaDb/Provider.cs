@@ -86,7 +86,14 @@ namespace TSqlOnMariaDb
         public override int ExecuteNonQuery()
         {
             var m = Regex.Match(CommandText, @"^\s*(backup|restore)\s+database\s+\[?([^\]\s]+)\]?\s+(?:to|from)\s+disk\s*=\s*(@\w+|'[^']*')", RegexOptions.IgnoreCase);
-            return m.Success ? Dump(m) : Ready().ExecuteNonQuery();
+            if (m.Success) return Dump(m);
+            try { return Ready().ExecuteNonQuery(); }
+            // as with SET XACT_ABORT ON, a batch that fails inside its own transaction rolls it back
+            catch (MySqlException) when (Regex.IsMatch(inner.CommandText, @"^\s*start transaction\b", RegexOptions.IgnoreCase | RegexOptions.Multiline))
+            {
+                using (var r = new MySqlCommand("rollback", conn.Inner)) r.ExecuteNonQuery();
+                throw;
+            }
         }
 
         // BACKUP DATABASE x TO DISK=file: mariadb-dump of x into the file; RESTORE DATABASE x FROM DISK=file

@@ -43,6 +43,10 @@ namespace TSqlOnMariaDb
                 s = Regex.Replace(s, @"^\s*if\s+exists\s*\(.*?\bsysobjects\b.*?\)\s*drop\s+(table|view)\s+", "drop $1 if exists ", I);
                 s = Regex.Replace(s, @"^(\s*)select\b(.*?)\binto\s+([\w\[\].]+)\s+from\b", "$1create table $3 as select$2 from", I);
                 s = Regex.Replace(s, @"^\s*with\s+(?!recursive\b)", "with recursive ", I);
+                // SET XACT_ABORT ON; BEGIN TRAN; ... COMMIT TRAN (FormSaleAdd.cs:1241); the rollback on error is TSqlCommand's.
+                s = Regex.Replace(s, @"^\s*set\s+xact_abort\s+on\s*$", "", I);
+                s = Regex.Replace(s, @"^\s*begin\s+tran(saction)?\s*$", "start transaction", I);
+                s = Regex.Replace(s, @"^\s*commit\s+tran(saction)?\s*$", "commit", I);
                 return Top(s);
             }).Where(s => s.Trim().Length > 0);
             m = string.Join(";", stmts);

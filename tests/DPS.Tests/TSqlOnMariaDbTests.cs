@@ -106,6 +106,21 @@ namespace DPS.Tests
 			Assert.Equal(false, t.Rows[1]["已结清"]);
 		}
 
+		[Fact] // FormSaleAdd.cs:1241: a batch whose insert fails keeps the lines its delete removed
+		public void RollsBackABatchThatFailsInsideItsTransaction()
+		{
+			using (var conn = Conn(Cs))
+			{
+				conn.Open();
+				DbCommand cmd = conn.CreateCommand();
+				cmd.CommandText = "drop table if exists tsql_x; create table tsql_x (a int); insert into tsql_x values (1)";
+				cmd.ExecuteNonQuery();
+				cmd.CommandText = "set xact_abort on;begin tran;delete from tsql_x;insert into tsql_missing values (2);commit tran;";
+				Assert.ThrowsAny<DbException>(() => cmd.ExecuteNonQuery());
+			}
+			Assert.Equal(1, Fill(Conn(Cs), "select * from tsql_x").Rows.Count);
+		}
+
 		static DbConnection Conn(string cs)
 		{
 			DbConnection c = TSqlFactory.Instance.CreateConnection();
