@@ -234,7 +234,7 @@ namespace SOLROTIA
                     }
                     else
                     {
-                        toolStripButtonPay.Enabled = true;
+                        toolStripButtonPay.Enabled = ClassGrant.销售订单收款添加;
                     }
                     
                     // The outstanding amount is the quoted total minus the amount paid so far. For
