@@ -543,7 +543,7 @@ namespace SOLROTIA
 				if(combywy.Text!="" && combywy.Text!="所有")
 				{
 					curselsqlstr+=" and ";
-					curselsqlstr+="SOLROTIAOrder.业务员 ='"+ClassUser.UserId(combywy.Text)+"'";
+					curselsqlstr+="SOLROTIAOrder.业务员 ='"+(finded==1 ? combywy.Tag : ClassUser.UserId(combywy.Text))+"'";
 				}
 				if (txtddh.Text != "" && txtddh.Text != "所有")
 				{
@@ -607,7 +607,7 @@ namespace SOLROTIA
 				if(combywy.Text!="" && combywy.Text!="所有")
 				{
 					curselsqlstr+=" and ";
-					curselsqlstr+="SOLROTIAOrder.业务员 ='"+ClassUser.UserId(combywy.Text)+"'";
+					curselsqlstr+="SOLROTIAOrder.业务员 ='"+(finded==1 ? combywy.Tag : ClassUser.UserId(combywy.Text))+"'";
 				}
 				if (txtddh.Text != "" && txtddh.Text != "所有")
 				{
@@ -670,7 +670,7 @@ namespace SOLROTIA
 				if (combywy.Text != "" && combywy.Text != "所有")
 				{
 					curselsqlstr += " and ";
-					curselsqlstr += "SOLROTIASale.业务员 ='" + ClassUser.UserId(combywy.Text) + "'";
+					curselsqlstr += "SOLROTIASale.业务员 ='" + (finded == 1 ? combywy.Tag : ClassUser.UserId(combywy.Text)) + "'";
 				}
 				if (txtddh.Text != "" && txtddh.Text != "所有")
 				{
