@@ -228,7 +228,7 @@ namespace SOLROTIA
                     // Issuing needs three things: the request is approved, it is not yet issued,
                     // and the user has 出库管理 rights. This overrides the state Grant set at
                     // start-up.
-                    toolStripButtonDepot.Enabled = ((bool)dataGridView1.Rows[e.RowIndex].Cells["已出库"].Value == false && ClassGrant.出库管理) ? true : false;
+                    toolStripButtonDepot.Enabled = (dataGridView1.Rows[e.RowIndex].Cells["已出库"].Value.ToString() != "True" && ClassGrant.出库管理) ? true : false;
                 }
                 else
                 {
@@ -245,7 +245,9 @@ namespace SOLROTIA
         {
             string sqlstr;
             // Issuing looks only at the selected cell's row, not at SelectedRows.
-            if (dataGridView1.SelectedCells.Count > 0 && dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString() != "")
+            if (dataGridView1.SelectedCells.Count > 0 && dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[0].Value.ToString() != ""
+                && dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["审核"].Value.ToString() == "True"
+                && dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["已出库"].Value.ToString() != "True")
             {
                 // Issues only when stock on hand for this warehouse and material is at least the
                 // requested quantity. For example, stock 10 against a request of 10 passes, and
@@ -258,7 +260,7 @@ namespace SOLROTIA
                     // The issue record is written with a unit price of 0.
                     sqlstr = sqlstr + "0" + ",";
                     sqlstr = sqlstr + "'" + SqlText(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["原因"].Value.ToString()) + "',";
-                    sqlstr = sqlstr + dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString() + ",";
+                    sqlstr = sqlstr + (dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString() == "" ? "NULL" : dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells["订单号"].Value.ToString()) + ",";
                     sqlstr = sqlstr + "getdate()" + ",";
                     // The grid shows the requester's name (u3.姓名), so it is mapped back to a user
                     // id before inserting.
