@@ -176,8 +176,16 @@ namespace SOLROTIA
                     return;
                 }
 
+                string clbh = SqlId(this.txtclbh.Text);
+                if (clbh == null)
+                {
+                    MessageBox.Show("材料编号必须是数字");
+                    return;
+                }
+
                 String sqlstr;
                 sqlstr = "update SOLROTIAStuffRequisition set ";
+                sqlstr += "材料编号=" + clbh + ",";
                 sqlstr += "数量=" + SqlNumber(this.txtsl.Text) + ",";
                 sqlstr += "原因='" + SqlText(this.combyy.Text) + "',";
                 sqlstr += "订单号=" + SqlNumber(this.txtgdh.Text) + ",";
