@@ -105,17 +105,24 @@ namespace SOLROTIA
             dbc.DeleteBySql("delete from SOLROTIAWorks where 工单号=" + this.txtgdh.Text);
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
+                bool inserting = false;
                 try
                 {
                     if (bool.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString()) == true)
                     {
                         float fpsl = float.Parse(dataGridView1.Rows[i].Cells["分配数量"].Value.ToString());
                         string sqlinsert = "insert into SOLROTIAWorks values(" + this.txtgdh.Text + ",'" + dataGridView1.Rows[i].Cells["用户编号"].Value.ToString().Replace("'", "''") + "','" + dataGridView1.Rows[i].Cells["操作员"].Value.ToString().Replace("'", "''") + "'," + fpsl.ToString() + "," + ClassWorkPiece.ProductCategoryRate(this.txtgdh.Text) + ")";
+                        inserting = true;
                         dbc.InsertBySql(sqlinsert);
                     }
                 }
                 catch (Exception ex)
                 {
+                    if (inserting)
+                    {
+                        MessageBox.Show("保存员工产值失败：" + ex.Message);
+                        return;
+                    }
                 }
             }
 
@@ -259,7 +266,7 @@ namespace SOLROTIA
             // 
             // dtwcsj
             // 
-            this.dtwcsj.CustomFormat = "hh:mm";
+            this.dtwcsj.CustomFormat = "HH:mm";
             this.dtwcsj.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtwcsj.Location = new System.Drawing.Point(183, 126);
             this.dtwcsj.Name = "dtwcsj";
