@@ -423,13 +423,13 @@ namespace SOLROTIA
                 {
                     strsql = "select cast(datepart(yyyy,接单日期) as varchar(10))+'/'+cast(datepart(mm,接单日期) as varchar(10))  as 日期 ,count(报价总价) as 订单数量,sum(报价总价) as 订单金额 from VDPSOrder where 客户名称='" + treeView1.SelectedNode.Text.Replace("'", "''") + "' and "
                     + " datediff(day,接单日期,'" + dtjdrq1.Value + "')<=0 and datediff(day,接单日期,'" + dtjdrq2.Value + "')>=0 ";
-                    strsql +=" group by cast(datepart(yyyy,接单日期) as varchar(10))+'/'+cast(datepart(mm,接单日期) as varchar(10))"  ;
+                    strsql +=" group by cast(datepart(yyyy,接单日期) as varchar(10))+'/'+cast(datepart(mm,接单日期) as varchar(10)) order by min(接单日期)"  ;
                 }
 
 				dbc.FillDataset( strsql , "DataSet1_DPSCustomerSale", dataset);
 				dataGridView1.DataSource=dataset.Tables["DataSet1_DPSCustomerSale"];
-				// The grid is bound on the line above first because CreateChartMutiLine reads its
-				// x-axis labels from dataGridView1 rows.
+				// The grid is bound on the line above before CreateChartMutiLine draws the chart
+				// from the same table.
 				CreateChartMutiLine( zedGraphControl1,"客户("+treeView1.SelectedNode.Text+")月度销售走势","日期","订单数量","订单金额"  );
 				return;
 			}
@@ -520,10 +520,10 @@ namespace SOLROTIA
 			double[] htdd = new double[dataset.Tables["DataSet1_DPSCustomerSale"].Rows.Count];
 			for (int i = 0; i < dataset.Tables["DataSet1_DPSCustomerSale"].Rows.Count; i++)
 			{
-                // Labels come from the grid, not the table, so the grid must be bound before this
-                // method is called. A month label such as 2023-11 or 2023/11 is 7 characters,
+                // Labels come from the table rows, in the same order as the values. A month label
+                // such as 2023-11 or 2023/11 is 7 characters,
                 // which matches the 7 passed here.
-                labels[i] = ClassGeneral.SubStringLeft(dataGridView1.Rows[i].Cells[XaxisName].Value.ToString(), 7);
+                labels[i] = ClassGeneral.SubStringLeft(dataset.Tables["DataSet1_DPSCustomerSale"].Rows[i][XaxisName].ToString(), 7);
 				ddsl[i]= double.Parse(dataset.Tables["DataSet1_DPSCustomerSale"].Rows[i][YaxisName].ToString());
 				htdd[i] = double.Parse(dataset.Tables["DataSet1_DPSCustomerSale"].Rows[i][YaxisName1].ToString());
 			}
