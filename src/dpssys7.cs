@@ -325,7 +325,7 @@ namespace SOLROTIA
             else
             {
                 System.Windows.Forms.MessageBox.Show("没有这个考勤的信息！");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
 
