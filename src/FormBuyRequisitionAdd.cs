@@ -97,7 +97,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个客户的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 			groupBox1.Text="基本信息："+this.Tag;
 		}

@@ -391,7 +391,7 @@ namespace SOLROTIA
 			if(combywy.Text!=""&&combywy.Text!="所有")
 			{
 				selsqlstr=selsqlstr+" and ";
-				selsqlstr=selsqlstr+"DPSOrder.业务员 ='"+ClassUser.UserId(combywy.Text)+"'";
+				selsqlstr=selsqlstr+"DPSOrder.业务员 ='"+(repeatuser==1 ? combywy.Tag : ClassUser.UserId(combywy.Text))+"'";
 			}
 			if(txtddh.Text!=""&&txtddh.Text!="所有")
 			{

@@ -65,7 +65,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个外协的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 

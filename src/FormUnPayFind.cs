@@ -426,7 +426,6 @@ namespace SOLROTIA
                     item.SubItems[3].Text = row.Cells["客户名称"].Value.ToString();
                     // The allocated amount defaults to the order's full debt.
                     item.SubItems[4].Text = row.Cells["欠款"].Value.ToString();
-                    form.qiankuan = form.qiankuan + float.Parse(row.Cells["欠款"].Value.ToString());
                     if (form.curgdid == "")
                     {
                         form.curgdid = row.Cells["客户编号"].Value.ToString();
@@ -436,8 +435,10 @@ namespace SOLROTIA
                         if (form.curgdid != row.Cells["客户编号"].Value.ToString())
                         {
                             MessageBox.Show("多个客户的订单无法同时开发票，开发票必须是针对同一客户的多个订单！");
+                            continue;
                         }
                     }
+                    form.qiankuan = form.qiankuan + float.Parse(row.Cells["欠款"].Value.ToString());
                     form.listView1.Items.Add(item);
                 }
             }

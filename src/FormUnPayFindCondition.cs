@@ -142,7 +142,7 @@ namespace SOLROTIA
                 if (combywy.Text != "" && combywy.Text != "所有")
                 {
                     ss2 = ss2 + " and ";
-                    ss2 = ss2 + "DPSOrder.业务员 ='" + ClassUser.UserId(combywy.Text) + "'";
+                    ss2 = ss2 + "DPSOrder.业务员 ='" + (a == 1 ? combywy.Tag : ClassUser.UserId(combywy.Text)) + "'";
 
                 }
                 if (txtddh.Text != "" && txtddh.Text != "所有")
@@ -194,7 +194,7 @@ namespace SOLROTIA
                 if (combywy.Text != "" && combywy.Text != "所有")
                 {
                     ss2 = ss2 + " and ";
-                    ss2 = ss2 + "DPSOrder.业务员 ='" + ClassUser.UserId(combywy.Text) + "'";
+                    ss2 = ss2 + "DPSOrder.业务员 ='" + (a == 1 ? combywy.Tag : ClassUser.UserId(combywy.Text)) + "'";
 
                 }
                 if (txtddh.Text != "" && txtddh.Text != "所有")
@@ -249,7 +249,7 @@ namespace SOLROTIA
                 if (combywy.Text != "" && combywy.Text != "所有")
                 {
                     ss2 = ss2 + " and ";
-                    ss2 = ss2 + "DPSSale.业务员 ='" + ClassUser.UserId(combywy.Text) + "'";
+                    ss2 = ss2 + "DPSSale.业务员 ='" + (a == 1 ? combywy.Tag : ClassUser.UserId(combywy.Text)) + "'";
 
                 }
                 if (txtddh.Text != "" && txtddh.Text != "所有")

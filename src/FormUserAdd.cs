@@ -180,7 +180,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个客户的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 		/// <summary>

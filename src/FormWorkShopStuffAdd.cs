@@ -87,7 +87,7 @@ namespace SOLROTIA
 			else
 			{
 				MessageBox.Show("没有这个车间用料的信息！");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 		}
 
