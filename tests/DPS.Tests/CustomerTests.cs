@@ -169,12 +169,19 @@ namespace DPS.Tests
 				FormCustomer own = Open(new FormCustomer());
 				Assert.Null(Col(own, "Q5D1", "客户名称"));
 				Assert.NotNull(Col(own, "Q5D2", "客户名称"));
+				Server.CurUserName = "Q5U名";
+				FormCustomerFind staff = Open(new FormCustomerFind(), own);
+				staff.combbm.Tag = "1";
+				staff.combbm.Text = "总部";
+				Ui.Click(staff, "cmdfind_Click");
+				Assert.Null(Col(own, "Q5D1", "客户名称"));
 				own.Close();
 			}
 			finally
 			{
 				Server.CurZw = "管理员";
 				Server.CurUserId = "0001";
+				Server.CurUserName = "admin";
 			}
 		}
 

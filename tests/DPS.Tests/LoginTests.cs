@@ -34,6 +34,26 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void UserWithoutGrantsGetsNoneOfTheUserBefore()
+		{
+			Ui.Exec("delete from DPSUser where 用户编号='T02'");
+			Ui.Exec("delete from DPSGrant where 用户编号='T02'");
+			Ui.Exec("insert into DPSUser(用户编号,姓名,密码,部门,职务,在职状态,出生日期,合同开始,合同结束,入职日期,离职日期) values('T02','无权者',@p0,1,'员工','在职','1900-1-1','1900-1-1','1900-1-1','1900-1-1','1900-1-1')", MD5Method.Encrypto(""));
+			try
+			{
+				LogIn("admin", "");
+				Assert.True(ClassGrant.用户管理);
+				LogIn("无权者", "");
+				Assert.Equal("无权者", Server.CurUserName);
+				Assert.False(ClassGrant.用户管理);
+			}
+			finally
+			{
+				Ui.Admin();
+			}
+		}
+
+		[Fact]
 		public void RefusesUserNotInService()
 		{
 			Ui.Exec("delete from DPSUser where 用户编号='T01'");

@@ -245,9 +245,11 @@ namespace DPS.Tests
 			Ui.Get<TextBox>(edit, "textBoxs1").Text = "4";
 			Ui.Click(edit, "textBoxs1_Validated");
 			Ui.Get<ComboBox>(edit, "txtbh2").Text = "";
+			Ui.Get<TextBox>(edit, "txtgy1").Text = "UV's";
 			Assert.Contains("修改完成！", Ui.Click(edit, "cmdbc_Click"));
 			DataRow line = Lines(id).Rows.Cast<DataRow>().Single();
 			Assert.Equal(4m, (decimal)line["数量"]);
+			Assert.Equal("UV's", line["工艺说明"]);
 			Assert.Equal(40m, (decimal)Ui.Query("select 报价总价 from DPSOrder where 订单号=@p0", id).Rows[0][0]);
 		}
 

@@ -208,9 +208,14 @@ namespace DPS.Tests
 			Assert.Equal(new[] { "事故已经通过审核，无法修改！如果想修改，请反审核！" }, Ui.Click(list, "toolStripButtonEdit_Click"));
 			Assert.Empty(Ui.Click(list, "toolStripButtonAudit_Click"));
 			Assert.Equal("False", Scalar("select 审核 from DPSAccident where 事故编号=@p0", id));
+			Ui.Exec("update DPSAccident set 发生日期='2026-1-3' where 事故编号=@p0", id);
 			FormAccidentAdd edit = Shown(new FormAccidentAdd(id) { Owner = list });
 			Assert.Equal("150.00", Ui.Get<TextBox>(edit, "txtssje").Text);
 			Assert.Equal("T11车间", edit.combbm.Text);
+			Assert.Equal(new DateTime(2026, 1, 3), Ui.Get<DateTimePicker>(edit, "dtfsrq").Value.Date);
+			FormAccidentAdd gone = null;
+			Assert.Equal(new[] { "没有这个事故的信息！" }, Ui.Run(() => { gone = new FormAccidentAdd("0") { Owner = list }; gone.Show(); }));
+			Assert.True(gone.IsDisposed);
 			list.Close();
 		}
 

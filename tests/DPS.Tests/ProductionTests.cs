@@ -135,6 +135,26 @@ namespace DPS.Tests
 		}
 
 		[Fact]
+		public void DispatchEditLeavesALaterDispatchOfTheWorkOrder()
+		{
+			Shop s = NewShop(true);
+			Ui.Exec("insert into DPSDispatch (工单号,生产车间,机器名称,操作员,要求时间,调度人,调度时间) values (@p0,@p1,@p2,'0001','2026-1-2','0001','2026-1-5')", s.Work, s.DepNo, s.Machine);
+			FormDispatchEdit fe = Open(new FormDispatchEdit());
+			Grid(fe).ClearSelection();
+			Grid(fe).Rows.Cast<DataGridViewRow>().First(r => r.Cells["工单号"].Value.ToString() == s.Work && ((DateTime)r.Cells["调度时间"].Value).Day == 1).Selected = true;
+			Ui.Click(fe, "toolStripButtonEdit_Click");
+			FormDispatchAdd add = Child<FormDispatchAdd>(fe);
+			Ui.Get<ComboBox>(add, "combsccj").SelectedItem = s.Dep;
+			Ui.Click(add, "combsccj_SelectionChangeCommitted");
+			Ui.Get<ComboBox>(add, "combczy").SelectedItem = s.User;
+			Ui.Click(add, "cmdok_Click");
+
+			Assert.Single(Ui.Query("select * from DPSDispatch where 工单号=@p0 and 操作员='0001'", s.Work).Rows);
+			Assert.Single(Ui.Query("select * from DPSDispatch where 工单号=@p0 and 操作员=@p1", s.Work, s.UserId).Rows);
+			fe.Close();
+		}
+
+		[Fact]
 		public void FinishClosesTheTaskAndSharesItsValue()
 		{
 			Shop s = NewShop(true);
@@ -207,6 +227,9 @@ namespace DPS.Tests
 			pa.txtsl.Text = "12";
 			Ui.Click(pa, "cmdadd_Click");
 			Assert.Equal(12m, Row(Grid(pw), "编号", id).Cells["数量"].Value);
+			DataRow p = Ui.Query("select 工序,工作日期 from DPSPieceWork where 编号=@p0", id).Rows[0];
+			Assert.Equal(s.Step, p["工序"]);
+			Assert.Equal(new DateTime(2026, 1, 3), ((DateTime)p["工作日期"]).Date);
 
 			Select(pw, "编号", id);
 			Ui.Click(pw, "toolStripButtonAudit_Click");

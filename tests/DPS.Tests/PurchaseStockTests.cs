@@ -288,10 +288,15 @@ namespace DPS.Tests
 			FormStuffRequisition list = Shown(new FormStuffRequisition());
 			object id = Requisition(list, stuff, "4", ck);
 			Assert.True(Pick(list, "申请编号", id));
+			Assert.Empty(Ui.Click(list, "toolStripButtonDepot_Click"));
+			Assert.Equal(10f, Stock(ck, stuff));
 			Ui.Click(list, "toolStripButtonAudit_Click");
 			Assert.True(Pick(list, "申请编号", id));
 			Assert.Equal(new[] { "该申请已经出库！" }, Ui.Click(list, "toolStripButtonDepot_Click"));
 			Assert.Equal(true, Scalar("select 已出库 from SOLROTIAStuffRequisition where 申请编号=@p0", id));
+			Assert.Equal(6f, Stock(ck, stuff));
+			Assert.True(Pick(list, "申请编号", id));
+			Assert.Empty(Ui.Click(list, "toolStripButtonDepot_Click"));
 			Assert.Equal(6f, Stock(ck, stuff));
 
 			object big = Requisition(list, stuff, "7", ck);

@@ -66,13 +66,16 @@ namespace DPS.Tests
 		}
 
 		// 列表窗体建好句柄（不显示），选中第 0 列为 key 的各行，并对第一行如单击般处理
-		static void Select(Form form, int keyCol, params string[] keys)
+		static void Select(Form form, int keyCol, params string[] keys) => Select(form, null, keyCol, keys);
+
+		// 同上，只选第 0 列为 type 的行（欠款查询里生产订单与销售订单的单号可能相同）
+		static void Select(Form form, string type, int keyCol, params string[] keys)
 		{
 			form.CreateControl();
 			DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
 			grid.CreateControl();
 			grid.ClearSelection();
-			List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>().Where(r => keys.Contains(r.Cells[keyCol].Value.ToString())).ToList();
+			List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>().Where(r => keys.Contains(r.Cells[keyCol].Value.ToString()) && (type == null || r.Cells[0].Value.ToString() == type)).ToList();
 			Assert.Equal(keys.Length, rows.Count);
 			grid.CurrentCell = rows[0].Cells[0];
 			foreach (DataGridViewRow r in rows) r.Selected = true;
@@ -115,6 +118,17 @@ namespace DPS.Tests
 			Ui.Click(find, "FormSaleFind_Load");
 			Select(find, 0, id);
 			Assert.Equal(37m, (decimal)Ui.Get<DataGridView>(find, "dataGridView1").CurrentRow.Cells["报价总价"].Value);
+			Assert.True(Ui.Get<ToolStripButton>(find, "toolStripButtonPay").Enabled);
+			ClassGrant.销售订单收款添加 = false;
+			try
+			{
+				Select(find, 0, id);
+				Assert.False(Ui.Get<ToolStripButton>(find, "toolStripButtonPay").Enabled);
+			}
+			finally
+			{
+				ClassGrant.销售订单收款添加 = true;
+			}
 		}
 
 		[Fact]
@@ -310,6 +324,13 @@ namespace DPS.Tests
 			Ui.Click(list, "toolStripButtonFind_Click");
 			Assert.Equal(40m, Ui.Get<DataSet>(list, "dataset").Tables["zdsb"].Rows.Cast<DataRow>().Single()["金额"]);
 			Assert.Equal(new[] { 10m, 30m }, Ui.Get<DataSet>(list, "dataset").Tables["detail"].Rows.Cast<DataRow>().Select(r => (decimal)r["分配金额"]).OrderBy(x => x));
+
+			string other = NewSale(NewCustomer("10"), "5", "1", "0", "0"), c = NewSale(customer, "7", "1", "0", "0");
+			FormUnPayFind all = UnPay("");
+			Select(all, "销售订单", 1, c, other);
+			Assert.Equal(new[] { "多个客户的订单无法同时开发票，开发票必须是针对同一客户的多个订单！" }, Ui.Click(all, "toolStripButtonInvoice_Click"));
+			FormInvoiceAdd mixed = all.OwnedForms.OfType<FormInvoiceAdd>().Single();
+			Assert.Equal(mixed.qiankuan, float.Parse(mixed.listView1.Items.Cast<ListViewItem>().Single().SubItems[4].Text));
 		}
 
 		// 在收支管理里添加一笔收支，返回编号
