@@ -35,7 +35,7 @@ namespace TSqlOnMariaDb
             }
             string m = sb.ToString();
 
-            // Statements glued with no separator (FormOrderAdd.6.cs:464 "...=12update [", FormSaleAdd.cs:1244 "...)insert into [").
+            // Statements glued with no separator (FormOrderAdd.SaveLines.cs:464 "...=12update [", FormSaleAdd.cs:1244 "...)insert into [").
             m = Regex.Replace(m, @"(?<=[\d)'])(?=(?:insert\s+into|update|delete\s+from)\s*\[)", ";", I);
 
             var stmts = m.Split(';').Select(s =>
