@@ -224,7 +224,7 @@ namespace SOLROTIA
                     combgg1.Enabled = false;
                     combys1.Enabled = false;
                     combdsm1.Enabled = false;
-                    if (Server.UnitPriceReadOnly == false)
+                    if (Server.UnitPriceEditable == false)
                         txtdj1.Enabled = false;
 
                 }
@@ -277,7 +277,7 @@ namespace SOLROTIA
                         combgg2.Enabled = false;
                         combys2.Enabled = false;
                         combdsm2.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj2.Enabled = false;
                     }
                 }
@@ -326,7 +326,7 @@ namespace SOLROTIA
                         combgg3.Enabled = false;
                         combys3.Enabled = false;
                         combdsm3.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj3.Enabled = false;
                     }
                 }
@@ -375,7 +375,7 @@ namespace SOLROTIA
                         combgg4.Enabled = false;
                         combys4.Enabled = false;
                         combdsm4.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj4.Enabled = false;
                     }
                 }
@@ -424,7 +424,7 @@ namespace SOLROTIA
                         combgg5.Enabled = false;
                         combys5.Enabled = false;
                         combdsm5.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj5.Enabled = false;
                     }
                 }
@@ -473,7 +473,7 @@ namespace SOLROTIA
                         combgg6.Enabled = false;
                         combys6.Enabled = false;
                         combdsm6.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj6.Enabled = false;
                     }
                 }
@@ -522,7 +522,7 @@ namespace SOLROTIA
                         combgg7.Enabled = false;
                         combys7.Enabled = false;
                         combdsm7.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj7.Enabled = false;
                     }
                 }
@@ -571,7 +571,7 @@ namespace SOLROTIA
                         combgg8.Enabled = false;
                         combys8.Enabled = false;
                         combdsm8.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj8.Enabled = false;
                     }
                 }
@@ -620,7 +620,7 @@ namespace SOLROTIA
                         combgg9.Enabled = false;
                         combys9.Enabled = false;
                         combdsm9.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj9.Enabled = false;
                     }
                 }
@@ -669,7 +669,7 @@ namespace SOLROTIA
                         combgg10.Enabled = false;
                         combys10.Enabled = false;
                         combdsm10.Enabled = false;
-                        if (Server.UnitPriceReadOnly == false)
+                        if (Server.UnitPriceEditable == false)
                             txtdj10.Enabled = false;
                     }
                 }

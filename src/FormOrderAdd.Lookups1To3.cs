@@ -197,9 +197,9 @@ namespace SOLROTIA
 				combgg1.Enabled = false;
 				combys1.Enabled = false;
 				combdsm1.Enabled = false;
-				// The unit price box is locked here only when UnitPriceReadOnly is false. In the
+				// The unit price box is locked here only when UnitPriceEditable is false. In the
 				// not-found branch it is always unlocked.
-				if(!Server.UnitPriceReadOnly)
+				if(!Server.UnitPriceEditable)
 					txtdj1.Enabled = false;
 			}
 			else
@@ -624,7 +624,7 @@ namespace SOLROTIA
 				combys2.Enabled = false;
 				combdsm2.Enabled = false;
 				
-				if(!Server.UnitPriceReadOnly)
+				if(!Server.UnitPriceEditable)
 					txtdj2.Enabled = false;
 			}
 			else
@@ -723,7 +723,7 @@ namespace SOLROTIA
 				combys3.Enabled = false;
 				combdsm3.Enabled = false;
 				
-				if(!Server.UnitPriceReadOnly)
+				if(!Server.UnitPriceEditable)
 					txtdj3.Enabled = false;
 			}
 			else

@@ -125,7 +125,7 @@ namespace SOLROTIA
 
                 // The price box is disabled only when this flag is false. When it is true, the box
                 // keeps whatever state it already had.
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj4.Enabled=false;
             }
             else
@@ -241,7 +241,7 @@ namespace SOLROTIA
                 combys5.Enabled=false;
                 combdsm5.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj5.Enabled=false;
             }
             else
@@ -352,7 +352,7 @@ namespace SOLROTIA
                 combys6.Enabled=false;
                 combdsm6.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj6.Enabled=false;
             }
             else
@@ -463,7 +463,7 @@ namespace SOLROTIA
                 combys7.Enabled=false;
                 combdsm7.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj7.Enabled=false;
             }
             else
@@ -574,7 +574,7 @@ namespace SOLROTIA
                 combys8.Enabled=false;
                 combdsm8.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj8.Enabled=false;
             }
             else
@@ -685,7 +685,7 @@ namespace SOLROTIA
                 combys9.Enabled=false;
                 combdsm9.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj9.Enabled=false;
             }
             else
@@ -796,7 +796,7 @@ namespace SOLROTIA
                 combys10.Enabled=false;
                 combdsm10.Enabled=false;
 
-                if(!Server.UnitPriceReadOnly)
+                if(!Server.UnitPriceEditable)
                     txtdj10.Enabled=false;
             }
             else

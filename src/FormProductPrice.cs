@@ -364,7 +364,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg1.Enabled = false;
                     ((FormOrderAdd)Owner).combys1.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm1.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj1.Enabled = false;
                     // A bool column's text form is "True", so only a true value offers the
                     // discount. DBNull or false both lock the checkbox unticked. When the discount
@@ -467,7 +467,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg2.Enabled = false;
                     ((FormOrderAdd)Owner).combys2.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm2.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj2.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -565,7 +565,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg3.Enabled = false;
                     ((FormOrderAdd)Owner).combys3.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm3.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj3.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -663,7 +663,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg4.Enabled = false;
                     ((FormOrderAdd)Owner).combys4.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm4.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj4.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -761,7 +761,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg5.Enabled = false;
                     ((FormOrderAdd)Owner).combys5.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm5.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj5.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -859,7 +859,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg6.Enabled = false;
                     ((FormOrderAdd)Owner).combys6.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm6.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj6.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -957,7 +957,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg7.Enabled = false;
                     ((FormOrderAdd)Owner).combys7.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm7.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj7.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -1055,7 +1055,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg8.Enabled = false;
                     ((FormOrderAdd)Owner).combys8.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm8.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj8.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -1153,7 +1153,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg9.Enabled = false;
                     ((FormOrderAdd)Owner).combys9.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm9.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj9.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {
@@ -1251,7 +1251,7 @@ namespace SOLROTIA
                     ((FormOrderAdd)Owner).combgg10.Enabled = false;
                     ((FormOrderAdd)Owner).combys10.Enabled = false;
                     ((FormOrderAdd)Owner).combdsm10.Enabled = false;
-                    if (!Server.UnitPriceReadOnly)
+                    if (!Server.UnitPriceEditable)
                         ((FormOrderAdd)Owner).txtdj10.Enabled = false;
                     if (dataGridView1.CurrentRow.Cells["允许打折"].Value.ToString() == "True")
                     {

@@ -290,11 +290,11 @@ namespace SOLROTIA
 
 							if (c.OptionValue ("开单时允许修改单价")=="是")
 							{
-								Server.UnitPriceReadOnly=true;
+								Server.UnitPriceEditable=true;
 							}
 							else
 							{
-								Server.UnitPriceReadOnly=false;
+								Server.UnitPriceEditable=false;
 							}
 
 							

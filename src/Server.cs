@@ -36,7 +36,7 @@ namespace SOLROTIA
 		public static string CurDepNo = "";
 		public static string CurDepName = "";
 
-		public static bool UnitPriceReadOnly = false;
+		public static bool UnitPriceEditable = false;
 		public static string ReportDIY = "";
 		public static string WorksType = "";
 	}

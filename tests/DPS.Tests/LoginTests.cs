@@ -82,7 +82,7 @@ namespace DPS.Tests
 				Login login = new Login { Owner = mdi };
 				Ui.Get<TextBox>(login, "textBox_user").Text = "admin";
 				Ui.Click(login, "button_ok_Click");
-				Assert.False(Server.UnitPriceReadOnly);
+				Assert.False(Server.UnitPriceEditable);
 				Assert.Equal("工序计件", Server.WorksType);
 				Assert.False(mdi.生产计件产值分配.Available);
 				Assert.True(mdi.生产计件.Available);
