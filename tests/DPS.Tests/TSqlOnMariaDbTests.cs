@@ -36,7 +36,7 @@ namespace DPS.Tests
 			new object[] { "FormZdkhbz.cs:424-426 datepart, cast varchar, string +",
 				"select cast(datepart(yyyy,接单日期) as varchar(10))+'/'+cast(datepart(mm,接单日期) as varchar(10))  as 日期 ,count(报价总价) as 订单数量,sum(报价总价) as 订单金额 from VDPSOrder where 客户名称='甲' and  datediff(day,接单日期,'2024/1/1 0:00:00')<=0 and datediff(day,接单日期,'2024/12/31 0:00:00')>=0  group by cast(datepart(yyyy,接单日期) as varchar(10))+'/'+cast(datepart(mm,接单日期) as varchar(10))",
 				"select concat(cast(year(接单日期) as char(10)),'/',cast(month(接单日期) as char(10)))  as 日期 ,count(报价总价) as 订单数量,sum(报价总价) as 订单金额 from VDPSOrder where 客户名称='甲' and  datediff('2024/1/1 0:00:00',接单日期)<=0 and datediff('2024/12/31 0:00:00',接单日期)>=0  group by concat(cast(year(接单日期) as char(10)),'/',cast(month(接单日期) as char(10)))" },
-			new object[] { "FormOrderAdd.7.cs:340 convert(int",
+			new object[] { "FormOrderAdd.Save.cs:346 convert(int",
 				"select  max(convert(int,substring(客户编号,2,10))) as 客户编号 from DPSCustomer where 客户编号 like 'K%'",
 				"select  max(cast(substring(客户编号,2,10) as signed)) as 客户编号 from DPSCustomer where 客户编号 like 'K%'" },
 			new object[] { "FormKcqkfx.cs:387 cast int",
@@ -48,7 +48,7 @@ namespace DPS.Tests
 			new object[] { "ClassDep.cs:47 with",
 				"WITH cte (部门编号, 上级部门编号, 部门名称) AS (   SELECT 部门编号, 上级部门编号, 部门名称  FROM DPSDepartment    WHERE 部门编号=1 UNION ALL    SELECT  e.部门编号, e.上级部门编号, e.部门名称  FROM DPSDepartment AS e JOIN cte ON e.上级部门编号 = cte.部门编号)   SELECT * FROM DPSDepartment where  部门编号 in (select 部门编号 from cte);",
 				"with recursive cte (部门编号, 上级部门编号, 部门名称) AS (   SELECT 部门编号, 上级部门编号, 部门名称  FROM DPSDepartment    WHERE 部门编号=1 UNION ALL    SELECT  e.部门编号, e.上级部门编号, e.部门名称  FROM DPSDepartment AS e JOIN cte ON e.上级部门编号 = cte.部门编号)   SELECT * FROM DPSDepartment where  部门编号 in (select 部门编号 from cte)" },
-			new object[] { "FormOrderAdd.6.cs:464 glued statements",
+			new object[] { "FormOrderAdd.SaveLines.cs:464 glued statements",
 				"update [DPSOrderDetail] set 产品编号='P1',产品名称='名片',规格='90*54',颜色='4+0',单双面='单面',单价=0.5,数='',数量=100,加急=1,打折=0,工艺说明='' where 工单号=12delete from [DPSOrderDetail] where 工单号=13insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(5,'P1','名片','90*54','4+0','单面',0.5,1,0,'',100,'')",
 				"update [DPSOrderDetail] set 产品编号='P1',产品名称='名片',规格='90*54',颜色='4+0',单双面='单面',单价=0.5,数='',数量=100,加急=1,打折=0,工艺说明='' where 工单号=12;delete from [DPSOrderDetail] where 工单号=13;insert into [DPSOrderDetail] (订单号,产品编号,产品名称,规格,颜色,单双面,单价,加急,打折,数,数量,工艺说明) values(5,'P1','名片','90*54','4+0','单面',0.5,1,0,'',100,'')" },
 			new object[] { "FormSaleAdd.cs:1244 glued statements",
@@ -104,6 +104,21 @@ namespace DPS.Tests
 			DataTable t = Fill(Conn(Cs), "select * from tsql_t order by 编号");
 			Assert.Equal(new object[] { 1, true, 1.5m, "x" }, t.Rows[0].ItemArray);
 			Assert.Equal(false, t.Rows[1]["已结清"]);
+		}
+
+		[Fact] // FormSaleAdd.cs:1241: a batch whose insert fails keeps the lines its delete removed
+		public void RollsBackABatchThatFailsInsideItsTransaction()
+		{
+			using (var conn = Conn(Cs))
+			{
+				conn.Open();
+				DbCommand cmd = conn.CreateCommand();
+				cmd.CommandText = "drop table if exists tsql_x; create table tsql_x (a int); insert into tsql_x values (1)";
+				cmd.ExecuteNonQuery();
+				cmd.CommandText = "set xact_abort on;begin tran;delete from tsql_x;insert into tsql_missing values (2);commit tran;";
+				Assert.ThrowsAny<DbException>(() => cmd.ExecuteNonQuery());
+			}
+			Assert.Equal(1, Fill(Conn(Cs), "select * from tsql_x").Rows.Count);
 		}
 
 		static DbConnection Conn(string cs)
