@@ -698,7 +698,7 @@ namespace SOLROTIA
                     }
                     else
                     {
-                        toolStripButtonPay.Enabled = true;
+                        toolStripButtonPay.Enabled = ClassGrant.生产订单收款添加;
                     }
                     float Qjine = float.Parse(dataGridView1.Rows[e.RowIndex].Cells["报价总价"].Value.ToString()) - ClassOrder.OrderPayNum(dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString());
                     this.toolStripStatusLabel1.Text = "订单号：" + dataGridView1.Rows[e.RowIndex].Cells["订单号"].Value.ToString() + "    报价总价："
