@@ -211,7 +211,7 @@ GO
 create table DPSAccident (
 事故编号 int identity(1,1) primary key,订单号 int,事故名称 nvarchar(100),发生日期 datetime,事故概述 nvarchar(500),解决措施 nvarchar(500),
 预防措施 nvarchar(500),损失金额 decimal(18,2),部门 int,责任人 nvarchar(20),记录人 nvarchar(20),审核 bit not null default 0,
-审核人 nvarchar(20),备注 nvarchar(500))
+审核人 nvarchar(20),备注 nvarchar(500),原因分析 nvarchar(20),解决日期 datetime)
 GO
 create table DPSExpense (
 编号 int identity(1,1) primary key,名称 nvarchar(100),种类 nvarchar(50),收入支出 nvarchar(10),金额 decimal(18,2),部门 int,发生日期 datetime,

@@ -89,6 +89,8 @@ namespace SOLROTIA
 				combzrr.Text=ClassUser.UserName(dataset.Tables["Accident"].Rows[0]["责任人"].ToString());
 				txtshr.Text=ClassUser.UserName(dataset.Tables["Accident"].Rows[0]["审核人"].ToString());
 				txtbz.Text=dataset.Tables["Accident"].Rows[0]["备注"].ToString();
+				txtsgfx.Text=dataset.Tables["Accident"].Rows[0]["原因分析"].ToString();
+				if(dataset.Tables["Accident"].Rows[0]["解决日期"]!=DBNull.Value){dtjjrq.Value=Convert.ToDateTime(dataset.Tables["Accident"].Rows[0]["解决日期"]);}
 				// Keeps the raw department code alongside the displayed name.
 				combbm.Tag=dataset.Tables["Accident"].Rows[0]["部门"].ToString();
 			}
@@ -528,11 +530,11 @@ namespace SOLROTIA
 		{
 			if(cmdadd.Text=="添 加")
 			{
-				// The values below are appended in exactly this column order, 13 in all.
+				// The values below are appended in exactly this column order, 15 in all.
 				// Reordering either list misaligns the row.
 				string SQL_INSERT="insert into DPSAccident" +
 					"(订单号,事故名称,发生日期," +
-					"事故概述,解决措施,预防措施,损失金额,部门,责任人,记录人,审核,审核人,备注)" +
+					"事故概述,解决措施,预防措施,损失金额,部门,责任人,记录人,审核,审核人,备注,原因分析,解决日期)" +
 					" values(";
 				SQL_INSERT=SQL_INSERT+SqlNumber(txtddh.Text)+",";
 				SQL_INSERT=SQL_INSERT+"'"+SqlText(txtsgmc.Text)+"',";
@@ -553,10 +555,10 @@ namespace SOLROTIA
 				{
 					SQL_INSERT+="0,'',";
 				}
-				SQL_INSERT=SQL_INSERT+"'"+SqlText(txtbz.Text)+"')";
+				SQL_INSERT=SQL_INSERT+"'"+SqlText(txtbz.Text)+"',@p0,@p1)";
 				// Logging, refreshing the owner grid and closing happen only on "ok". On any other
 				// result the form stays open with its input. Owner must be a FormAccident.
-				if(dbc.InsertBySql(SQL_INSERT)=="ok")
+				if(dbc.InsertBySql(SQL_INSERT,txtsgfx.Text,dtjjrq.Value)=="ok")
 				{
 					Aqsj.aqsj("事故管理","添加",SQL_INSERT);
 					((FormAccident)this.Owner).loaddatagrid();
@@ -577,8 +579,9 @@ namespace SOLROTIA
 				SQL_UPDATE=SQL_UPDATE+"部门="+ClassDep.DepNo(combbm.Text)+",";
 				SQL_UPDATE=SQL_UPDATE+"责任人='"+ClassUser.UserId(combzrr.Text)+"',";
 				SQL_UPDATE=SQL_UPDATE+"记录人='"+Server.CurUserId+"',";
+				SQL_UPDATE+="原因分析=@p0,解决日期=@p1,";
 				SQL_UPDATE+="备注='"+SqlText(txtbz.Text)+"' where 事故编号="+SqlNumber(this.Tag.ToString())+"";
-				if(dbc.UpdateBySql(SQL_UPDATE)=="ok")
+				if(dbc.UpdateBySql(SQL_UPDATE,txtsgfx.Text,dtjjrq.Value)=="ok")
 				{
 					Aqsj.aqsj("事故管理","修改",SQL_UPDATE);
 					((FormAccident)this.Owner).loaddatagrid();

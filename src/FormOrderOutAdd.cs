@@ -129,9 +129,8 @@ namespace SOLROTIA
 
 		private void FormOrderOutAdd_Load(object sender, System.EventArgs e)
 		{
-		// Load runs after either constructor, so in edit mode this also replaces the issue date
-		// read from the record.
-		dtfdrq.Value=System.DateTime.Now;
+		// A new order is issued today; an edited one keeps the issue date read from the record.
+		if(this.cmdbc.Text=="添加外协单并打印"){dtfdrq.Value=System.DateTime.Now;}
 		}
 
 		private void cmdbc_Click(object sender, System.EventArgs e)
@@ -204,9 +203,9 @@ namespace SOLROTIA
 							else
 							{
 								DataSet ds=new DataSet();
-								// u1 to u4 turn the four user-id columns into names. The table
-								// name must equal the DataMember set below.
-								dbc.FillDataset("select  SOLROTIAOrderOut.外协单号,供应商,外协名称,SOLROTIAOrderOut.数量,SOLROTIAOrderOut.成品尺寸,工作内容,SOLROTIAOrderOut.发单日期,SOLROTIAOrder.订单号,SOLROTIAOrder.订单名称,SOLROTIAOrderOut.交货日期,SOLROTIAOrderOut.交货方式,SOLROTIAOrderOut.票据类型,SOLROTIAOrderOut.总价,u1.姓名 as 发单人,审核,u2.姓名 as 审核人,完成,u3.姓名 as 完成人,SOLROTIAOrderOut.扣款,SOLROTIAOrderOut.实结金额,SOLROTIAOrderOut.结账状态,u4.姓名 as 结款人,SOLROTIAOrderOut.实结日期,SOLROTIAOrderOut.备注,SOLROTIAOrderOutDetail.工单号,SOLROTIAOrderOutDetail.产品编号,SOLROTIAOrderOutDetail.产品名称,SOLROTIAOrderOutDetail.规格,SOLROTIAOrderOutDetail.颜色,SOLROTIAOrderOutDetail.单双面,SOLROTIAOrderOutDetail.数量 as 明细数量,SOLROTIAOrderOutDetail.工艺说明 from (((((SOLROTIAOrderOut left join SOLROTIAOrder on SOLROTIAOrderOut.订单号=SOLROTIAOrder.订单号) left join SOLROTIAUser u1 on SOLROTIAOrderOut.发单人=u1.用户编号) left join SOLROTIAUser u2 on SOLROTIAOrderOut.审核人=u2.用户编号) left join SOLROTIAUser u3 on SOLROTIAOrderOut.完成人=u3.用户编号)  left join SOLROTIAUser u4 on SOLROTIAOrderOut.结款人=u4.用户编号) left join SOLROTIAOrderOutDetail on SOLROTIAOrderOut.外协单号=SOLROTIAOrderOutDetail.外协单号  order by SOLROTIAOrderOut.外协单号 desc","DataSet1_VDPSOrderOut",ds);
+								// Only the new order is printed. u1 to u4 turn the four user-id columns
+								// into names. The table name must equal the DataMember set below.
+								dbc.FillDataset("select  SOLROTIAOrderOut.外协单号,供应商,外协名称,SOLROTIAOrderOut.数量,SOLROTIAOrderOut.成品尺寸,工作内容,SOLROTIAOrderOut.发单日期,SOLROTIAOrder.订单号,SOLROTIAOrder.订单名称,SOLROTIAOrderOut.交货日期,SOLROTIAOrderOut.交货方式,SOLROTIAOrderOut.票据类型,SOLROTIAOrderOut.总价,u1.姓名 as 发单人,审核,u2.姓名 as 审核人,完成,u3.姓名 as 完成人,SOLROTIAOrderOut.扣款,SOLROTIAOrderOut.实结金额,SOLROTIAOrderOut.结账状态,u4.姓名 as 结款人,SOLROTIAOrderOut.实结日期,SOLROTIAOrderOut.备注,SOLROTIAOrderOutDetail.工单号,SOLROTIAOrderOutDetail.产品编号,SOLROTIAOrderOutDetail.产品名称,SOLROTIAOrderOutDetail.规格,SOLROTIAOrderOutDetail.颜色,SOLROTIAOrderOutDetail.单双面,SOLROTIAOrderOutDetail.数量 as 明细数量,SOLROTIAOrderOutDetail.工艺说明 from (((((SOLROTIAOrderOut left join SOLROTIAOrder on SOLROTIAOrderOut.订单号=SOLROTIAOrder.订单号) left join SOLROTIAUser u1 on SOLROTIAOrderOut.发单人=u1.用户编号) left join SOLROTIAUser u2 on SOLROTIAOrderOut.审核人=u2.用户编号) left join SOLROTIAUser u3 on SOLROTIAOrderOut.完成人=u3.用户编号)  left join SOLROTIAUser u4 on SOLROTIAOrderOut.结款人=u4.用户编号) left join SOLROTIAOrderOutDetail on SOLROTIAOrderOut.外协单号=SOLROTIAOrderOutDetail.外协单号 where SOLROTIAOrderOut.外协单号=@p0  order by SOLROTIAOrderOut.外协单号 desc","DataSet1_VDPSOrderOut",ds,this.Tag);
 								SOLROTIA.ActiveReport.ActiveReportOrderOut a_r=new SOLROTIA.ActiveReport.ActiveReportOrderOut();
 								a_r.DataSource=ds;
 								a_r.DataMember="DataSet1_VDPSOrderOut";

@@ -227,6 +227,7 @@ namespace DPS.Tests
 		public void OutsourcingFromTheOrderListIsSavedAndPrinted()
 		{
 			Order o = Listed.Value;
+			Ui.Exec("insert into DPSOrderOut(供应商,外协名称,发单日期,交货日期,审核,完成) values(@p0,'别单',getdate(),getdate(),0,0)", "别家" + o.Key);
 			FormOrderFind find = Open(new FormOrderFind());
 			Select(find, o.Id);
 			Assert.Empty(Ui.Click(find, "toolStripButtonOutSource_Click"));
@@ -237,6 +238,7 @@ namespace DPS.Tests
 			find.Close();
 			foreach (string s in new[] { Server.CompanyName + "外协单", "供应商：供应商" + o.Key, "订单号：" + o.Id, "名片甲", "烫金" })
 				Assert.Contains(s, text);
+			Assert.DoesNotContain("别家" + o.Key, text);
 		}
 
 		[Fact]

@@ -92,13 +92,14 @@ namespace DPS.Tests
 		public void OutsourcingEditRewritesDetailsAndFindFiltersByOrder()
 		{
 			string order = NewOrder("T11外协改");
-			Ui.Exec("insert into DPSOrderOut(供应商,外协名称,订单号,发单日期,交货日期,总价,审核,完成) values('T11甲','T11旧',@p0,getdate(),getdate(),10,0,0)", order);
+			Ui.Exec("insert into DPSOrderOut(供应商,外协名称,订单号,发单日期,交货日期,总价,审核,完成) values('T11甲','T11旧',@p0,'2026-1-3',getdate(),10,0,0)", order);
 			string id = Scalar("select 外协单号 from DPSOrderOut where 订单号=@p0", order);
 			FormOrderOut list = Shown(new FormOrderOut());
 			FormOrderOutAdd edit = Shown(new FormOrderOutAdd(id) { Owner = list });
 			edit.txtzj.Text = "30";
 			Assert.Empty(Ui.Click(edit, "cmdbc_Click"));
 			Assert.Equal("30.00", Scalar("select 总价 from DPSOrderOut where 外协单号=@p0", id));
+			Assert.Equal(new DateTime(2026, 1, 3), Ui.Query("select 发单日期 from DPSOrderOut where 外协单号=@p0", id).Rows[0][0]);
 
 			FormOrderOutFind find = new FormOrderOutFind { Owner = list };
 			Ui.Get<TextBox>(find, "txtddh").Text = order;
@@ -197,9 +198,12 @@ namespace DPS.Tests
 			add.combbm.Text = "T11车间";
 			Ui.Get<ComboBox>(add, "combzrr").Text = "T11责任人";
 			Ui.Get<TextBox>(add, "txtssje").Text = "150";
+			Ui.Get<ComboBox>(add, "txtsgfx").Text = "机器原因";
+			Ui.Get<DateTimePicker>(add, "dtjjrq").Value = new DateTime(2026, 1, 5);
 			Assert.Empty(Ui.Click(add, "cmdadd_Click"));
 			string id = Scalar("select 事故编号 from DPSAccident where 订单号=@p0", order);
 			Assert.Equal("T11", Scalar("select 责任人 from DPSAccident where 事故编号=@p0", id));
+			Assert.Equal("机器原因", Scalar("select 原因分析 from DPSAccident where 事故编号=@p0", id));
 			Assert.Equal(1, Listed(list, "事故编号", id));
 
 			Pick(list, id);
@@ -213,6 +217,8 @@ namespace DPS.Tests
 			Assert.Equal("150.00", Ui.Get<TextBox>(edit, "txtssje").Text);
 			Assert.Equal("T11车间", edit.combbm.Text);
 			Assert.Equal(new DateTime(2026, 1, 3), Ui.Get<DateTimePicker>(edit, "dtfsrq").Value.Date);
+			Assert.Equal(new DateTime(2026, 1, 5), Ui.Get<DateTimePicker>(edit, "dtjjrq").Value.Date);
+			Assert.Equal("机器原因", Ui.Get<ComboBox>(edit, "txtsgfx").Text);
 			FormAccidentAdd gone = null;
 			Assert.Equal(new[] { "没有这个事故的信息！" }, Ui.Run(() => { gone = new FormAccidentAdd("0") { Owner = list }; gone.Show(); }));
 			Assert.True(gone.IsDisposed);
