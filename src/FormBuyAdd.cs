@@ -298,7 +298,8 @@ namespace SOLROTIA{
                 sql += "备注='" + Quote(txtbz.Text) + "' where 采购编号=" + Number(this.Tag) + "";
                 dbc.UpdateBySql(sql);
                 // Edit mode replaces the lines as a whole. Every stored detail row of this order
-                // is deleted and the grid rows are inserted again, all sent as one batch.
+                // is deleted and the grid rows are inserted again, all sent as one batch in one
+                // transaction, so the old lines stay when an insert fails.
                 strarr = "delete   from DPSBuyDetail where 采购编号=" + Number(this.Tag) + " ; ";
                 for (i = 0; i < dataGridView1.Rows.Count - 1; i++)
                 {
@@ -313,7 +314,7 @@ namespace SOLROTIA{
                     strarr += "'" + Quote(dataGridView1.Rows[i].Cells["说明"].Value) + "',";
                     strarr += "" + 0 + ");";
                 }
-                if (strarr.Trim() != "" && dbc.InsertBySql(strarr) == "ok")
+                if (strarr.Trim() != "" && dbc.InsertBySql("set xact_abort on;begin tran;" + strarr + "commit tran;") == "ok")
                 {
                     Aqsj.aqsj("采购管理", "修改", sql + strarr);
                     if (formstr == "FormBuyRequest")

@@ -501,13 +501,13 @@ namespace SOLROTIA
 				sql=sql+"票据类型='"+SqlText(combpjlx.Text)+"',";
 				sql=sql+"备注='"+SqlText(txtbz.Text)+"' where 采购编号="+SqlNum(this.Tag.ToString());
 				dbc.UpdateBySql(sql);
-				// All existing lines are removed first, then rebuilt from the slots. Doing the
-				// insert before the delete would remove the new lines too.
+				// All existing lines are removed first, then rebuilt from the slots, in one
+				// transaction: when an insert fails, the old lines stay.
 				string sqldelete="delete   from DPSBuyDetail where 采购编号="+SqlNum(this.Tag.ToString())+" ; ";
-				dbc.DeleteBySql(sqldelete);
 				string sqlti=BuyDetailSQL();
+				dbc.InsertBySql("set xact_abort on;begin tran;"+sqldelete+sqlti+"commit tran;");
 				// If every slot is blank, the order is left with no lines after the delete above.
-				if(sqlti.Trim()!="" && dbc.InsertBySql(sqlti)=="ok")
+				if(sqlti.Trim()!="")
 				{
 					Aqsj.aqsj("采购管理","修改",sql+sqlti);
 					if(formstr=="FormBuyRequest")
@@ -670,15 +670,16 @@ namespace SOLROTIA
 		}
 
 		/// <summary>
-		/// Returns the trimmed text when it parses as a double and the SQL keyword NULL otherwise.
-		/// For example, " 12.5 " gives 12.5, while "", "abc" and null all give NULL.
+		/// Returns the number written as SQL reads it when the text parses as a double and the SQL
+		/// keyword NULL otherwise. For example, " 12.5 " gives 12.5 and "1,000" gives 1000, while "",
+		/// "abc" and null all give NULL.
 		/// </summary>
 		private static string SqlNum(string s)
 		{
 			double v;
 			if(s!=null && double.TryParse(s.Trim(),out v))
 			{
-				return s.Trim();
+				return v.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return "NULL";
 		}

@@ -219,6 +219,15 @@ namespace DPS.Tests
 			Assert.Null(Scalar("select 采购编号 from DPSBuy where 采购编号=@p0", id));
 			Assert.Null(Scalar("select 采购编号 from DPSBuyDetail where 采购编号=@p0", id));
 			Assert.False(Pick(list, "采购编号", id));
+
+			// a quantity written with a thousands separator
+			Ui.Click(list, "toolStripButtonAdd_Click");
+			add = Child<FormBuyAdd1>(list);
+			Set<TextBox>(add, "txtcgmc", mc + "千");
+			Set<ComboBox>(add, "txtbh1", stuff.ToString());
+			Set<TextBox>(add, "txtsl1", "1,000");
+			Assert.Equal(new[] { "生成采购单完成！" }, Ui.Click(add, "cmdok_Click"));
+			Assert.Equal(1000m, Scalar("select 数量 from DPSBuyDetail where 采购编号=(select 采购编号 from DPSBuy where 采购名称=@p0)", mc + "千"));
 		}
 
 		[Fact]
